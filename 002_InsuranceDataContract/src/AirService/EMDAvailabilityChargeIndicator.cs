@@ -1,0 +1,25 @@
+namespace InsuranceDataContract.AirService {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/air_v52_0")]
+    public enum EMDAvailabilityChargeIndicator {
+        
+        /// <remarks/>
+        X,
+        
+        /// <remarks/>
+        E,
+        
+        /// <remarks/>
+        F,
+        
+        /// <remarks/>
+        G,
+        
+        /// <remarks/>
+        H,
+    }
+}

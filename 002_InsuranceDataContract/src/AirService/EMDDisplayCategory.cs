@@ -1,0 +1,20 @@
+namespace InsuranceDataContract.AirService {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")]
+    public enum EMDDisplayCategory {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("With Itinerary Pricing")]
+        WithItineraryPricing,
+        
+        /// <remarks/>
+        Store,
+        
+        /// <remarks/>
+        SpecialService,
+    }
+}

@@ -1,0 +1,37 @@
+namespace InsuranceDataContract.AirService {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/air_v52_0")]
+    public enum FlexExploreModifiersType {
+        
+        /// <remarks/>
+        AnyWhere,
+        
+        /// <remarks/>
+        Area,
+        
+        /// <remarks/>
+        Zone,
+        
+        /// <remarks/>
+        Country,
+        
+        /// <remarks/>
+        State,
+        
+        /// <remarks/>
+        DistanceInMiles,
+        
+        /// <remarks/>
+        DistanceInKilometers,
+        
+        /// <remarks/>
+        Destination,
+        
+        /// <remarks/>
+        Group,
+    }
+}

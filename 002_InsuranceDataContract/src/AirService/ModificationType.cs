@@ -1,0 +1,30 @@
+namespace InsuranceDataContract.AirService {
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")]
+    public enum ModificationType {
+        
+        /// <remarks/>
+        AddSegment,
+        
+        /// <remarks/>
+        RemoveSegment,
+        
+        /// <remarks/>
+        ReplaceSegment,
+        
+        /// <remarks/>
+        AddPassenger,
+        
+        /// <remarks/>
+        RemovePassenger,
+        
+        /// <remarks/>
+        OptionsOnly,
+        
+        /// <remarks/>
+        Other,
+    }
+}

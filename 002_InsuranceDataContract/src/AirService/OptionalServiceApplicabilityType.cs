@@ -1,0 +1,28 @@
+namespace InsuranceDataContract.AirService {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")]
+    public enum OptionalServiceApplicabilityType {
+        
+        /// <remarks/>
+        Itinerary,
+        
+        /// <remarks/>
+        Passenger,
+        
+        /// <remarks/>
+        Segment,
+        
+        /// <remarks/>
+        PassengerSegment,
+        
+        /// <remarks/>
+        PassengerOD,
+        
+        /// <remarks/>
+        Other,
+    }
+}

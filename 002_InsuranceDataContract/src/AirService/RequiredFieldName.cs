@@ -1,0 +1,49 @@
+namespace InsuranceDataContract.AirService {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/common_v52_0")]
+    public enum RequiredFieldName {
+        
+        /// <remarks/>
+        CardType,
+        
+        /// <remarks/>
+        Number,
+        
+        /// <remarks/>
+        CustomerReference,
+        
+        /// <remarks/>
+        IssueNumber,
+        
+        /// <remarks/>
+        StartDate,
+        
+        /// <remarks/>
+        NameOnCard,
+        
+        /// <remarks/>
+        ExpirationDate,
+        
+        /// <remarks/>
+        CVV,
+        
+        /// <remarks/>
+        AddressLine1,
+        
+        /// <remarks/>
+        AddressLine2,
+        
+        /// <remarks/>
+        City,
+        
+        /// <remarks/>
+        State,
+        
+        /// <remarks/>
+        PostalCode,
+    }
+}

@@ -1,0 +1,35 @@
+#pragma warning disable 1591
+
+namespace InsuranceDataContract.SystemService {
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v32_0")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    public enum typeCommissionModifier {
+        
+        /// <remarks/>
+        FarePercent,
+        
+        /// <remarks/>
+        FareAmount,
+        
+        /// <remarks/>
+        CommissionAmount,
+        
+        /// <remarks/>
+        LessStandardCommission,
+        
+        /// <remarks/>
+        StandardPlusSupplementaryPercent,
+        
+        /// <remarks/>
+        SupplementaryPercent,
+        
+        /// <remarks/>
+        SupplementaryAmount,
+    }
+}
+
+#pragma warning restore 1591

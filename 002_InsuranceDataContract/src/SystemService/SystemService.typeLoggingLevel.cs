@@ -1,0 +1,32 @@
+#pragma warning disable 1591
+
+namespace InsuranceDataContract.SystemService {
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v32_0")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    public enum typeLoggingLevel {
+        
+        /// <remarks/>
+        TRACE,
+        
+        /// <remarks/>
+        DEBUG,
+        
+        /// <remarks/>
+        INFO,
+        
+        /// <remarks/>
+        WARN,
+        
+        /// <remarks/>
+        ERROR,
+        
+        /// <remarks/>
+        FATAL,
+    }
+}
+
+#pragma warning restore 1591

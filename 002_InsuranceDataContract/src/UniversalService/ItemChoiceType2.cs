@@ -1,0 +1,19 @@
+namespace InsuranceDataContract.UniversalService {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/hotel_v52_0", IncludeInSchema=false)]
+    public enum ItemChoiceType2 {
+        
+        /// <remarks/>
+        DepositAmount,
+        
+        /// <remarks/>
+        DepositNights,
+        
+        /// <remarks/>
+        DepositPercent,
+    }
+}

@@ -1,0 +1,25 @@
+namespace InsuranceDataContract.UniversalService {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/common_v52_0")]
+    public enum OtherGuaranteeInfoType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("IATA/ARC Number")]
+        IATAARCNumber,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Agency Address")]
+        AgencyAddress,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Deposit Taken")]
+        DepositTaken,
+        
+        /// <remarks/>
+        Others,
+    }
+}

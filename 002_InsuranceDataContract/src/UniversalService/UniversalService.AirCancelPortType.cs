@@ -1,0 +1,39 @@
+#pragma warning disable 1591
+
+namespace InsuranceDataContract.UniversalService {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.travelport.com/service/universal_v52_0", ConfigurationName="UniversalService.AirCancelPortType")]
+    public interface AirCancelPortType {
+        
+        // CODEGEN: Generating message contract since the operation has multiple return values.
+        [System.ServiceModel.OperationContractAttribute(Action="http://localhost:8080/kestrel/AirService", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(typeErrorInfo))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(typeRailPricingSolution))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(typePaymentInformation))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(typeVendorLocation))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Location))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Segment))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(BaseReservation))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(BaseRsp))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(typePaymentCard))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(typeRemark))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(typeRemarkWithTravelerRef))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(SeatAssignment))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(BaseCoreReq))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(FareRuleCategory[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(AccountCode[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(ContractCode[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(PromoCode[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(BookingCode[]))]
+        [System.ServiceModel.FaultContractAttribute(typeof(ErrorInfo), Action="http://localhost:8080/kestrel/AirService", Name="ErrorInfo", Namespace="http://www.travelport.com/schema/common_v52_0")]
+        serviceResponse20 service(serviceRequest20 request);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://localhost:8080/kestrel/AirService", ReplyAction="*")]
+        System.Threading.Tasks.Task<serviceResponse20> serviceAsync(serviceRequest20 request);
+    }
+}
+
+#pragma warning restore 1591

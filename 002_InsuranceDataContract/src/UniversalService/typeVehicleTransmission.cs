@@ -1,0 +1,29 @@
+namespace InsuranceDataContract.UniversalService {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")]
+    public enum typeVehicleTransmission {
+        
+        /// <remarks/>
+        Automatic,
+        
+        /// <remarks/>
+        Automatic4WD,
+        
+        /// <remarks/>
+        AutomaticAWD,
+        
+        /// <remarks/>
+        Manual,
+        
+        /// <remarks/>
+        Manual4WD,
+        
+        /// <remarks/>
+        ManualAWD,
+    }
+}

@@ -1,0 +1,23 @@
+namespace InsuranceDataContract.UtilService {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0", IncludeInSchema=false)]
+    public enum ItemChoiceType {
+        
+        /// <remarks/>
+        AirSegmentRef,
+        
+        /// <remarks/>
+        HotelReservationRef,
+        
+        /// <remarks/>
+        PassiveSegmentRef,
+        
+        /// <remarks/>
+        VehicleReservationRef,
+    }
+}

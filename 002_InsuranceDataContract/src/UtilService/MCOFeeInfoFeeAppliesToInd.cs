@@ -1,0 +1,19 @@
+namespace InsuranceDataContract.UtilService {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/common_v52_0")]
+    public enum MCOFeeInfoFeeAppliesToInd {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Per-Person")]
+        PerPerson,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Per-MCO")]
+        PerMCO,
+    }
+}
