@@ -11,7 +11,7 @@ namespace InsuranceDAL
     /// Each method runs one stored procedure on _policyDb. Write failures are logged through
     /// InsertErrorLogs and not rethrown, so callers are never told an insert failed.
     /// </summary>
-    public class AkasaDAO : BaseDAO
+    public partial class AkasaDAO : BaseDAO
     {
         /// <summary>
         /// Saves the flight segment and booking header for one enquiry. Money, dates and times are

@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 
 namespace InsuranceDAL
 {
-    public class AkasaDAO : BaseDAO
+    public partial class AkasaDAO : BaseDAO
     {
         public void SaveDivideJourneys(string Json, string EnquiryNo)
         {

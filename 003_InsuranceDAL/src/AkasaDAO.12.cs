@@ -1,13 +1,8 @@
 using InsuranceDataContract;
-using InsuranceDataContract.Contract;
 using InsuranceCommon;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using static InsuranceCommon.Stats;
-using InsuranceDataContract.AirIndiaDTO;
-using static InsuranceDataContract.General.WEBServiceDAO;
 using System.Linq.Expressions;
-using static InsuranceDataContract.WEBServiceSearchDAO;
 using System.Text.Json.Serialization;
 using System.Text.Json;
 using System.Xml.Serialization;

@@ -8,13 +8,7 @@ using System.Globalization;
 using InsuranceDataContract;
 using InsuranceCommon;
 using System.Data.Common;
-using InsuranceDataContract.Search.Request;
-using InsuranceDataContract.Booking;
-using InsuranceDataContract.Search.Response;
-using InsuranceDataContract.User;
 using AkasaDataContract;
-using AkasaDataContract.SearchRequest;
-using AkasaDataContract.BookingSearchRequest;
 using Newtonsoft.Json;
 
 

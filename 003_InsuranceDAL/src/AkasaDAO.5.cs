@@ -7,7 +7,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using InsuranceCommon;
 using InsuranceDataContract;
-using static AirIndiaEx.SellSSRResponse;
 
 namespace InsuranceDAL
 {

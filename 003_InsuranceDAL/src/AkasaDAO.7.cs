@@ -16,7 +16,7 @@ using System.Xml.Linq;
 
 namespace InsuranceDAL
 {
-    public class AkasaDAO: BaseDAO
+    public partial class AkasaDAO: BaseDAO
     {
         /// <summary>
         /// This method saves every flight's seat map, fees, compartments and seats for one enquiry.

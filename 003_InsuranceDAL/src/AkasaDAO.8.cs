@@ -6,7 +6,6 @@ using System.Linq;
 using InsuranceDataContract;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using InsuranceDataContract.Order;
 using InsuranceCommon;
 using System.Xml;
 using System.Text.Json;

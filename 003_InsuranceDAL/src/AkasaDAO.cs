@@ -4,9 +4,6 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Xml.Serialization;
-using InsuranceDataContract.Common;
-using InsuranceDataContract.Request;
-using InsuranceDataContract.Response;
 
 namespace InsuranceDAL
 {

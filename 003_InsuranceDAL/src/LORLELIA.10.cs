@@ -9,7 +9,6 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Globalization;
 using System.Xml.Serialization;
-using static InsuranceDataContract.Constants;
 using System.IO;
 
 namespace InsuranceDAL

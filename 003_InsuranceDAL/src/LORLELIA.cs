@@ -15,7 +15,7 @@ namespace InsuranceDAL
     /// DataSet readers return an empty DataSet, while GetEnquiryUserStats_new, GetUserStats and
     /// GetBookingUserStats return null, so callers must check for both.
     /// </summary>
-    public class LORLELIA : BaseDAO
+    public partial class LORLELIA : BaseDAO
     {
         /// <summary>
         /// Callers invoke this from inside their own catch blocks, so it must never throw. Any

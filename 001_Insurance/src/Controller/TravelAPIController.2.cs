@@ -1,15 +1,12 @@
 using AirIndiaEx;
-using Insurance.BLL;
 using Insurance.Reference.AirIndiaExpress;
 using Insurance.Reference.Akasa;
 using Insurance.Reference.FixedDeparture;
 using Insurance.Reference.Spicejet;
-using Insurance.Services;
 using InsuranceDAL;
 using InsuranceDataContract;
 using InsuranceCommon;
 using MystiflyDataContract;
-using MysifyDataContract;
 using System;
 using System.Collections.Generic;
 using System.Data;

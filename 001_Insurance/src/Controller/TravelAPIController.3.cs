@@ -1,12 +1,10 @@
 using AirIndiaEx;
-using Insurance.Common;
 using InsuranceDataContract;
 using InsuranceDAL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Http;
-using static InsuranceDataContract.CommonMethods;
 using Insurance.Reference.Spicejet;
 using Insurance.Reference.Travel;
 

@@ -11,9 +11,8 @@ using System.Web.Http;
 
 namespace Insurance.Controller
 {
-    public class TravelAPIController : ApiController
+    public partial class TravelAPIController : ApiController
     {
-        LORLELIA quoteDAO;
 
         public ResultClass SellSSR(string EnquiryNo)
         {

@@ -8,7 +8,6 @@ using System.Text;
 using System.Web.Http;
 using System.Web.Http.Cors;
 using System.Web;
-using InsuranceServices;
 using System.ServiceModel;
 using InsuranceCommon;
 using InsuranceDataContract;

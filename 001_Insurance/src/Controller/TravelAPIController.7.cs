@@ -14,9 +14,8 @@ namespace Insurance.Controller
     /// Web API controller that returns one flight enquiry, assembled from two database calls into a
     /// single FlightData graph.
     /// </summary>
-    public class TravelAPIController : ApiController
+    public partial class TravelAPIController : ApiController
     {
-        LORLELIA quoteDAO;
 
         [HttpGet]
         public FlightData GetEnquiryDetails(string Id)

@@ -226,30 +226,30 @@ namespace Insurance.Reference.AirIndiaExpress {
                         UID}, this.onEndCreateSessionDelegate, this.onCreateSessionCompletedDelegate, userState);
         }
         
-        public Insurance.AkasaDataContract.AkasaEnquiryResponse GetAvailableFlights(Insurance.InsuranceDataContract.LocalAPIRequest allinfo, Insurance.InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID) {
+        public AkasaDataContract.AkasaEnquiryResponse GetAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID) {
             return base.Channel.GetAvailableFlights(allinfo, user, sessionId, UID);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginGetAvailableFlights(Insurance.InsuranceDataContract.LocalAPIRequest allinfo, Insurance.InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginGetAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetAvailableFlights(allinfo, user, sessionId, UID, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Insurance.AkasaDataContract.AkasaEnquiryResponse EndGetAvailableFlights(System.IAsyncResult result) {
+        public AkasaDataContract.AkasaEnquiryResponse EndGetAvailableFlights(System.IAsyncResult result) {
             return base.Channel.EndGetAvailableFlights(result);
         }
         
         private System.IAsyncResult OnBeginGetAvailableFlights(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.InsuranceDataContract.LocalAPIRequest allinfo = ((Insurance.InsuranceDataContract.LocalAPIRequest)(inValues[0]));
-            Insurance.InsuranceDataContract.UserStatsEnquiry user = ((Insurance.InsuranceDataContract.UserStatsEnquiry)(inValues[1]));
+            InsuranceDataContract.LocalAPIRequest allinfo = ((InsuranceDataContract.LocalAPIRequest)(inValues[0]));
+            InsuranceDataContract.UserStatsEnquiry user = ((InsuranceDataContract.UserStatsEnquiry)(inValues[1]));
             string sessionId = ((string)(inValues[2]));
             string UID = ((string)(inValues[3]));
             return this.BeginGetAvailableFlights(allinfo, user, sessionId, UID, callback, asyncState);
         }
         
         private object[] OnEndGetAvailableFlights(System.IAsyncResult result) {
-            Insurance.AkasaDataContract.AkasaEnquiryResponse retVal = this.EndGetAvailableFlights(result);
+            AkasaDataContract.AkasaEnquiryResponse retVal = this.EndGetAvailableFlights(result);
             return new object[] {
                     retVal};
         }
@@ -261,11 +261,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void GetAvailableFlightsAsync(Insurance.InsuranceDataContract.LocalAPIRequest allinfo, Insurance.InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID) {
+        public void GetAvailableFlightsAsync(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID) {
             this.GetAvailableFlightsAsync(allinfo, user, sessionId, UID, null);
         }
         
-        public void GetAvailableFlightsAsync(Insurance.InsuranceDataContract.LocalAPIRequest allinfo, Insurance.InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID, object userState) {
+        public void GetAvailableFlightsAsync(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID, object userState) {
             if ((this.onBeginGetAvailableFlightsDelegate == null)) {
                 this.onBeginGetAvailableFlightsDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginGetAvailableFlights);
             }
@@ -282,29 +282,29 @@ namespace Insurance.Reference.AirIndiaExpress {
                         UID}, this.onEndGetAvailableFlightsDelegate, this.onGetAvailableFlightsCompletedDelegate, userState);
         }
         
-        public Insurance.AkasaDataContract.AkasaEnquiryResponse CreateSessionGetFlights(Insurance.InsuranceDataContract.LocalAPIRequest allinfo, Insurance.InsuranceDataContract.UserStatsEnquiry user, string UID) {
+        public AkasaDataContract.AkasaEnquiryResponse CreateSessionGetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID) {
             return base.Channel.CreateSessionGetFlights(allinfo, user, UID);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginCreateSessionGetFlights(Insurance.InsuranceDataContract.LocalAPIRequest allinfo, Insurance.InsuranceDataContract.UserStatsEnquiry user, string UID, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginCreateSessionGetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginCreateSessionGetFlights(allinfo, user, UID, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Insurance.AkasaDataContract.AkasaEnquiryResponse EndCreateSessionGetFlights(System.IAsyncResult result) {
+        public AkasaDataContract.AkasaEnquiryResponse EndCreateSessionGetFlights(System.IAsyncResult result) {
             return base.Channel.EndCreateSessionGetFlights(result);
         }
         
         private System.IAsyncResult OnBeginCreateSessionGetFlights(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.InsuranceDataContract.LocalAPIRequest allinfo = ((Insurance.InsuranceDataContract.LocalAPIRequest)(inValues[0]));
-            Insurance.InsuranceDataContract.UserStatsEnquiry user = ((Insurance.InsuranceDataContract.UserStatsEnquiry)(inValues[1]));
+            InsuranceDataContract.LocalAPIRequest allinfo = ((InsuranceDataContract.LocalAPIRequest)(inValues[0]));
+            InsuranceDataContract.UserStatsEnquiry user = ((InsuranceDataContract.UserStatsEnquiry)(inValues[1]));
             string UID = ((string)(inValues[2]));
             return this.BeginCreateSessionGetFlights(allinfo, user, UID, callback, asyncState);
         }
         
         private object[] OnEndCreateSessionGetFlights(System.IAsyncResult result) {
-            Insurance.AkasaDataContract.AkasaEnquiryResponse retVal = this.EndCreateSessionGetFlights(result);
+            AkasaDataContract.AkasaEnquiryResponse retVal = this.EndCreateSessionGetFlights(result);
             return new object[] {
                     retVal};
         }
@@ -316,11 +316,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void CreateSessionGetFlightsAsync(Insurance.InsuranceDataContract.LocalAPIRequest allinfo, Insurance.InsuranceDataContract.UserStatsEnquiry user, string UID) {
+        public void CreateSessionGetFlightsAsync(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID) {
             this.CreateSessionGetFlightsAsync(allinfo, user, UID, null);
         }
         
-        public void CreateSessionGetFlightsAsync(Insurance.InsuranceDataContract.LocalAPIRequest allinfo, Insurance.InsuranceDataContract.UserStatsEnquiry user, string UID, object userState) {
+        public void CreateSessionGetFlightsAsync(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, object userState) {
             if ((this.onBeginCreateSessionGetFlightsDelegate == null)) {
                 this.onBeginCreateSessionGetFlightsDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginCreateSessionGetFlights);
             }
@@ -336,12 +336,12 @@ namespace Insurance.Reference.AirIndiaExpress {
                         UID}, this.onEndCreateSessionGetFlightsDelegate, this.onCreateSessionGetFlightsCompletedDelegate, userState);
         }
         
-        public void GetItineraryPrice(Insurance.InsuranceDataContract.LocalItineraryPriceRequest allinfo) {
+        public void GetItineraryPrice(InsuranceDataContract.LocalItineraryPriceRequest allinfo) {
             base.Channel.GetItineraryPrice(allinfo);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginGetItineraryPrice(Insurance.InsuranceDataContract.LocalItineraryPriceRequest allinfo, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginGetItineraryPrice(InsuranceDataContract.LocalItineraryPriceRequest allinfo, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetItineraryPrice(allinfo, callback, asyncState);
         }
         
@@ -351,7 +351,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private System.IAsyncResult OnBeginGetItineraryPrice(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.InsuranceDataContract.LocalItineraryPriceRequest allinfo = ((Insurance.InsuranceDataContract.LocalItineraryPriceRequest)(inValues[0]));
+            InsuranceDataContract.LocalItineraryPriceRequest allinfo = ((InsuranceDataContract.LocalItineraryPriceRequest)(inValues[0]));
             return this.BeginGetItineraryPrice(allinfo, callback, asyncState);
         }
         
@@ -367,11 +367,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void GetItineraryPriceAsync(Insurance.InsuranceDataContract.LocalItineraryPriceRequest allinfo) {
+        public void GetItineraryPriceAsync(InsuranceDataContract.LocalItineraryPriceRequest allinfo) {
             this.GetItineraryPriceAsync(allinfo, null);
         }
         
-        public void GetItineraryPriceAsync(Insurance.InsuranceDataContract.LocalItineraryPriceRequest allinfo, object userState) {
+        public void GetItineraryPriceAsync(InsuranceDataContract.LocalItineraryPriceRequest allinfo, object userState) {
             if ((this.onBeginGetItineraryPriceDelegate == null)) {
                 this.onBeginGetItineraryPriceDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginGetItineraryPrice);
             }
@@ -385,12 +385,12 @@ namespace Insurance.Reference.AirIndiaExpress {
                         allinfo}, this.onEndGetItineraryPriceDelegate, this.onGetItineraryPriceCompletedDelegate, userState);
         }
         
-        public void GetInfantQuote(Insurance.AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider) {
+        public void GetInfantQuote(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider) {
             base.Channel.GetInfantQuote(enq, UID, sessionId, Provider);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginGetInfantQuote(Insurance.AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginGetInfantQuote(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetInfantQuote(enq, UID, sessionId, Provider, callback, asyncState);
         }
         
@@ -400,7 +400,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private System.IAsyncResult OnBeginGetInfantQuote(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.AirIndiaEx.InfantQuote enq = ((Insurance.AirIndiaEx.InfantQuote)(inValues[0]));
+            AirIndiaEx.InfantQuote enq = ((AirIndiaEx.InfantQuote)(inValues[0]));
             string UID = ((string)(inValues[1]));
             string sessionId = ((string)(inValues[2]));
             string Provider = ((string)(inValues[3]));
@@ -419,11 +419,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void GetInfantQuoteAsync(Insurance.AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider) {
+        public void GetInfantQuoteAsync(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider) {
             this.GetInfantQuoteAsync(enq, UID, sessionId, Provider, null);
         }
         
-        public void GetInfantQuoteAsync(Insurance.AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider, object userState) {
+        public void GetInfantQuoteAsync(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider, object userState) {
             if ((this.onBeginGetInfantQuoteDelegate == null)) {
                 this.onBeginGetInfantQuoteDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginGetInfantQuote);
             }
@@ -489,12 +489,12 @@ namespace Insurance.Reference.AirIndiaExpress {
                         EnquiryNo}, this.onEndGetMulticityAvailableFlightsDelegate, this.onGetMulticityAvailableFlightsCompletedDelegate, userState);
         }
         
-        public void UpdateContact(Insurance.InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider) {
+        public void UpdateContact(InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider) {
             base.Channel.UpdateContact(enq, UID, sessionId, Provider);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginUpdateContact(Insurance.InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginUpdateContact(InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginUpdateContact(enq, UID, sessionId, Provider, callback, asyncState);
         }
         
@@ -504,7 +504,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private System.IAsyncResult OnBeginUpdateContact(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.InsuranceDataContract.PassengerList enq = ((Insurance.InsuranceDataContract.PassengerList)(inValues[0]));
+            InsuranceDataContract.PassengerList enq = ((InsuranceDataContract.PassengerList)(inValues[0]));
             string UID = ((string)(inValues[1]));
             string sessionId = ((string)(inValues[2]));
             string Provider = ((string)(inValues[3]));
@@ -523,11 +523,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void UpdateContactAsync(Insurance.InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider) {
+        public void UpdateContactAsync(InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider) {
             this.UpdateContactAsync(enq, UID, sessionId, Provider, null);
         }
         
-        public void UpdateContactAsync(Insurance.InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider, object userState) {
+        public void UpdateContactAsync(InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider, object userState) {
             if ((this.onBeginUpdateContactDelegate == null)) {
                 this.onBeginUpdateContactDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginUpdateContact);
             }
@@ -544,12 +544,12 @@ namespace Insurance.Reference.AirIndiaExpress {
                         Provider}, this.onEndUpdateContactDelegate, this.onUpdateContactCompletedDelegate, userState);
         }
         
-        public void UpdatePax(Insurance.InsuranceDataContract.PassengerInformation enq, string UID, string sessionId, string Provider, string EnquiryNo) {
+        public void UpdatePax(InsuranceDataContract.PassengerInformation enq, string UID, string sessionId, string Provider, string EnquiryNo) {
             base.Channel.UpdatePax(enq, UID, sessionId, Provider, EnquiryNo);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginUpdatePax(Insurance.InsuranceDataContract.PassengerInformation enq, string UID, string sessionId, string Provider, string EnquiryNo, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginUpdatePax(InsuranceDataContract.PassengerInformation enq, string UID, string sessionId, string Provider, string EnquiryNo, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginUpdatePax(enq, UID, sessionId, Provider, EnquiryNo, callback, asyncState);
         }
         
@@ -559,7 +559,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private System.IAsyncResult OnBeginUpdatePax(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.InsuranceDataContract.PassengerInformation enq = ((Insurance.InsuranceDataContract.PassengerInformation)(inValues[0]));
+            InsuranceDataContract.PassengerInformation enq = ((InsuranceDataContract.PassengerInformation)(inValues[0]));
             string UID = ((string)(inValues[1]));
             string sessionId = ((string)(inValues[2]));
             string Provider = ((string)(inValues[3]));
@@ -579,11 +579,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void UpdatePaxAsync(Insurance.InsuranceDataContract.PassengerInformation enq, string UID, string sessionId, string Provider, string EnquiryNo) {
+        public void UpdatePaxAsync(InsuranceDataContract.PassengerInformation enq, string UID, string sessionId, string Provider, string EnquiryNo) {
             this.UpdatePaxAsync(enq, UID, sessionId, Provider, EnquiryNo, null);
         }
         
-        public void UpdatePaxAsync(Insurance.InsuranceDataContract.PassengerInformation enq, string UID, string sessionId, string Provider, string EnquiryNo, object userState) {
+        public void UpdatePaxAsync(InsuranceDataContract.PassengerInformation enq, string UID, string sessionId, string Provider, string EnquiryNo, object userState) {
             if ((this.onBeginUpdatePaxDelegate == null)) {
                 this.onBeginUpdatePaxDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginUpdatePax);
             }
@@ -601,12 +601,12 @@ namespace Insurance.Reference.AirIndiaExpress {
                         EnquiryNo}, this.onEndUpdatePaxDelegate, this.onUpdatePaxCompletedDelegate, userState);
         }
         
-        public void PaymentRequest(Insurance.AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider) {
+        public void PaymentRequest(AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider) {
             base.Channel.PaymentRequest(enq, UID, sessionId, Provider);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginPaymentRequest(Insurance.AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginPaymentRequest(AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginPaymentRequest(enq, UID, sessionId, Provider, callback, asyncState);
         }
         
@@ -616,7 +616,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private System.IAsyncResult OnBeginPaymentRequest(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.AirIndiaEx.AddPaymentRequest enq = ((Insurance.AirIndiaEx.AddPaymentRequest)(inValues[0]));
+            AirIndiaEx.AddPaymentRequest enq = ((AirIndiaEx.AddPaymentRequest)(inValues[0]));
             string UID = ((string)(inValues[1]));
             string sessionId = ((string)(inValues[2]));
             string Provider = ((string)(inValues[3]));
@@ -635,11 +635,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void PaymentRequestAsync(Insurance.AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider) {
+        public void PaymentRequestAsync(AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider) {
             this.PaymentRequestAsync(enq, UID, sessionId, Provider, null);
         }
         
-        public void PaymentRequestAsync(Insurance.AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider, object userState) {
+        public void PaymentRequestAsync(AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider, object userState) {
             if ((this.onBeginPaymentRequestDelegate == null)) {
                 this.onBeginPaymentRequestDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginPaymentRequest);
             }
@@ -656,22 +656,22 @@ namespace Insurance.Reference.AirIndiaExpress {
                         Provider}, this.onEndPaymentRequestDelegate, this.onPaymentRequestCompletedDelegate, userState);
         }
         
-        public Insurance.InsuranceDataContract.ResultClass BookingCommit(Insurance.AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider) {
+        public InsuranceDataContract.ResultClass BookingCommit(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider) {
             return base.Channel.BookingCommit(enq, UID, sessionId, Provider);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginBookingCommit(Insurance.AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginBookingCommit(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginBookingCommit(enq, UID, sessionId, Provider, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Insurance.InsuranceDataContract.ResultClass EndBookingCommit(System.IAsyncResult result) {
+        public InsuranceDataContract.ResultClass EndBookingCommit(System.IAsyncResult result) {
             return base.Channel.EndBookingCommit(result);
         }
         
         private System.IAsyncResult OnBeginBookingCommit(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.AirIndiaEx.BookingCommit enq = ((Insurance.AirIndiaEx.BookingCommit)(inValues[0]));
+            AirIndiaEx.BookingCommit enq = ((AirIndiaEx.BookingCommit)(inValues[0]));
             string UID = ((string)(inValues[1]));
             string sessionId = ((string)(inValues[2]));
             string Provider = ((string)(inValues[3]));
@@ -679,7 +679,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private object[] OnEndBookingCommit(System.IAsyncResult result) {
-            Insurance.InsuranceDataContract.ResultClass retVal = this.EndBookingCommit(result);
+            InsuranceDataContract.ResultClass retVal = this.EndBookingCommit(result);
             return new object[] {
                     retVal};
         }
@@ -691,11 +691,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void BookingCommitAsync(Insurance.AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider) {
+        public void BookingCommitAsync(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider) {
             this.BookingCommitAsync(enq, UID, sessionId, Provider, null);
         }
         
-        public void BookingCommitAsync(Insurance.AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider, object userState) {
+        public void BookingCommitAsync(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider, object userState) {
             if ((this.onBeginBookingCommitDelegate == null)) {
                 this.onBeginBookingCommitDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginBookingCommit);
             }
@@ -712,12 +712,12 @@ namespace Insurance.Reference.AirIndiaExpress {
                         Provider}, this.onEndBookingCommitDelegate, this.onBookingCommitCompletedDelegate, userState);
         }
         
-        public void GetAvailableSRS(Insurance.AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider) {
+        public void GetAvailableSRS(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider) {
             base.Channel.GetAvailableSRS(enq, UID, sessionId, Provider);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginGetAvailableSRS(Insurance.AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginGetAvailableSRS(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetAvailableSRS(enq, UID, sessionId, Provider, callback, asyncState);
         }
         
@@ -727,7 +727,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private System.IAsyncResult OnBeginGetAvailableSRS(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.AirIndiaEx.SSRAvailability enq = ((Insurance.AirIndiaEx.SSRAvailability)(inValues[0]));
+            AirIndiaEx.SSRAvailability enq = ((AirIndiaEx.SSRAvailability)(inValues[0]));
             string UID = ((string)(inValues[1]));
             string sessionId = ((string)(inValues[2]));
             string Provider = ((string)(inValues[3]));
@@ -746,11 +746,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void GetAvailableSRSAsync(Insurance.AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider) {
+        public void GetAvailableSRSAsync(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider) {
             this.GetAvailableSRSAsync(enq, UID, sessionId, Provider, null);
         }
         
-        public void GetAvailableSRSAsync(Insurance.AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider, object userState) {
+        public void GetAvailableSRSAsync(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider, object userState) {
             if ((this.onBeginGetAvailableSRSDelegate == null)) {
                 this.onBeginGetAvailableSRSDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginGetAvailableSRS);
             }
@@ -767,12 +767,12 @@ namespace Insurance.Reference.AirIndiaExpress {
                         Provider}, this.onEndGetAvailableSRSDelegate, this.onGetAvailableSRSCompletedDelegate, userState);
         }
         
-        public void GetSellSSRDetails(Insurance.AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider) {
+        public void GetSellSSRDetails(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider) {
             base.Channel.GetSellSSRDetails(enq, UID, sessionId, Provider);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginGetSellSSRDetails(Insurance.AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginGetSellSSRDetails(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetSellSSRDetails(enq, UID, sessionId, Provider, callback, asyncState);
         }
         
@@ -782,7 +782,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private System.IAsyncResult OnBeginGetSellSSRDetails(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.AirIndiaEx.SellSSR enq = ((Insurance.AirIndiaEx.SellSSR)(inValues[0]));
+            AirIndiaEx.SellSSR enq = ((AirIndiaEx.SellSSR)(inValues[0]));
             string UID = ((string)(inValues[1]));
             string sessionId = ((string)(inValues[2]));
             string Provider = ((string)(inValues[3]));
@@ -801,11 +801,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void GetSellSSRDetailsAsync(Insurance.AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider) {
+        public void GetSellSSRDetailsAsync(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider) {
             this.GetSellSSRDetailsAsync(enq, UID, sessionId, Provider, null);
         }
         
-        public void GetSellSSRDetailsAsync(Insurance.AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider, object userState) {
+        public void GetSellSSRDetailsAsync(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider, object userState) {
             if ((this.onBeginGetSellSSRDetailsDelegate == null)) {
                 this.onBeginGetSellSSRDetailsDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginGetSellSSRDetails);
             }
@@ -822,7 +822,7 @@ namespace Insurance.Reference.AirIndiaExpress {
                         Provider}, this.onEndGetSellSSRDetailsDelegate, this.onGetSellSSRDetailsCompletedDelegate, userState);
         }
         
-        public Insurance.InsuranceDataContract.SeatMapResponse GetSeatMaps(string EnquiryNo, string UID, string sessionId, string Provider) {
+        public InsuranceDataContract.SeatMapResponse GetSeatMaps(string EnquiryNo, string UID, string sessionId, string Provider) {
             return base.Channel.GetSeatMaps(EnquiryNo, UID, sessionId, Provider);
         }
         
@@ -832,7 +832,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Insurance.InsuranceDataContract.SeatMapResponse EndGetSeatMaps(System.IAsyncResult result) {
+        public InsuranceDataContract.SeatMapResponse EndGetSeatMaps(System.IAsyncResult result) {
             return base.Channel.EndGetSeatMaps(result);
         }
         
@@ -845,7 +845,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private object[] OnEndGetSeatMaps(System.IAsyncResult result) {
-            Insurance.InsuranceDataContract.SeatMapResponse retVal = this.EndGetSeatMaps(result);
+            InsuranceDataContract.SeatMapResponse retVal = this.EndGetSeatMaps(result);
             return new object[] {
                     retVal};
         }
@@ -878,12 +878,12 @@ namespace Insurance.Reference.AirIndiaExpress {
                         Provider}, this.onEndGetSeatMapsDelegate, this.onGetSeatMapsCompletedDelegate, userState);
         }
         
-        public void GetSellSeatsDetails(Insurance.AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider) {
+        public void GetSellSeatsDetails(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider) {
             base.Channel.GetSellSeatsDetails(enq, UID, sessionId, Provider);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public System.IAsyncResult BeginGetSellSeatsDetails(Insurance.AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
+        public System.IAsyncResult BeginGetSellSeatsDetails(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetSellSeatsDetails(enq, UID, sessionId, Provider, callback, asyncState);
         }
         
@@ -893,7 +893,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private System.IAsyncResult OnBeginGetSellSeatsDetails(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            Insurance.AirIndiaEx.SellSeat enq = ((Insurance.AirIndiaEx.SellSeat)(inValues[0]));
+            AirIndiaEx.SellSeat enq = ((AirIndiaEx.SellSeat)(inValues[0]));
             string UID = ((string)(inValues[1]));
             string sessionId = ((string)(inValues[2]));
             string Provider = ((string)(inValues[3]));
@@ -912,11 +912,11 @@ namespace Insurance.Reference.AirIndiaExpress {
             }
         }
         
-        public void GetSellSeatsDetailsAsync(Insurance.AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider) {
+        public void GetSellSeatsDetailsAsync(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider) {
             this.GetSellSeatsDetailsAsync(enq, UID, sessionId, Provider, null);
         }
         
-        public void GetSellSeatsDetailsAsync(Insurance.AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider, object userState) {
+        public void GetSellSeatsDetailsAsync(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider, object userState) {
             if ((this.onBeginGetSellSeatsDetailsDelegate == null)) {
                 this.onBeginGetSellSeatsDetailsDelegate = new System.ServiceModel.ClientBase<Insurance.Reference.AirIndiaExpress.IAirindiaExpressService>.BeginOperationDelegate(this.OnBeginGetSellSeatsDetails);
             }
@@ -1107,7 +1107,7 @@ namespace Insurance.Reference.AirIndiaExpress {
                         PaxIds}, this.onEndCancelJourneyDelegate, this.onCancelJourneyCompletedDelegate, userState);
         }
         
-        public Insurance.AirIndiaEx.UIRefundResponse Refund(string PNR, string EnquiryNo, string UID, string Provider) {
+        public AirIndiaEx.UIRefundResponse Refund(string PNR, string EnquiryNo, string UID, string Provider) {
             return base.Channel.Refund(PNR, EnquiryNo, UID, Provider);
         }
         
@@ -1117,7 +1117,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Insurance.AirIndiaEx.UIRefundResponse EndRefund(System.IAsyncResult result) {
+        public AirIndiaEx.UIRefundResponse EndRefund(System.IAsyncResult result) {
             return base.Channel.EndRefund(result);
         }
         
@@ -1130,7 +1130,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private object[] OnEndRefund(System.IAsyncResult result) {
-            Insurance.AirIndiaEx.UIRefundResponse retVal = this.EndRefund(result);
+            AirIndiaEx.UIRefundResponse retVal = this.EndRefund(result);
             return new object[] {
                     retVal};
         }
@@ -1163,7 +1163,7 @@ namespace Insurance.Reference.AirIndiaExpress {
                         Provider}, this.onEndRefundDelegate, this.onRefundCompletedDelegate, userState);
         }
         
-        public Insurance.AirIndiaEx.UIRefundResponse RefundJourney(string PNR, string EnquiryNo, string UID, string Provider, string JKey, string[] PaxIds) {
+        public AirIndiaEx.UIRefundResponse RefundJourney(string PNR, string EnquiryNo, string UID, string Provider, string JKey, string[] PaxIds) {
             return base.Channel.RefundJourney(PNR, EnquiryNo, UID, Provider, JKey, PaxIds);
         }
         
@@ -1173,7 +1173,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Insurance.AirIndiaEx.UIRefundResponse EndRefundJourney(System.IAsyncResult result) {
+        public AirIndiaEx.UIRefundResponse EndRefundJourney(System.IAsyncResult result) {
             return base.Channel.EndRefundJourney(result);
         }
         
@@ -1188,7 +1188,7 @@ namespace Insurance.Reference.AirIndiaExpress {
         }
         
         private object[] OnEndRefundJourney(System.IAsyncResult result) {
-            Insurance.AirIndiaEx.UIRefundResponse retVal = this.EndRefundJourney(result);
+            AirIndiaEx.UIRefundResponse retVal = this.EndRefundJourney(result);
             return new object[] {
                     retVal};
         }
