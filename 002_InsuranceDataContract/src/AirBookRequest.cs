@@ -27,6 +27,8 @@ namespace InsuranceDataContract
         public string PaxType { get; set; }
         public string Email { get; set; }
         public string DOB { get; set; }
+        public string PassengerNumber { get; set; }
+        public List<GetBooking.Seats> seats { get; set; }
 
         public PaxAddress Address { get; set; }
         public PaxPhone Phome { get; set; }

@@ -44,7 +44,7 @@ namespace InsuranceDAL
                 try
                 {
                     // Fares accumulate across all top-level properties and are never cleared.
-                    List<Fare> fares = new List<Fare>();
+                    List<AkasaDataContract.Fare> fares = new List<AkasaDataContract.Fare>();
 
                     // The reply is an object. Each property's value carries faresAvailable, and
                     // array properties whose objects hold trips.
@@ -66,7 +66,7 @@ namespace InsuranceDAL
                                 var ds = ConvertXmlToDataSet(jsonsss);
                                 foreach (DataRow dr in ds.Tables["Root"].Rows)
                                 {
-                                    Fare fare = new Fare();
+                                    AkasaDataContract.Fare fare = new AkasaDataContract.Fare();
                                     fare.fareAvailabilityKey = dr["fareAvailabilityKey"].ToString();
 
                                     foreach (DataRow dr2 in ds.Tables["totals"].Rows)

@@ -222,7 +222,7 @@ namespace InsuranceDAL
                         classInfantQuote.keys.Add(keys);
                     }
 
-                    classInfantQuote.passengers = new Passengers();
+                    classInfantQuote.passengers = new AirIndiaEx.Passengers();
                     List<PaxType> list = new List<PaxType>();
                     foreach (DataRow Pax in dataset.Tables[1].Rows)
                     {

@@ -96,14 +96,14 @@ namespace InsuranceDAL
 				txtTravelAgent = ssr.BookingInfo.ModifiedAgentID;
 
 
-				List<GetBooking.PaxDetail> paxList = new List<GetBooking.PaxDetail>();
+				List<InsuranceDataContract.PaxDetail> paxList = new List<InsuranceDataContract.PaxDetail>();
 				List<GetBooking.Seats> paxSeats = new List<GetBooking.Seats>();
 				foreach (GetBooking.Passenger ps in ssr.Passengers)
 				{
 					paxSeats = new List<GetBooking.Seats>();
 					string txtPaxNumber = ps.PassengerNumber;
 
-					GetBooking.PaxDetail pd101 = new GetBooking.PaxDetail();
+					InsuranceDataContract.PaxDetail pd101 = new InsuranceDataContract.PaxDetail();
 					pd101.PassengerNumber = txtPaxNumber; ;
 					pd101.FirstName = ps.Names[0].FirstName;
 					pd101.LastName = ps.Names[0].LastName;
@@ -140,13 +140,13 @@ namespace InsuranceDAL
 					//******** get the PNR Addons********
 					if (ps.PassengerFees.Count > 0)
 					{
-						foreach (GetBooking.PassengerFee pf in ps.PassengerFees)
+						foreach (InsuranceDataContract.PassengerFee pf in ps.PassengerFees)
 						{
 							// Only tmpTot is saved. The stored amount is the sum of every charge
 							// on the fee, with INFT and GST included. For example, 500 + 90 GST +
 							// 100 INFT stores 690.
 							double totAmt = 0, totGST = 0,totInf=0,tmpTot=0;
-							foreach (GetBooking.BookingServiceCharge bp in pf.ServiceCharges)
+							foreach (InsuranceDataContract.BookingServiceCharge bp in pf.ServiceCharges)
 							{
 								// Codes are upper-cased so the comparisons ignore case.
 								if (bp.ChargeCode.ToUpper() == "INFT" && bp.TicketCode.ToUpper() == "INF")
@@ -191,7 +191,7 @@ namespace InsuranceDAL
 
 						// The seat and SSR loops below sit inside this fare loop. They run once
 						// per fare on the segment and never run for a segment with no fares.
-						foreach (GetBooking.Fare fr in seg.Fares)
+						foreach (InsuranceDataContract.Fare fr in seg.Fares)
 						{
 							txtFareClass = fr.FareClassOfService;
 							txtTravelclass = fr.TravelClassCode;
@@ -199,7 +199,7 @@ namespace InsuranceDAL
 							txtFareClassCode = fr.ProductClass;
 
 							//fare calculation
-							foreach (GetBooking.PaxFare pf in fr.PaxFares)
+							foreach (InsuranceDataContract.PaxFare pf in fr.PaxFares)
 							{
 								double txtRevfare = 0;
 								double txtAvgFare = 0;
@@ -222,7 +222,7 @@ namespace InsuranceDAL
 								double totCancelFee = 0;
 								double totJNTax = 0;
 
-								foreach (GetBooking.BookingServiceCharge bsc in pf.ServiceCharges)
+								foreach (InsuranceDataContract.BookingServiceCharge bsc in pf.ServiceCharges)
 								{
 									#region //forEach ServiceCharge
 									// One fare row is added per service charge, per passenger
@@ -268,7 +268,7 @@ namespace InsuranceDAL
 								seatTable.Rows.Add(paxSeatTable);
 							}
 
-							foreach (GetBooking.PaxSSR pssr in seg.PaxSSRs)
+							foreach (InsuranceDataContract.PaxSSR pssr in seg.PaxSSRs)
 							{
 								//*********************Getting SSR details from Journeys/Segment/PaxSSR*************************************	
 								DataRow paxaddonTable = addonselectTable.NewRow();
@@ -297,7 +297,7 @@ namespace InsuranceDAL
 				txttfc = ssr.BookingSum.BalanceDue.ToString();
 				txtbfc = ssr.BookingSum.TotalCost.ToString();
 
-				foreach (GetBooking.BookingContact bc in ssr.BookingContacts)
+				foreach (InsuranceDataContract.BookingContact bc in ssr.BookingContacts)
 				{
 					// Only the first contact whose customer number is exactly 15 characters is
 					// used. If none match, the customer fields stay empty.
@@ -351,7 +351,7 @@ namespace InsuranceDAL
 						// Only the first fare sets the class fields. The variables live at method
 						// scope, so a segment with no fares keeps the previous segment's values,
 						// or empty strings for the first segment.
-						foreach (GetBooking.Fare fr in seg.Fares)
+						foreach (InsuranceDataContract.Fare fr in seg.Fares)
 						{
 							txtFareClass = fr.FareClassOfService;
 							txtTravelclass = fr.TravelClassCode;
@@ -359,7 +359,7 @@ namespace InsuranceDAL
 							txtFareClassCode = fr.ProductClass;
 							break;
 						}
-						foreach (GetBooking.Leg leg in seg.Legs)
+						foreach (InsuranceDataContract.Leg leg in seg.Legs)
 						{
 							GetBooking.Seats remark = new GetBooking.Seats();
 							remark.ArrivalStation = leg.ArrivalStation;
@@ -410,13 +410,13 @@ namespace InsuranceDAL
 					txt5 = "R";
 				}
 				string bc78 = "";
-				foreach (GetBooking.BookingComment bct in ssr.BookingComments)
+				foreach (InsuranceDataContract.BookingComment bct in ssr.BookingComments)
 				{
 					bc78 = bct.CommentText + ", ";
 				}
 				bd100.BookingComments = bc78;
 				bd100.pax = paxList;
-				foreach (GetBooking.Payment bp in ssr.Payments)
+				foreach (InsuranceDataContract.Payment bp in ssr.Payments)
 				{
 					continue;
 				}

@@ -217,7 +217,7 @@ namespace InsuranceDAL
 
                 AirService.typeBaseAirSegment[] segs = ((BaseAvailabilitySearchRsp)obj).AirSegmentList;
                 List<AirService.typeBaseAirSegment> seglist = new List<AirService.typeBaseAirSegment>();
-                List<Journey> jourlist = new List<Journey>();
+                List<AirService.Journey> jourlist = new List<AirService.Journey>();
                 // Every element of Items is cast to AirPricingSolution. Any other item type throws
                 // InvalidCastException and ends the whole save in the catch below.
                 IEnumerator priceSolution = ((AirSearchRsp)obj).Items.GetEnumerator();
@@ -263,7 +263,7 @@ namespace InsuranceDAL
                         }
                     }
                 }
-                Journey[] journey1 = jourlist.ToArray();
+                AirService.Journey[] journey1 = jourlist.ToArray();
 
                 foreach (var segmentskey in journey1)
                 {
@@ -276,7 +276,7 @@ namespace InsuranceDAL
                     // for this journey share it as @JourneyNo.
                     int journey_id = Convert.ToInt32(_policyDb.ExecuteScalar(objCmd));
 
-                    Journey journeyMain = segmentskey;
+                    AirService.Journey journeyMain = segmentskey;
                     if (journeyMain != null)
                     {
                         foreach (var segkey in journeyMain.AirSegmentRef)
@@ -1598,7 +1598,7 @@ namespace InsuranceDAL
 
                 AirService.typeBaseAirSegment[] segs = ((BaseAvailabilitySearchRsp)obj).AirSegmentList;
                 List<AirService.typeBaseAirSegment> seglist = new List<AirService.typeBaseAirSegment>();
-                List<Journey> jourlist = new List<Journey>();
+                List<AirService.Journey> jourlist = new List<AirService.Journey>();
                 IEnumerator priceSolution = ((AirSearchRsp)obj).Items.GetEnumerator();
                 List<AirPricingSolution> priceSoultinList = new List<AirPricingSolution>();
                 List<TravelPortAirSegment> travelist = new List<TravelPortAirSegment>();
@@ -1638,7 +1638,7 @@ namespace InsuranceDAL
                         }
                     }
                 }
-                Journey[] journey1 = jourlist.ToArray();
+                AirService.Journey[] journey1 = jourlist.ToArray();
 
                 foreach (var segmentskey in journey1)
                 {
@@ -1649,7 +1649,7 @@ namespace InsuranceDAL
                       EnquiryNo);
                     int journey_id = Convert.ToInt32(_policyDb.ExecuteScalar(objCmd));
 
-                    Journey journeyMain = segmentskey;
+                    AirService.Journey journeyMain = segmentskey;
                     if (journeyMain != null)
                     {
                         foreach (var segkey in journeyMain.AirSegmentRef)

@@ -106,7 +106,7 @@ namespace Insurance.Controller
         }
 
         [HttpPost]
-        public ResultClass GetSellSSRDetails(SellSSR enq, string UID, string sessionId, string Provider)
+        public ResultClass GetSellSSRDetails(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider)
         {
             ResultClass res = new ResultClass();
             Reference.AirIndiaExpress.AirindiaExpressServiceClient c = new Reference.AirIndiaExpress.AirindiaExpressServiceClient();
@@ -128,7 +128,7 @@ namespace Insurance.Controller
         }
 
         [HttpPost]
-        public ResultClass GetSellSeatsDetails(SellSeat enq, string UID, string sessionId, string Provider)
+        public ResultClass GetSellSeatsDetails(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider)
         {
             ResultClass res = new ResultClass();
 

@@ -452,13 +452,13 @@ namespace Insurance.Controller
                 bookingDetail.BalanceDue = booking.BookingSum.BalanceDue;
                 bookingDetail.PNR = booking.RecordLocator;
                 bookingDetail.TotalCost = booking.BookingSum.TotalCost;
-                List<GetBooking.PaxDetail> pax = new List<GetBooking.PaxDetail>();
+                List<InsuranceDataContract.PaxDetail> pax = new List<InsuranceDataContract.PaxDetail>();
                 List<GetBooking.Seats> seats = new List<GetBooking.Seats>();
                 foreach (GetBooking.Passenger psg in booking.Passengers)
                 {
                     seats = new List<GetBooking.Seats>();
                     string pasNo = psg.PassengerNumber;
-                    GetBooking.PaxDetail person = new GetBooking.PaxDetail();
+                    InsuranceDataContract.PaxDetail person = new InsuranceDataContract.PaxDetail();
                     person.PassengerNumber = pasNo;
                     person.FirstName = psg.Names[0].FirstName;
                     person.LastName = psg.Names[0].LastName;
@@ -468,7 +468,7 @@ namespace Insurance.Controller
                     {
                         foreach (GetBooking.Segment seg in jrn.Segments)
                         {
-                            foreach (GetBooking.Leg leg in seg.Legs)
+                            foreach (InsuranceDataContract.Leg leg in seg.Legs)
                             {
                                 GetBooking.Seats seat = new GetBooking.Seats();
                                 seat.ArrivalStation = leg.ArrivalStation;
@@ -485,7 +485,7 @@ namespace Insurance.Controller
                                     }
                                 }
 
-                                GetBooking.PaxSegment paxSeg = seg.PaxSegments[Convert.ToInt32(pasNo)];
+                                InsuranceDataContract.PaxSegment paxSeg = seg.PaxSegments[Convert.ToInt32(pasNo)];
                                 if (paxSeg.PassengerNumber == pasNo)
                                 {
                                     seat.BaggageAllowanceUnit = paxSeg.BaggageAllowanceWeightType;
@@ -500,7 +500,7 @@ namespace Insurance.Controller
                     pax.Add(person);
                 }
                 string comments = "";
-                foreach (GetBooking.BookingComment comment in booking.BookingComments)
+                foreach (InsuranceDataContract.BookingComment comment in booking.BookingComments)
                 {
                     comments += comment.CommentText + ", ";
                 }

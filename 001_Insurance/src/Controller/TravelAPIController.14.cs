@@ -327,7 +327,7 @@ namespace Insurance.Controller
         {
             string jsonString = "{\"credentials\": {\"username\": \"YOUR_USERNAME\", \"password\": \"YOUR_PASSWORD\", \"domain\": \"EXT\"}}";
             string Path = "/v2/token";
-            RestClient client1 = new RestClient("https://tbnk-reyalrb.qp.akasaair.com/api/nsk");
+            RestClient client1 = new RestClient(System.Configuration.ConfigurationManager.AppSettings["AkasaTokenBaseUrl"] ?? "https://tbnk-reyalrb.qp.akasaair.com/api/nsk");
             
             client1.AddDefaultHeader("Accept", "*/*");
             client1.AddDefaultHeader("User-Agent", "");

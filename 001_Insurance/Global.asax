@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="Insurance.WebApiApplication" Language="C#" %>
