@@ -26,7 +26,7 @@ namespace Insurance.Controller
         /// below.
         /// </summary>
         [HttpPost]
-        public HttpResponseMessage GetHomePageData([FromBody]string Search = "")
+        public HttpResponseMessage GetHomePageData([FromBody]string Search)
         {
             try
             {
