@@ -9,6 +9,9 @@ namespace Insurance.Tests
     /// </summary>
     public static class Db
     {
+        // This run's own values, so rows left by an earlier run against the same database don't matter.
+        public static readonly string Tag = System.Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+
         static MySqlCommand Command(MySqlConnection connection, string sql, object[] values)
         {
             var command = new MySqlCommand(sql, connection);

@@ -32,24 +32,24 @@ namespace Insurance.Tests
         [Fact]
         public void HomePageDataNamesItsFourTablesAndFiltersSectors()
         {
-            Db.Execute("INSERT INTO Airport (Code, City, Name) VALUES ('DEL', 'Delhi', 'Indira Gandhi'), ('BOM', 'Mumbai', 'Chhatrapati Shivaji')");
-            Db.Execute("INSERT INTO ProductClass (Name, Code, AirlineCode) VALUES ('Economy', 'Y', 'SG'), ('Business', 'C', 'SG')");
+            Db.Execute("INSERT INTO Airport (Code, City, Name) VALUES ('DEL', @p0, 'Indira Gandhi'), ('BOM', @p1, 'Chhatrapati Shivaji')", "Delhi" + Db.Tag, "Mumbai" + Db.Tag);
+            Db.Execute("INSERT INTO ProductClass (Name, Code, AirlineCode) VALUES ('Economy', 'Y', @p0), ('Business', 'C', @p0)", Db.Tag);
             Db.Execute("INSERT INTO UIFareType (UIFareTypeID, FareType, FareName) VALUES (1, 'R', 'Regular')");
             Db.Execute("INSERT INTO Airline (AirlineCode, AirlineName) VALUES ('SG', 'SpiceJet')");
-            var data = Post("api/TravelAPI/GetHomePageData", "\"Mum\"");
+            var data = Post("api/TravelAPI/GetHomePageData", "\"Mumbai" + Db.Tag + "\"");
             Assert.Equal(new[] { "Sectors", "Classes", "FareType", "Flights" }, ((JObject)data).Properties().Select(p => p.Name));
             Assert.Equal("BOM", (string)data["Sectors"].Single()["Code"]);
-            Assert.Equal(2, data["Classes"].Count());
+            Assert.Equal(2, data["Classes"].Count(c => (string)c["AirlineCode"] == Db.Tag));
         }
 
         [Fact]
         public void CancellationBaggageAndProductClassesListTheirRows()
         {
-            Db.Execute("INSERT INTO Cancellation (Sector, IsDomestic, Amount, Hours, Type, ClassName, Description) VALUES (NULL, 1, 3000, 4, 'Fee', 'Y', 'Within 4 hours')");
+            Db.Execute("INSERT INTO Cancellation (Sector, IsDomestic, Amount, Hours, Type, ClassName, Description) VALUES (NULL, 1, 3000, 4, 'Fee', 'Y', @p0)", "Within 4 hours " + Db.Tag);
             Db.Execute("INSERT INTO Baggage (Sector, IsDomestic, Dimension, EffectiveDate, Type, status) VALUES ('DEL-BOM', 1, '15 kg', '2026-01-01', 'Checkin', 1), ('DEL-BOM', 1, '99 kg', '2026-01-01', 'Old', 0)");
             Db.Execute("INSERT INTO ProductClass (Name, Code, AirlineCode) VALUES ('Premium', 'W', '6E')");
 
-            var cancellation = Get("api/TravelAPI/Cancellation").Single(c => (string)c["Description"] == "Within 4 hours");
+            var cancellation = Get("api/TravelAPI/Cancellation").Single(c => (string)c["Description"] == "Within 4 hours " + Db.Tag);
             Assert.Equal("All", (string)cancellation["Sector"]);
             Assert.DoesNotContain(Get("api/TravelAPI/Baggage"), b => (string)b["Dimension"] == "99 kg");
             Assert.Contains(Get("api/TravelAPI/Baggage"), b => (string)b["Dimension"] == "15 kg");
@@ -59,13 +59,13 @@ namespace Insurance.Tests
         [Fact]
         public void SsrTypesByAirlineAndByEnquiryAndMeals()
         {
-            Db.Execute("INSERT INTO SSRTypes (Type, Code, Provider, AirlineCode) VALUES ('Meals', 'VGML', 'SG', 'SG'), ('Baggage', 'XB10', 'SG', 'SG'), ('Meals', 'VGML', 'TP', 'AI')");
-            Db.Execute("INSERT INTO SSRAvailability (EnquiryNo, Sector, AirlineCode, FlightNo, SSRCode, SSRName, AvailableCount, Amount) VALUES ('T-SSR-1', 'DEL-BOM', 'SG', '8169', 'VGML', 'Veg meal', 20, 350), ('T-SSR-1', 'DEL-BOM', 'SG', '8169', 'XB10', 'Extra 10 kg', 5, 2500)");
+            Db.Execute("INSERT INTO SSRTypes (Type, Code, Provider, AirlineCode) VALUES ('Meals', 'VGML', 'SG', @p0), ('Baggage', 'XB10', 'SG', @p0), ('Meals', 'VGML', 'TP', 'AI')", Db.Tag);
+            Db.Execute("INSERT INTO SSRAvailability (EnquiryNo, Sector, AirlineCode, FlightNo, SSRCode, SSRName, AvailableCount, Amount) VALUES (@p0, 'DEL-BOM', @p1, '8169', 'VGML', 'Veg meal', 20, 350), (@p0, 'DEL-BOM', @p1, '8169', 'XB10', 'Extra 10 kg', 5, 2500)", "SSR-" + Db.Tag, Db.Tag);
 
-            var byAirline = Get("api/TravelAPI/SSRTypes?AirlineCode=SG&Provider=SG");
+            var byAirline = Get("api/TravelAPI/SSRTypes?AirlineCode=" + Db.Tag + "&Provider=SG");
             Assert.Equal(new[] { "VGML", "XB10" }, byAirline.Select(t => (string)t["Code"]).OrderBy(c => c));
-            Assert.Equal(2, Get("api/TravelAPI/SSRTypes?EnquiryNo=T-SSR-1").Count());
-            var meals = Post("api/TravelAPI/GetMeals", "{\"EnquiryNo\":\"T-SSR-1\",\"FlightNo\":\"8169\"}");
+            Assert.Equal(2, Get("api/TravelAPI/SSRTypes?EnquiryNo=SSR-" + Db.Tag).Count());
+            var meals = Post("api/TravelAPI/GetMeals", "{\"EnquiryNo\":\"SSR-" + Db.Tag + "\",\"FlightNo\":\"8169\"}");
             Assert.Equal("VGML", (string)meals.Single()["Code"]);
         }
 

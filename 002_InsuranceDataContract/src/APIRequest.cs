@@ -349,10 +349,7 @@ namespace InsuranceDataContract
         [DataMember]
         public string EmulateId { get; set; }
 
-        /// <summary>
-        /// Not a DataMember: ServiceCode, SGFareTypes and INFareTypes never cross the WCF boundary
-        /// and arrive null.
-        /// </summary>
+        [DataMember]
         public string ServiceCode { get; set; }
 
         [DataMember]
@@ -383,7 +380,9 @@ namespace InsuranceDataContract
         public List<string> FareClasses { get; set; }
         [DataMember]
         public string OldEnquiryNo { get; set; }
+        [DataMember]
         public List<string> SGFareTypes { get; set; }
+        [DataMember]
         public List<string> INFareTypes { get; set; }
     }
     /// <summary>
