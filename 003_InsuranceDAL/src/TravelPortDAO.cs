@@ -1829,7 +1829,7 @@ namespace InsuranceDAL
                                         int fareCount;
                                         foreach (var j in segkey1.Journey)
                                         {
-                                            journeyKey = string.Join(",", j.AirSegmentRef.Select(p => p.Key));
+                                            if (j.AirSegmentRef.Any(p => p.Key == segkey.Key)) journeyKey = string.Join(",", j.AirSegmentRef.Select(p => p.Key));
                                             // This is reset before each journey, so after the loop
                                             // it holds the position found in the last journey
                                             // scanned, or -1.
@@ -2165,8 +2165,8 @@ namespace InsuranceDAL
                                             }
                                         }
                                     }
-                                    // journeyKey holds the joined keys of the last journey scanned
-                                    // in the last pricing solution.
+                                    // journeyKey holds the joined keys of the journey that holds the
+                                    // segment.
                                     _policyDb.AddInParameter(objCmds, "@ORGNJourneyKey", DbType.String,
                                    journeyKey);
 
