@@ -24,6 +24,7 @@ namespace AirlineServices
             new[] { typeof(AirindiaExpressService), typeof(Insurance.Reference.AirIndiaExpress.IAirindiaExpressService) },
             new[] { typeof(FixedDepartureService), typeof(Insurance.Reference.FixedDeparture.IFixedDepartureService) },
             new[] { typeof(MystiflyServices), typeof(Insurance.Reference.Mystifly.IMystiflyServices) },
+            new[] { typeof(TravelportService), typeof(Insurance.Reference.Travel.ITravelportService) },
         };
 
         public static void Main()

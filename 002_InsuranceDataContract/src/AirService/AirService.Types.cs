@@ -522,7 +522,7 @@ namespace InsuranceDataContract.AirService {
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AirExchangeEligibilityReq { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AirExchangeEligibilityRsp { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AirItinerarySolution { }
-    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AirMerchandisingOfferAvailabilityRsp { }
+    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AirMerchandisingOfferAvailabilityRsp { public OptionalServices OptionalServices { get; set; } }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AirPriceRsp : BaseAirPriceRsp { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AirRefundBundle { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AirRefundInfo { }
@@ -537,7 +537,7 @@ namespace InsuranceDataContract.AirService {
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class Alliance { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AlternateLocationDistanceRef { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class APISRequirements { }
-    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AvailabilitySearchRsp { }
+    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AvailabilitySearchRsp : BaseAvailabilitySearchRsp { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class BaseAirExchangeMultiQuoteReq { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class BaseAirExchangeQuoteReq { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class BaseAirPriceReq { }
@@ -686,7 +686,7 @@ namespace InsuranceDataContract.AirService {
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class typeDistance { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class typeErrorInfo { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class typeEticketability { }
-    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class typeFarePenaltyPenaltyApplies { }
+    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public enum typeFarePenaltyPenaltyApplies { Anytime }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class typeFareSearchOption { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class typeFaresIndicator { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class typeFareTripType { }

@@ -626,8 +626,8 @@ namespace InsuranceDataContract.UniversalService {
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeVoucherInformation { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeWeight { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UnassociatedRemark { }
-    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UniversalRecord { }
-    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UniversalRecordRetrieveRsp { }
+    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UniversalRecord { public string LocatorCode { get; set; } }
+    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UniversalRecordRetrieveRsp { public UniversalRecord UniversalRecord { get; set; } }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UpsellBrand { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class URLInfo { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class VehicleRate { }
