@@ -1,0 +1,170 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Insurance.Tests
+{
+    /// <summary>
+    /// Travelport routes (A01–A11; T03–T05, T17–T19) through the Travelport stand-in, on enquiries the tests start.
+    /// </summary>
+    public class TravelportTests
+    {
+        static string Answer(HttpResponseMessage response)
+        {
+            string body = response.Content?.ReadAsStringAsync().Result;
+            Assert.True(response.IsSuccessStatusCode, body);
+            return body;
+        }
+
+        // A complex parameter of a GET route is read from the body.
+        static string Get(string path, string json = null) => Answer(Site.InProcess.SendAsync(new HttpRequestMessage(HttpMethod.Get, path)
+        {
+            Content = json == null ? null : new StringContent(json, Encoding.UTF8, "application/json"),
+        }).Result);
+
+        static string Post(string path, object body) => Answer(Site.InProcess.PostJson(path, JsonConvert.SerializeObject(body)));
+
+        static object Enquiry(string enquiryNo, string endDate, int adults, int children, int infants, params string[] carriers) => new
+        {
+            EnquiryNo = enquiryNo, UserId = "tp@" + Db.Tag, DepartureStation = "DEL", ArrivalStation = "BOM", BeginDate = "2027-03-10", EndDate = endDate,
+            PaxAdultCount = adults.ToString(), PaxChildCount = children.ToString(), PaxInfantCount = infants.ToString(),
+            CarrierCodes = carriers, FareTypes = new string[0], ProductClasses = new string[0], FareClasses = new string[0],
+        };
+
+        static DataRow[] Rows(string sql, params object[] values) => Db.Query(sql, values).Rows.Cast<DataRow>().ToArray();
+
+        // A one-way low fare search for 2 adults, 1 child and 1 infant on AI and UK (T04); its enquiry number.
+        static string Search() =>
+            JsonConvert.DeserializeObject<string>(Post("api/TravelAPI/LowFarePricePoint?UID=U" + Db.Tag, Enquiry(null, null, 2, 1, 1, "AI", "UK")));
+
+        static string[] Flights(string enquiryNo) => Rows("SELECT ORGNLFlightKey FROM FlightEnquiryDetail WHERE EnquiryNo = @p0 ORDER BY Id", enquiryNo).Select(r => (string)r[0]).ToArray();
+
+        static object SellKeys(params string[] flights) => flights.Select(f => new { ORGNLFlightKey = f, Provider = "TP" }).ToArray();
+
+        [Fact]
+        public void AirportsAreTheSuppliersListFilteredByCity()
+        {
+            Assert.Equal("Delhi", (string)JObject.Parse(Get("api/Air/GetAirports"))["DEL"]);
+            Assert.Equal(new[] { "LGW", "LHR" }, JObject.Parse(Get("api/Air/GetAirports?City=lon")).Properties().Select(p => p.Name).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void AvailabilityGivesAFlightOfEachCarrierOnEachLegAsked()
+        {
+            var oneWay = JObject.Parse(Post("api/TravelAPI/GetFlights", Enquiry(null, null, 1, 0, 1, "AI", "UK")));
+            Assert.Equal(new[] { "AI DEL-BOM 2027-03-10", "UK DEL-BOM 2027-03-10" }, oneWay["AirSegmentList"]
+                .Select(s => s["Carrier"] + " " + s["Origin"] + "-" + s["Destination"] + " " + ((DateTime)s["DepartureTime"]).ToString("yyyy-MM-dd")));
+            var roundTrip = JObject.Parse(Get("api/Air/Availability", JsonConvert.SerializeObject(Enquiry("A" + Db.Tag, "2027-03-12", 1, 0, 0))));
+            Assert.Equal(new[] { "AI DEL-BOM 0", "AI BOM-DEL 1" }, roundTrip["AirSegmentList"].Select(s => s["Carrier"] + " " + s["Origin"] + "-" + s["Destination"] + " " + s["Group"]));
+            Assert.Equal(roundTrip["AirSegmentList"].Select(s => (string)s["FlightDetailsRef"][0]["Key"]), roundTrip["FlightDetailsList"].Select(d => (string)d["Key"]));
+        }
+
+        [Fact]
+        public void GetFlightsWithMoreInfantsThanAdultsAnswersNull()
+        {
+            Assert.Equal("null", Post("api/TravelAPI/GetFlights", Enquiry(null, null, 1, 0, 2, "AI")));
+        }
+
+        [Fact]
+        public void LowFareSearchRecordsTheFlightsWithFaresForThePassengers()
+        {
+            string enquiryNo = Search();
+            var flights = Rows("SELECT Id, MarketingCarrier, Sector, Departure_Date, Provider, ProviderUsername, ORGNJourneyKey FROM FlightEnquiryDetail WHERE EnquiryNo = @p0 ORDER BY Id", enquiryNo);
+            Assert.Equal(new[] { "AI DEL:BOM 3/10/2027 TP", "UK DEL:BOM 3/10/2027 TP" }, flights.Select(f => f[1] + " " + f[2] + " " + f[3] + " " + f[4]));
+            Assert.Equal("U" + Db.Tag, flights[0]["ProviderUsername"]);
+            Assert.NotEqual(flights[0]["ORGNJourneyKey"], flights[1]["ORGNJourneyKey"]);
+            var fares = Rows("SELECT PaxType, FarePrice FROM FlightEnquiryFare WHERE FlightEnquiryDetailId = @p0 ORDER BY PaxType", flights[0]["Id"]);
+            decimal adult = (decimal)fares[0]["FarePrice"];
+            Assert.Equal(new[] { "ADT", "CHD", "INF" }, fares.Select(f => (string)f[0]));
+            Assert.Equal(new[] { adult, Math.Floor(adult * 3 / 4), adult / 10 }, fares.Select(f => (decimal)f[1]));
+            Assert.Equal(new[] { 2, 1, 1 }, Rows("SELECT PaxCount FROM FlightJourneyFare WHERE EnquiryNo = @p0 AND FareOption = '1' ORDER BY FareId LIMIT 3", enquiryNo).Select(r => Convert.ToInt32(r[0])));
+
+            // A04: the same search for the enquiry and UID given, a round trip.
+            Get("api/Air/LowFarePricePoint?UID=A" + Db.Tag, JsonConvert.SerializeObject(Enquiry("A04-" + Db.Tag, "2027-03-12", 1, 0, 0, "UK")));
+            Assert.Equal(new[] { "DEL:BOM 0", "BOM:DEL 1" }, Rows("SELECT Sector, MarriageGrp FROM FlightEnquiryDetail WHERE EnquiryNo = @p0 AND ProviderUsername = @p1 ORDER BY Id", "A04-" + Db.Tag, "A" + Db.Tag)
+                .Select(r => r[0] + " " + r[1]));
+        }
+
+        [Fact]
+        public void LowFarePriceSolutionRecordsTheFlightsInTheBackground()
+        {
+            Post("api/TravelAPI/LowFarePriceSolution", Enquiry("T05-" + Db.Tag, null, 1, 0, 0, "AI"));
+            Post("api/Air/LowFarePriceSolution?UID=A" + Db.Tag, Enquiry("A05-" + Db.Tag, null, 1, 0, 0, "UK"));
+            string Recorded(string enquiryNo)
+            {
+                for (int i = 0; i < 100 && Flights(enquiryNo).Length == 0; i++)
+                    Thread.Sleep(100);
+                return string.Join(",", Rows("SELECT MarketingCarrier, ProviderUsername FROM FlightEnquiryDetail WHERE EnquiryNo = @p0", enquiryNo).Select(r => r[0] + "/" + r[1]));
+            }
+            Assert.Equal("AI/", Recorded("T05-" + Db.Tag));
+            Assert.Equal("UK/A" + Db.Tag, Recorded("A05-" + Db.Tag));
+        }
+
+        [Fact]
+        public void AirPriceRecordsThePriceOfTheFlightsPickedForTheEnquirysPassengers()
+        {
+            string enquiryNo = Search();
+            string[] flights = Flights(enquiryNo);
+            Post("api/TravelAPI/AirPrice", new { EnquiryNo = enquiryNo, SellKeys = SellKeys(flights[0]) });
+            var searched = Rows("SELECT f.PaxType, f.FarePrice, f.Tax FROM FlightEnquiryFare f JOIN FlightEnquiryDetail d ON d.Id = f.FlightEnquiryDetailId WHERE d.EnquiryNo = @p0 AND d.ORGNLFlightKey = @p1 ORDER BY f.PaxType", enquiryNo, flights[0]);
+            var priced = Rows("SELECT PaxType, Fare, Tax FROM GalileoAirPriceResponse WHERE EnquiryNo = @p0 ORDER BY PaxType", enquiryNo);
+            Assert.Equal(new[] { "ADT", "CNN", "INF" }, priced.Select(p => (string)p[0]));
+            Assert.Equal(searched.Select(s => s[1] + " " + s[2]), priced.Select(p => p[1] + " " + p[2]));
+            decimal total = 2 * ((decimal)priced[0][1] + (decimal)priced[0][2]) + (decimal)priced[1][1] + (decimal)priced[1][2] + (decimal)priced[2][1] + (decimal)priced[2][2];
+            Assert.Equal("INR" + (int)total, Rows("SELECT TotalPrice FROM GalileoAirPricingSolution WHERE EnquiryNo = @p0", enquiryNo).Single()[0]);
+            Assert.Equal(new[] { "ADT,ADT", "CNN", "INF" }, Rows("SELECT PassengerTypes FROM GalileoAirPricingInfo WHERE EnquiryNo = @p0 ORDER BY Id", enquiryNo).Select(r => (string)r[0]));
+
+            // A07: pricing both flights replaces the enquiry's sell keys and prices each of them.
+            Post("api/Air/AirPrice", new { EnquiryNo = enquiryNo, SellKeys = SellKeys(flights) });
+            Assert.Equal(2, Rows("SELECT 1 FROM GalileoAirPriceRequest WHERE EnquiryNo = @p0", enquiryNo).Length);
+            Assert.Equal(3 + 6, Rows("SELECT 1 FROM GalileoAirPriceResponse WHERE EnquiryNo = @p0", enquiryNo).Length);
+        }
+
+        [Fact]
+        public void AirBookAnswersARecordLocatorOfTheFlightsAndNamesBooked()
+        {
+            string enquiryNo = Search();
+            object Booking(string name) => new { EnquiryNo = enquiryNo, SellKeys = SellKeys(Flights(enquiryNo)[0]), Names = new[] { new { FirstName = name, LastName = "Rao", PaxType = "ADT" } } };
+            string pnr = JsonConvert.DeserializeObject<string>(Post("api/TravelAPI/AirBook", Booking("Asha")));
+            Assert.Matches("^[0-9A-F]{6}$", pnr);
+            Assert.Equal(pnr, JsonConvert.DeserializeObject<string>(Post("api/Air/AirBook", Booking("Asha"))));
+            Assert.NotEqual(pnr, JsonConvert.DeserializeObject<string>(Post("api/Air/AirBook", Booking("Ravi"))));
+        }
+
+        [Fact]
+        public void GetBookingRetrievesTheRecordOfThePnrAsked()
+        {
+            string request = JsonConvert.SerializeObject(new { EnquiryNo = "B" + Db.Tag, PNR = "P" + Db.Tag.Substring(0, 5), ServiceCode = "TP" });
+            Assert.Equal("P" + Db.Tag.Substring(0, 5), (string)JObject.Parse(Answer(Site.InProcess.PostJson("api/TravelAPI/GetAirBooking", request)))["UniversalRecord"]["LocatorCode"]);
+            Assert.Equal("P" + Db.Tag.Substring(0, 5), (string)JObject.Parse(Get("api/Air/GetBooking", request))["UniversalRecord"]["LocatorCode"]);
+        }
+
+        [Fact]
+        public void SeatMapHasRowsOfSeatsForEachSegmentAsked()
+        {
+            var map = JObject.Parse(Post("api/Air/SeatMap?EnquiryNo=S" + Db.Tag, new { seats = new[] { new { Key = "K1", Origin = "DEL", Destination = "BOM" }, new { Key = "K2", Origin = "BOM", Destination = "DEL" } } }));
+            Assert.Equal(new[] { "K1", "K2" }, map["AirSegment"].Select(s => (string)s["Key"]));
+            Assert.Equal(new[] { "K1", "K2" }, map["Rows"].Select(r => (string)r["SegmentRef"]));
+            Assert.Equal(new[] { "1-A", "1-B", "1-E", "1-F" }, map["Rows"][0]["Row"][0]["Facility"].Select(f => (string)f["SeatCode"]));
+        }
+
+        [Fact]
+        public void SsrAvailabilityOffersAMealAndABagPerSegmentAndTraveller()
+        {
+            var offer = JObject.Parse(Post("api/Air/SSRAvailability?EnquiryNo=S" + Db.Tag, new
+            {
+                seats = new[] { new { Key = "K1" }, new { Key = "K2" } },
+                pax = new[] { new { BookingTravelerRef = "ADT1" } },
+            }));
+            Assert.Equal(new[] { "K1ADT1M VGML", "K1ADT1B XBAG", "K2ADT1M VGML", "K2ADT1B XBAG" },
+                offer["OptionalServices"]["OptionalService"].Select(o => o["Key"] + " " + o["SSRCode"]));
+        }
+    }
+}
