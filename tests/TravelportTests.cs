@@ -108,6 +108,22 @@ namespace Insurance.Tests
         }
 
         [Fact]
+        public void MulticityLowFareSearchRecordsEachLegOfTheStoredEnquiry()
+        {
+            string enquiryNo = "A06-" + Db.Tag;
+            foreach (var leg in new[] { new[] { "DEL", "BOM", "2027-04-01" }, new[] { "BOM", "BLR", "2027-04-03" } })
+                Db.Execute("INSERT INTO EnquiryRequest (EnquiryNo, UserId, TripType, DepartureStation, ArrivalStation, BeginDate, PaxAdultCount, PaxChildCount, PaxInfantCount) VALUES (@p0, @p1, 'Multicity', @p2, @p3, @p4, 1, 0, 0)",
+                    enquiryNo, "mc@" + Db.Tag, leg[0], leg[1], leg[2]);
+            Db.Execute("INSERT INTO EnquiryRequestList (EnquiryRequestId, EnquiryNo, Type, Value) SELECT q.Id, q.EnquiryNo, 'CarrierCode', 'UK' FROM EnquiryRequest q WHERE q.EnquiryNo = @p0", enquiryNo);
+            Post("api/Air/LowFarePriceSolution?EnquiryNo=" + enquiryNo, null);
+            for (int i = 0; i < 100 && Flights(enquiryNo).Length < 2; i++)
+                Thread.Sleep(100);
+            Assert.Equal(new[] { "UK DEL:BOM 4/1/2027 0 mc@" + Db.Tag, "UK BOM:BLR 4/3/2027 1 mc@" + Db.Tag },
+                Rows("SELECT MarketingCarrier, Sector, Departure_Date, MarriageGrp, ProviderUsername FROM FlightEnquiryDetail WHERE EnquiryNo = @p0 ORDER BY Id", enquiryNo)
+                    .Select(r => string.Join(" ", r.ItemArray)));
+        }
+
+        [Fact]
         public void AirPriceRecordsThePriceOfTheFlightsPickedForTheEnquirysPassengers()
         {
             string enquiryNo = Search();

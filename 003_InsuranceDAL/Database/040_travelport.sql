@@ -1,6 +1,7 @@
 -- Travelport (DbConn): TravelPortDAO.GetPriceSegments' procedures record the sell keys of a price or booking request and
 -- answer the flights of the journeys they pick (FlightEnquiryDetail) and the enquiry's passengers (EnquiryRequest); the
--- Travelport stand-in records its price through TravelPortDAO.SaveAirPriceResponse in the Galileo price tables.
+-- Travelport stand-in records its price through TravelPortDAO.SaveAirPriceResponse in the Galileo price tables and reads
+-- a multicity enquiry through pGetEnquiryRequestDetails.
 
 -- The sell keys of the enquiry's last price or booking request.
 CREATE TABLE GalileoAirPriceRequest (
@@ -194,6 +195,16 @@ CREATE PROCEDURE pSaveAirPriceAirPricingFareInfo(IN EnquiryNo VARCHAR(50), IN Ai
 BEGIN
   INSERT INTO GalileoAirPricingFareInfo (EnquiryNo, AirPricingInfoId, FareRuleKeyValue, FareInfoXML)
   VALUES (EnquiryNo, AirPricingInfoId, FareRuleKeyValue, FareInfoXML);
+END//
+
+-- A stored enquiry's legs (LocalAPIRequest columns) and their lists, as LORLELIA/AkasaDAO.GetMulticityEnquiryRequest read
+-- them for the suppliers' multicity searches. IF NOT EXISTS: the search schema may define it too.
+CREATE PROCEDURE IF NOT EXISTS pGetEnquiryRequestDetails(IN EnquiryNo VARCHAR(50))
+BEGIN
+  SELECT q.Id AS AvailabilityRequestId, q.EnquiryNo, q.OldEnquiryNo, q.UserId, q.EmulateId, q.DepartureStation, q.ArrivalStation,
+    q.BeginDate, q.EndDate, q.PaxAdultCount, q.PaxChildCount, q.PaxInfantCount
+  FROM EnquiryRequest q WHERE q.EnquiryNo = EnquiryNo ORDER BY q.Id;
+  SELECT l.EnquiryRequestId AS AvailabilityRequestId, l.Type, l.Value FROM EnquiryRequestList l WHERE l.EnquiryNo = EnquiryNo;
 END//
 
 DELIMITER ;
