@@ -6,7 +6,7 @@ using System;
 
 namespace AirlineServices
 {
-    public class AirindiaExpressService : Insurance.Reference.AirIndiaExpress.IAirindiaExpressService
+    public partial class AirindiaExpressService : Insurance.Reference.AirIndiaExpress.IAirindiaExpressService
     {
         public string CreateSession(string EnquiryNo, string UID) => Program.Session("IX", EnquiryNo, UID);
         public System.IAsyncResult BeginCreateSession(string EnquiryNo, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -17,7 +17,6 @@ namespace AirlineServices
         public AkasaDataContract.AkasaEnquiryResponse CreateSessionGetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginCreateSessionGetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AkasaDataContract.AkasaEnquiryResponse EndCreateSessionGetFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetItineraryPrice(InsuranceDataContract.LocalItineraryPriceRequest allinfo) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetItineraryPrice(InsuranceDataContract.LocalItineraryPriceRequest allinfo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetItineraryPrice(System.IAsyncResult result) => throw new NotSupportedException();
         public void GetInfantQuote(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();

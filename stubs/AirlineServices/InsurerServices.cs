@@ -6,7 +6,7 @@ using System;
 
 namespace AirlineServices
 {
-    public class InsurerServices : Insurance.Reference.Spicejet.IInsurerServices
+    public partial class InsurerServices : Insurance.Reference.Spicejet.IInsurerServices
     {
         public void GetSpiceJetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSpiceJetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -23,10 +23,8 @@ namespace AirlineServices
         public void GetMulticityAvailableFlights(string EnquiryNo) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetMulticityAvailableFlights(string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetMulticityAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public string CreateSession(string EnquiryNo, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginCreateSession(string EnquiryNo, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndCreateSession(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.PriceResponse GetItineraryPrice(InsuranceDataContract.LocalItineraryPriceRequest allinfo, string type, string dummy) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetItineraryPrice(InsuranceDataContract.LocalItineraryPriceRequest allinfo, string type, string dummy, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.PriceResponse EndGetItineraryPrice(System.IAsyncResult result) => throw new NotSupportedException();
         public InsuranceDataContract.PriceResponse GetItineraryPriceGST(InsuranceDataContract.LocalItineraryPriceRequest allinfo, string type) => throw new NotSupportedException();

@@ -6,7 +6,7 @@ using System;
 
 namespace AirlineServices
 {
-    public class MystiflyServices : Insurance.Reference.Mystifly.IMystiflyServices
+    public partial class MystiflyServices : Insurance.Reference.Mystifly.IMystiflyServices
     {
         public string CreateSession(string EnquiryNo, string UID) => Program.Session("MYSTIFLY", EnquiryNo, UID);
         public System.IAsyncResult BeginCreateSession(string EnquiryNo, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -17,7 +17,6 @@ namespace AirlineServices
         public void GetReturnAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, string sessionId) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetReturnAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, string sessionId, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetReturnAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetItineraryPrice(MystiflyDataContract.MystiflyItineraryPriceRequest allinfo) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetItineraryPrice(MystiflyDataContract.MystiflyItineraryPriceRequest allinfo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetItineraryPrice(System.IAsyncResult result) => throw new NotSupportedException();
     }
