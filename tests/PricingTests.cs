@@ -130,6 +130,18 @@ namespace Insurance.Tests
         }
 
         [Fact]
+        public void ItineraryPriceClosedPricesEachSupplierWithItsOwnKeys()
+        {
+            string enq = Enquiry("Return");
+            string[] onward = Flight(enq, "IX", "DEL", "BOM", null), back = Flight(enq, "QP", "BOM", "DEL", null);
+            Price("GetItineraryPriceClosed", enq, onward, back);
+            // The stored price, as T14 answers it for the itinerary priced.
+            JToken price = Price("GetItineraryPrice", enq, onward, back);
+            Assert.DoesNotContain("No fare is available", (string)price["Error"]);
+            AssertPrice(price, 2, 3);
+        }
+
+        [Fact]
         public void ItineraryPriceOldAnswersEachKeysPrice()
         {
             string enq = Enquiry("Return");

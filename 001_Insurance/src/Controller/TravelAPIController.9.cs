@@ -242,8 +242,8 @@ namespace Insurance.Controller
                 LocalItineraryPriceRequest request = new LocalItineraryPriceRequest();
                 PriceResponse response = new PriceResponse();
                 List<PriceResponse> priceResponses = new List<PriceResponse>();
-                List<ItineraryPriceSellKey> sellkeynew = new List<ItineraryPriceSellKey>();
-                LocalItineraryPriceRequest newrequest = new LocalItineraryPriceRequest();
+                List<ItineraryPriceSellKey> sellkeynew = new List<ItineraryPriceSellKey>(), qpkeys = new List<ItineraryPriceSellKey>();
+                LocalItineraryPriceRequest newrequest = new LocalItineraryPriceRequest(), qprequest = new LocalItineraryPriceRequest();
                 Reference.AirIndiaExpress.AirindiaExpressServiceClient AIXclient = new Reference.AirIndiaExpress.AirindiaExpressServiceClient();
                 Reference.Akasa.AkasaServicesClient AkasaClient = new Reference.Akasa.AkasaServicesClient();
                 Reference.Spicejet.InsurerServicesClient client = new Reference.Spicejet.InsurerServicesClient();
@@ -303,7 +303,7 @@ namespace Insurance.Controller
                             sels.sessionId = sessionId;
                             request = quoteDAO.InsertItineraryPriceRequestJ(enq.EnquiryNo, sessionId, sels.ORGNLFlightKey, sels.ORGNLFareKey);
                             AIXproc++;
-                            // Sell keys from every IX and QP row gather in one shared list.
+                            // Sell keys from every IX row gather in one list (QP's in another).
                             // newrequest takes its header fields (UID, session, pax data) from the
                             // last such row processed.
                             foreach (ItineraryPriceSellKey sellkey in request.SellKeys)
@@ -327,23 +327,23 @@ namespace Insurance.Controller
                             QPproc++;
                             foreach (ItineraryPriceSellKey sellkey in request.SellKeys)
                             {
-                                sellkeynew.Add(sellkey);
+                                qpkeys.Add(sellkey);
                             }
                             request.UID = sels.UID;
-                            newrequest.UID = request.UID;
-                            newrequest.Type = request.Type;
-                            newrequest.TotalPaxCount = request.TotalPaxCount;
-                            newrequest.SessionId = request.SessionId;
-                            newrequest.PaxPriceTypes = request.PaxPriceTypes;
-                            newrequest.EnquiryNo = request.EnquiryNo;
-                            newrequest.SellKeys = sellkeynew;
+                            qprequest.UID = request.UID;
+                            qprequest.Type = request.Type;
+                            qprequest.TotalPaxCount = request.TotalPaxCount;
+                            qprequest.SessionId = request.SessionId;
+                            qprequest.PaxPriceTypes = request.PaxPriceTypes;
+                            qprequest.EnquiryNo = request.EnquiryNo;
+                            qprequest.SellKeys = qpkeys;
                         }
                     }
 
                     // Each supplier is called once with all gathered keys rather than once per
                     // key. The counters only record whether any row of that provider was seen.
                     if (AIXproc > 0) AIXclient.GetItineraryPrice(newrequest);
-                    if (QPproc > 0) AkasaClient.GetItineraryPrice(newrequest); 
+                    if (QPproc > 0) AkasaClient.GetItineraryPrice(qprequest); 
 
                     int sgprocessed = 0;
                     int inprocessed = 0;
