@@ -6,7 +6,7 @@ using System;
 
 namespace AirlineServices
 {
-    public class AkasaServices : Insurance.Reference.Akasa.IAkasaServices
+    public partial class AkasaServices : Insurance.Reference.Akasa.IAkasaServices
     {
         public string CreateSession(string EnquiryNo, string UID) => Program.Session("QP", EnquiryNo, UID);
         public System.IAsyncResult BeginCreateSession(string EnquiryNo, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -14,7 +14,6 @@ namespace AirlineServices
         public AkasaDataContract.AkasaEnquiryResponse GetAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AkasaDataContract.AkasaEnquiryResponse EndGetAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public AkasaDataContract.AkasaEnquiryResponse CreateSessionGetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginCreateSessionGetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AkasaDataContract.AkasaEnquiryResponse EndCreateSessionGetFlights(System.IAsyncResult result) => throw new NotSupportedException();
         public void GetItineraryPrice(InsuranceDataContract.LocalItineraryPriceRequest allinfo) => Pricing.SaveItinerary(allinfo, "QP");
@@ -23,7 +22,6 @@ namespace AirlineServices
         public void GetInfantQuote(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetInfantQuote(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetInfantQuote(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetMulticityAvailableFlights(string EnquiryNo) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetMulticityAvailableFlights(string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetMulticityAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
         public void UpdateContact(InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();

@@ -6,12 +6,11 @@ using System;
 
 namespace AirlineServices
 {
-    public class FixedDepartureService : Insurance.Reference.FixedDeparture.IFixedDepartureService
+    public partial class FixedDepartureService : Insurance.Reference.FixedDeparture.IFixedDepartureService
     {
         public string CreateSession(string id, string UID) => Program.Session("AirIQ", id, UID);
         public System.IAsyncResult BeginCreateSession(string id, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndCreateSession(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
         public string BookingCommit(string EnquiryNo, string sessionId, string UID) => throw new NotSupportedException();

@@ -8,19 +8,15 @@ namespace AirlineServices
 {
     public partial class InsurerServices : Insurance.Reference.Spicejet.IInsurerServices
     {
-        public void GetSpiceJetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSpiceJetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetSpiceJetFlights(System.IAsyncResult result) => throw new NotSupportedException();
         public void GetIndigoFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetIndigoFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetIndigoFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public void CreateSessionGetIndigoFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginCreateSessionGetIndigoFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndCreateSessionGetIndigoFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public void CreateSessionGetSpicejetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginCreateSessionGetSpicejetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndCreateSessionGetSpicejetFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetMulticityAvailableFlights(string EnquiryNo) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetMulticityAvailableFlights(string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetMulticityAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
         public System.IAsyncResult BeginCreateSession(string EnquiryNo, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -45,13 +41,11 @@ namespace AirlineServices
         public InsuranceDataContract.SellResponse SellRequestSSR(InsuranceDataContract.LocalSellSSRRequest allinfo, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginSellRequestSSR(InsuranceDataContract.LocalSellSSRRequest allinfo, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SellResponse EndSellRequestSSR(System.IAsyncResult result) => throw new NotSupportedException();
-        public GetBooking.Booking GetBooking(string EnquiryNo, string BookingId, string SessionId, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetBooking(string EnquiryNo, string BookingId, string SessionId, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public GetBooking.Booking EndGetBooking(System.IAsyncResult result) => throw new NotSupportedException();
         public AirIndiaEx.UIRefundResponse CancelBooking(InsuranceDataContract.LocalCancelRequest enq, string SessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginCancelBooking(InsuranceDataContract.LocalCancelRequest enq, string SessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirIndiaEx.UIRefundResponse EndCancelBooking(System.IAsyncResult result) => throw new NotSupportedException();
-        public AirIndiaEx.UIRefundResponse CancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginCancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirIndiaEx.UIRefundResponse EndCancelAll(System.IAsyncResult result) => throw new NotSupportedException();
         public InsuranceDataContract.SeatAvailabilityResponse SeatAvailability(InsuranceDataContract.GetSeatAvailabilityRequest enq, string type, string UID) => throw new NotSupportedException();

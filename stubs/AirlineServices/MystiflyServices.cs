@@ -11,10 +11,8 @@ namespace AirlineServices
         public string CreateSession(string EnquiryNo, string UID) => Program.Session("MYSTIFLY", EnquiryNo, UID);
         public System.IAsyncResult BeginCreateSession(string EnquiryNo, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndCreateSession(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetOnwardAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, string sessionId) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetOnwardAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, string sessionId, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetOnwardAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetReturnAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, string sessionId) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetReturnAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, string sessionId, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetReturnAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetItineraryPrice(MystiflyDataContract.MystiflyItineraryPriceRequest allinfo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();

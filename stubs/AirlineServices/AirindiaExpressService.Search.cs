@@ -1,0 +1,16 @@
+// The Air India Express searches (X02, X03): answered as Akasa answers them (AkasaServices.Search.cs), for carrier IX.
+using InsuranceDataContract;
+
+namespace AirlineServices
+{
+    public partial class AirindiaExpressService
+    {
+        public AkasaDataContract.AkasaEnquiryResponse CreateSessionGetFlights(LocalAPIRequest allinfo, UserStatsEnquiry user, string UID)
+        {
+            AkasaServices.Search(allinfo, Flights.Legs(allinfo), "IX", Program.Session("IX", allinfo.EnquiryNo, UID), UID);
+            return new AkasaDataContract.AkasaEnquiryResponse();
+        }
+
+        public void GetMulticityAvailableFlights(string EnquiryNo) => AkasaServices.Multicity(EnquiryNo, "IX");
+    }
+}
