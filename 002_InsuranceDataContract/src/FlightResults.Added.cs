@@ -265,10 +265,15 @@ namespace InsuranceDataContract
     }
     public class AirlineCoupon
     {
+        public string AirlineCode { get; set; }
+        public string CouponCode { get; set; }
+        public string Description { get; set; }
         public string IsActive { get; set; }
     }
     public class SectorClass
     {
+        public string Sector { get; set; }
+        public string SectorIndex { get; set; }
     }
     public class Cancellation
     {
