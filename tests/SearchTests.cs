@@ -128,7 +128,7 @@ namespace Insurance.Tests
         [InlineData("GetMultiCityAvailableFlights", "1", "2", "No of Infants can not be more than No of Adults.")]
         public void SearchesRefuseNoAdultsAndMoreInfantsThanAdults(string route, string adults, string infants, string message)
         {
-            var request = Request(User("x" + adults + route.Length, SG), null, adults, infants, "SG");
+            var request = Request("pax" + Db.Tag + "@agency.example", null, adults, infants, "SG");
             request["requests"] = new JArray(request.DeepClone());
             Assert.Equal(message, Post(route, request));
         }
