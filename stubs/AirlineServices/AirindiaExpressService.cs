@@ -6,7 +6,7 @@ using System;
 
 namespace AirlineServices
 {
-    public class AirindiaExpressService : Insurance.Reference.AirIndiaExpress.IAirindiaExpressService
+    public partial class AirindiaExpressService : Insurance.Reference.AirIndiaExpress.IAirindiaExpressService
     {
         public string CreateSession(string EnquiryNo, string UID) => Program.Session("IX", EnquiryNo, UID);
         public System.IAsyncResult BeginCreateSession(string EnquiryNo, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -26,31 +26,24 @@ namespace AirlineServices
         public void GetMulticityAvailableFlights(string EnquiryNo) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetMulticityAvailableFlights(string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetMulticityAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public void UpdateContact(InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginUpdateContact(InsuranceDataContract.PassengerList enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndUpdateContact(System.IAsyncResult result) => throw new NotSupportedException();
-        public void UpdatePax(InsuranceDataContract.PassengerInformation enq, string UID, string sessionId, string Provider, string EnquiryNo) => throw new NotSupportedException();
         public System.IAsyncResult BeginUpdatePax(InsuranceDataContract.PassengerInformation enq, string UID, string sessionId, string Provider, string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndUpdatePax(System.IAsyncResult result) => throw new NotSupportedException();
-        public void PaymentRequest(AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginPaymentRequest(AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndPaymentRequest(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.ResultClass BookingCommit(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginBookingCommit(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.ResultClass EndBookingCommit(System.IAsyncResult result) => throw new NotSupportedException();
         public void GetAvailableSRS(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetAvailableSRS(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetAvailableSRS(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetSellSSRDetails(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSellSSRDetails(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetSellSSRDetails(System.IAsyncResult result) => throw new NotSupportedException();
         public InsuranceDataContract.SeatMapResponse GetSeatMaps(string EnquiryNo, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSeatMaps(string EnquiryNo, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SeatMapResponse EndGetSeatMaps(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetSellSeatsDetails(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSellSeatsDetails(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetSellSeatsDetails(System.IAsyncResult result) => throw new NotSupportedException();
-        public string GetBookingPNR(string PNR, string EnquiryNo, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetBookingPNR(string PNR, string EnquiryNo, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndGetBookingPNR(System.IAsyncResult result) => throw new NotSupportedException();
         public string Cancel(string PNR, string EnquiryNo, string UID, string Provider) => throw new NotSupportedException();

@@ -6,7 +6,7 @@ using System;
 
 namespace AirlineServices
 {
-    public class FixedDepartureService : Insurance.Reference.FixedDeparture.IFixedDepartureService
+    public partial class FixedDepartureService : Insurance.Reference.FixedDeparture.IFixedDepartureService
     {
         public string CreateSession(string id, string UID) => Program.Session("AirIQ", id, UID);
         public System.IAsyncResult BeginCreateSession(string id, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -14,7 +14,6 @@ namespace AirlineServices
         public void GetAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public string BookingCommit(string EnquiryNo, string sessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginBookingCommit(string EnquiryNo, string sessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndBookingCommit(System.IAsyncResult result) => throw new NotSupportedException();
     }

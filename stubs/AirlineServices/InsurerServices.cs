@@ -6,7 +6,7 @@ using System;
 
 namespace AirlineServices
 {
-    public class InsurerServices : Insurance.Reference.Spicejet.IInsurerServices
+    public partial class InsurerServices : Insurance.Reference.Spicejet.IInsurerServices
     {
         public void GetSpiceJetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSpiceJetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -35,19 +35,14 @@ namespace AirlineServices
         public InsuranceDataContract.SellResponse GetSellRequest(InsuranceDataContract.LocalItineraryPriceRequest allinfo, string type) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSellRequest(InsuranceDataContract.LocalItineraryPriceRequest allinfo, string type, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SellResponse EndGetSellRequest(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.UpdatePassengerResponse UpdatePassengers(InsuranceDataContract.LocalUpdatePassengerClass allinfo, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginUpdatePassengers(InsuranceDataContract.LocalUpdatePassengerClass allinfo, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.UpdatePassengerResponse EndUpdatePassengers(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.AddPaymentToBookingResponse AddPaymentToBookingRequest(InsuranceDataContract.LocalPaymentRequest allinfo, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginAddPaymentToBookingRequest(InsuranceDataContract.LocalPaymentRequest allinfo, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.AddPaymentToBookingResponse EndAddPaymentToBookingRequest(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.BookingCommitResponse BookingCommitRequest(InsuranceDataContract.LocalBookingCommitRequest allinfo, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginBookingCommitRequest(InsuranceDataContract.LocalBookingCommitRequest allinfo, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.BookingCommitResponse EndBookingCommitRequest(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.SellResponse SellRequestSSR(InsuranceDataContract.LocalSellSSRRequest allinfo, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginSellRequestSSR(InsuranceDataContract.LocalSellSSRRequest allinfo, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SellResponse EndSellRequestSSR(System.IAsyncResult result) => throw new NotSupportedException();
-        public GetBooking.Booking GetBooking(string EnquiryNo, string BookingId, string SessionId, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetBooking(string EnquiryNo, string BookingId, string SessionId, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public GetBooking.Booking EndGetBooking(System.IAsyncResult result) => throw new NotSupportedException();
         public AirIndiaEx.UIRefundResponse CancelBooking(InsuranceDataContract.LocalCancelRequest enq, string SessionId, string UID) => throw new NotSupportedException();
@@ -62,16 +57,13 @@ namespace AirlineServices
         public InsuranceDataContract.SeatAvailabilityResponse GetSeats(InsuranceDataContract.GetSeatAvailabilityRequest[] enq, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSeats(InsuranceDataContract.GetSeatAvailabilityRequest[] enq, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SeatAvailabilityResponse EndGetSeats(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.AssignSeatsResponse AssignSeats(InsuranceDataContract.AssignSeatsRequest enq, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginAssignSeats(InsuranceDataContract.AssignSeatsRequest enq, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.AssignSeatsResponse EndAssignSeats(System.IAsyncResult result) => throw new NotSupportedException();
         public InsuranceDataContract.SSRAvailabilityForBookingResponse SSRAvailability(InsuranceDataContract.GetSSRAvailabilityForBookingRequest enq, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginSSRAvailability(InsuranceDataContract.GetSSRAvailabilityForBookingRequest enq, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SSRAvailabilityForBookingResponse EndSSRAvailability(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.CancelResponse HoldBooking(InsuranceDataContract.LocalCancelRequest enq, string SessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginHoldBooking(InsuranceDataContract.LocalCancelRequest enq, string SessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.CancelResponse EndHoldBooking(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.UpdateContactsResponse UpdateContacts(InsuranceDataContract.AddContcats enq, string SessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginUpdateContacts(InsuranceDataContract.AddContcats enq, string SessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.UpdateContactsResponse EndUpdateContacts(System.IAsyncResult result) => throw new NotSupportedException();
         public string CreateIndigoSession(string EnquiryNo, string UID) => Program.Session("IN", EnquiryNo, UID);

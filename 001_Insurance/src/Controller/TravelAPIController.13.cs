@@ -180,6 +180,7 @@ namespace Insurance.Controller
             {
                 SessionId = quoteDAO.GetSessionId(enq.EnquiryNo).IndigoSession;
             }
+            response = proxy.UpdateContacts(enq, SessionId, UID);
             ResultClass result = new ResultClass();
             if (response.BookingUpdateResponseData != null)
             {

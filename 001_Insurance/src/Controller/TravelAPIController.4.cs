@@ -22,7 +22,7 @@ namespace Insurance.Controller
             AkasaDAO akasaDAO = new AkasaDAO();
             LORLELIA QuoteDAO = new LORLELIA();
             PaymentDAO pDao = new PaymentDAO();
-            TransactionClass tc = new TransactionClass();
+            TransactionClass tc = pDao.GetEnquiryDetails(EnquiryNo);
             ResultClass rs = new ResultClass();
 
             LocalItineraryPriceRequest priceClass = new LocalItineraryPriceRequest();
