@@ -17,7 +17,6 @@ CREATE TABLE IF NOT EXISTS FlightsPriceRequest (
 CREATE TABLE IF NOT EXISTS ItineraryPriceCharge (
   Id INT AUTO_INCREMENT PRIMARY KEY,
   EnquiryNo VARCHAR(50),
-  JourneyKey VARCHAR(1000),
   SegmentKey VARCHAR(1000),
   FareKey VARCHAR(1000),
   PaxType VARCHAR(10),
