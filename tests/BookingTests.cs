@@ -20,7 +20,7 @@ namespace Insurance.Tests
         public static string Priced(string name, params string[] legs)
         {
             string enq = name + Db.Tag;
-            Db.Execute("INSERT INTO EnquiryRequest (EnquiryNo, UserId, TripType, PaxAdultCount, PaxChildCount, PaxInfantCount) VALUES (@p0, @p1, 'O', 2, 0, 0)", enq, "user" + enq);
+            Db.Execute("INSERT INTO EnquiryRequest (EnquiryNo, UserId, TripType, PaxAdultCount, PaxChildCount, PaxInfantCount) VALUES (@p0, @p1, 'OneWay', 2, 0, 0)", enq, "user" + enq);
             var journeys = new Dictionary<string, int>();
             DateTime dep = DateTime.Today.AddDays(10).AddHours(6);
             foreach (string[] l in legs.Select(x => x.Split(' ')))
