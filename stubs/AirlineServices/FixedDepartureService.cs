@@ -13,7 +13,6 @@ namespace AirlineServices
         public string EndCreateSession(System.IAsyncResult result) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetAvailableFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetAvailableFlights(System.IAsyncResult result) => throw new NotSupportedException();
-        public string BookingCommit(string EnquiryNo, string sessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginBookingCommit(string EnquiryNo, string sessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndBookingCommit(System.IAsyncResult result) => throw new NotSupportedException();
     }
