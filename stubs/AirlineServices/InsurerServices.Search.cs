@@ -13,9 +13,7 @@ namespace AirlineServices
         public void CreateSessionGetIndigoFlights(LocalAPIRequest allinfo, UserStatsEnquiry user, string UID) => Search(allinfo, Flights.Legs(allinfo), "6E", Program.Session("IN", allinfo.EnquiryNo, UID), UID);
         public void GetSpiceJetFlights(LocalAPIRequest allinfo, UserStatsEnquiry user, string sessionId, string UID) => Search(allinfo, Flights.Legs(allinfo), "SG", sessionId, UID);
 
-        // What the rebooking (T06) asks of the old booking before its new search: the booking by its PNR, and its cancellation.
-        public GetBooking.Booking GetBooking(string EnquiryNo, string BookingId, string SessionId, string type, string UID) =>
-            new GetBooking.Booking { RecordLocator = BookingId, BookingID = Program.Hash(type + BookingId).Substring(0, 10), CurrencyCode = "INR" };
+        // What the rebooking (T06) asks of the old booking before its new search, besides GetBooking: its cancellation.
         public AirIndiaEx.UIRefundResponse CancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID) => new AirIndiaEx.UIRefundResponse();
 
         // Multicity: the legs as stored for the enquiry; each carrier searched where a leg asks for it (or for all).
