@@ -45,16 +45,12 @@ namespace AirlineServices
         public void EndGetSellSeatsDetails(System.IAsyncResult result) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetBookingPNR(string PNR, string EnquiryNo, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndGetBookingPNR(System.IAsyncResult result) => throw new NotSupportedException();
-        public string Cancel(string PNR, string EnquiryNo, string UID, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginCancel(string PNR, string EnquiryNo, string UID, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndCancel(System.IAsyncResult result) => throw new NotSupportedException();
-        public string CancelJourney(string PNR, string EnquiryNo, string UID, string Provider, string JKey, string[] PaxIds) => throw new NotSupportedException();
         public System.IAsyncResult BeginCancelJourney(string PNR, string EnquiryNo, string UID, string Provider, string JKey, string[] PaxIds, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndCancelJourney(System.IAsyncResult result) => throw new NotSupportedException();
-        public AirIndiaEx.UIRefundResponse Refund(string PNR, string EnquiryNo, string UID, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginRefund(string PNR, string EnquiryNo, string UID, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirIndiaEx.UIRefundResponse EndRefund(System.IAsyncResult result) => throw new NotSupportedException();
-        public AirIndiaEx.UIRefundResponse RefundJourney(string PNR, string EnquiryNo, string UID, string Provider, string JKey, string[] PaxIds) => throw new NotSupportedException();
         public System.IAsyncResult BeginRefundJourney(string PNR, string EnquiryNo, string UID, string Provider, string JKey, string[] PaxIds, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirIndiaEx.UIRefundResponse EndRefundJourney(System.IAsyncResult result) => throw new NotSupportedException();
     }

@@ -43,10 +43,8 @@ namespace AirlineServices
         public InsuranceDataContract.SellResponse EndSellRequestSSR(System.IAsyncResult result) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetBooking(string EnquiryNo, string BookingId, string SessionId, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public GetBooking.Booking EndGetBooking(System.IAsyncResult result) => throw new NotSupportedException();
-        public AirIndiaEx.UIRefundResponse CancelBooking(InsuranceDataContract.LocalCancelRequest enq, string SessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginCancelBooking(InsuranceDataContract.LocalCancelRequest enq, string SessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirIndiaEx.UIRefundResponse EndCancelBooking(System.IAsyncResult result) => throw new NotSupportedException();
-        public AirIndiaEx.UIRefundResponse CancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginCancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirIndiaEx.UIRefundResponse EndCancelAll(System.IAsyncResult result) => throw new NotSupportedException();
         public InsuranceDataContract.SeatAvailabilityResponse SeatAvailability(InsuranceDataContract.GetSeatAvailabilityRequest enq, string type, string UID) => throw new NotSupportedException();

@@ -335,7 +335,7 @@ namespace Insurance.Controller
                 foreach (LocalCancelRequest item in list)
                 {
                     if (item.ServiceCode == "SG" || item.ServiceCode == "LCCSG" || item.ServiceCode == "IN" || item.ServiceCode == "6E" || item.ServiceCode == "LCCIN")
-                        RefundAll(item);
+                        mylist.Add(RefundAll(item));
                     else if (item.ServiceCode == "QP")
                     {
                         mylist.Add(akasaController.RefundAll(item));
@@ -359,7 +359,7 @@ namespace Insurance.Controller
                         {
                             if (junone.PaxIds.Count == item.PaxCount)
                             {
-                                RefundBooking(item);
+                                mylist.Add(RefundBooking(item));
                                 break;
                             }
                             else
@@ -371,11 +371,11 @@ namespace Insurance.Controller
                     }
                     else if (item.ServiceCode == "QP")
                     {
-                        mylist = akasaController.RefundJourney(item);
+                        mylist.AddRange(akasaController.RefundJourney(item));
                     }
                     else if (item.ServiceCode == "IX")
                     {
-                        mylist = airindiaExpressController.RefundJourney(item);
+                        mylist.AddRange(airindiaExpressController.RefundJourney(item));
                     }
                 }
 

@@ -1,0 +1,69 @@
+// SpiceJet / IndiGo cancel and refund; Refund() serves Air India Express and Akasa too. A cancelled journey of a booked PNR
+// (BookedFlight) is refunded its share of the booking amount (BookingDetails.BookingAmount, shared by the fare charges
+// recorded for its legs' sectors in BookingDetailsFare, evenly without them) less a cancellation fee of 10 %; the service
+// keeps the journeys it cancelled, so a journey is refunded once. SG / IN record the refund as the balance due after the
+// cancel through LORLELIA.InsertCancelResponse, which answers it with the agent's commission.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using InsuranceDAL;
+using InsuranceDataContract;
+
+namespace AirlineServices
+{
+    public class Refunded
+    {
+        public string PNR, UID, AirlineCode;
+        public DateTime Departure;
+        public decimal Amount;
+    }
+
+    public partial class InsurerServices
+    {
+        static readonly ConcurrentDictionary<string, bool> cancelled = new ConcurrentDictionary<string, bool>();
+
+        // The site sends no session and no UID here: the booking is found from the journeys.
+        public AirIndiaEx.UIRefundResponse CancelBooking(LocalCancelRequest enq, string SessionId, string UID)
+        {
+            List<string> keys = enq.Journeys.Select(j => j.JourneyKey).ToList();
+            return Answer(enq.EnquiryNo, Refund(enq.EnquiryNo, keys.FirstOrDefault(), keys));
+        }
+
+        public AirIndiaEx.UIRefundResponse CancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID) =>
+            Answer(EnquiryNo, Refund(EnquiryNo, UID, null));
+
+        static AirIndiaEx.UIRefundResponse Answer(string EnquiryNo, Refunded r) => new LORLELIA().InsertCancelResponse(new CancelResponse
+        {
+            EnquiryNo = EnquiryNo,
+            BookingUpdateResponseData = new BookingUpdateResponseData
+            {
+                Success = new Success { RecordLocator = r.PNR, PNRAmount = new PNRAmount { BalanceDue = (double)r.Amount } }
+            }
+        }, r.UID, r.AirlineCode, r.Departure.ToString("s"));
+
+        // The refund of the journeys (those of `keys`, all when null) not cancelled yet of the enquiry's PNR that `booking`
+        // names (its record locator, the login that booked it or one of its journeys' keys); they are cancelled.
+        internal static Refunded Refund(string EnquiryNo, string booking, ICollection<string> keys)
+        {
+            List<DataRow> journeys = Pricing.Rows("SELECT b.RecordLocator, b.UID, b.ORGNJourneyKey, MIN(b.AirLineCode) AS AirLineCode, " +
+                "MIN(b.DepFullDT) AS Departure, IFNULL(SUM(x.Amount), 0) AS Fare, (SELECT MAX(d.BookingAmount) FROM BookingDetails d " +
+                "WHERE d.EnquiryNo = b.EnquiryNo AND d.Airlinepnr = b.RecordLocator) AS Amount FROM BookedFlight b " +
+                "LEFT JOIN BookingDetailsFare x ON x.EnquiryNo = b.EnquiryNo AND x.Sector = CONCAT(b.DepartureLocation, '-', b.ArrivalLocation) " +
+                "WHERE b.EnquiryNo = @p0 AND b.RecordLocator = (SELECT MIN(c.RecordLocator) FROM BookedFlight c WHERE c.EnquiryNo = @p0 " +
+                "AND @p1 IN (c.RecordLocator, c.UID, c.ORGNJourneyKey)) GROUP BY b.RecordLocator, b.UID, b.ORGNJourneyKey ORDER BY MIN(b.SectorIndex)",
+                EnquiryNo, booking).Cast<DataRow>().ToList();
+            decimal fares = journeys.Sum(j => (decimal)j["Fare"]);
+            decimal gross = Math.Round(journeys
+                .Where(j => (keys == null || keys.Contains((string)j["ORGNJourneyKey"])) && cancelled.TryAdd(EnquiryNo + "|" + j["RecordLocator"] + "|" + j["ORGNJourneyKey"], true))
+                .ToList().Sum(j => ((j["Amount"] as decimal?) ?? 0) * (fares == 0 ? 1m / journeys.Count : (decimal)j["Fare"] / fares)), 2);
+            DataRow first = journeys.FirstOrDefault();
+            return new Refunded
+            {
+                PNR = first?["RecordLocator"] as string, UID = first?["UID"] as string, AirlineCode = first?["AirLineCode"] as string,
+                Departure = (first?["Departure"] as DateTime?) ?? DateTime.Today, Amount = gross - Math.Round(gross / 10, 2)
+            };
+        }
+    }
+}

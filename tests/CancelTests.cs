@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Net;
+using InsuranceDAL;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Insurance.Tests
+{
+    /// <summary>
+    /// Cancel and refund (T53–T58, X14–X17, AkasaController's four) on round trips DEL-BOM-DEL the tests book for 2 adults:
+    /// the way out's fares are 4000 + 400 tax a passenger, the way back's 2000 + 200, so a PNR of both journeys costs
+    /// 13200. The suppliers refund a journey its share of the PNR's amount by its fares less a 10 % fee: 7920 out, 3960 back.
+    /// </summary>
+    public class CancelTests
+    {
+        static int count;
+
+        // The journeys' providers, each PNR's (one per provider) journeys with their legs, fares and amount, and the passengers.
+        static string Booking(string outbound, string inbound)
+        {
+            string enq = "CN" + Db.Tag + System.Threading.Interlocked.Increment(ref count);
+            string[] providers = { outbound, inbound }, sectors = { "DEL-BOM", "BOM-DEL" };
+            decimal[] fares = { 4000, 2000 };
+            for (int i = 0; i < 2; i++)
+            {
+                string jno = Db.Query("CALL pSaveFlightJourney(@p0)", enq).Rows[0][0].ToString();
+                Db.Execute("UPDATE FlightJourney SET Sector = @p1, SectorIndex = @p2 WHERE JourneyNo = @p0", jno, sectors[i], i + 1);
+                Db.Execute("INSERT INTO FlightEnquiryDetail (JourneyNo, EnquiryNo, ProviderUsername, DepartureLocation, ArrivalLocation, " +
+                    "Departure_Date, Arrival_Date, DepFullDT, FlightIdentification, AirLineCode, Provider, ORGNLFlightKey, ORGNJourneyKey) " +
+                    "VALUES (@p0, @p1, @p2, @p3, @p4, '1/10/2030', '1/10/2030', '2030-01-10 06:00', @p5, @p6, @p7, @p8, @p9)", jno, enq,
+                    "U" + providers[i] + enq, sectors[i].Substring(0, 3), sectors[i].Substring(4), (101 + i).ToString(),
+                    providers[i].Replace("LCC", ""), providers[i], "S~" + enq + i, "J~" + enq + i);
+                Db.Execute("INSERT INTO FlightsPriceRequest (EnquiryNo, JourneyNo) VALUES (@p0, @p1)", enq, jno);
+                Db.Execute("INSERT INTO BookingDetailsFare (EnquiryNo, Sector, ChargeCode, Amount) VALUES (@p0, @p1, '', @p2), (@p0, @p1, 'TAX', @p2 / 10)",
+                    enq, sectors[i], fares[i]);
+            }
+            foreach (string provider in providers.Distinct())
+            {
+                new AkasaDAO().InsertBookingCommitResponse(Pnr(enq, provider), enq, "U" + provider + enq);
+                for (int i = 0; i < 2; i++)
+                    if (providers[i] == provider)
+                        Db.Execute("INSERT INTO BookingDetails (EnquiryNo, AirlineCode, Sector, Airlinepnr, Flgno, BookingAmount) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                            enq, provider.Replace("LCC", ""), sectors[i], Pnr(enq, provider), (101 + i).ToString(),
+                            Enumerable.Range(0, 2).Where(j => providers[j] == provider).Sum(j => fares[j] * 2.2m));
+            }
+            Db.Execute("INSERT INTO FlightPassenger (EnquiryNo, PaxType, PassengerID, FirstName, LastName) VALUES (@p0, 'ADT', 1, 'A', 'One'), (@p0, 'ADT', 2, 'B', 'Two')", enq);
+            return enq;
+        }
+
+        static string Pnr(string enq, string provider) => provider + enq.Substring(2);
+
+        static JToken Post(string path, JObject body)
+        {
+            var response = Site.InProcess.PostJson(path, body.ToString());
+            Assert.True(response.IsSuccessStatusCode, response.StatusCode.ToString());
+            string text = response.Content?.ReadAsStringAsync().Result ?? "";
+            return text == "" ? null : JToken.Parse(text);
+        }
+
+        // A UI cancel: full, or of these sectors for these passengers.
+        static JObject Request(string enq, params string[] sectors) => new JObject
+        {
+            ["EnquiryNo"] = enq, ["Userid"] = "agent" + enq, ["IsFull"] = sectors.Length == 0,
+            ["Sectors"] = new JArray(sectors.Select(s => new JObject { ["Sector"] = s.Split(':')[0], ["PaxIds"] = new JArray(s.Split(':')[1].Split(',')) }))
+        };
+
+        static IEnumerable<decimal> Amounts(JToken refunds) => refunds.Select(r => decimal.Parse((string)r["amount"]));
+
+        static IEnumerable<string> Refunds(string enq) =>
+            Db.Query("SELECT PNR, Amount, Type FROM CancelRefund WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]);
+
+        [Fact]
+        public void RefundOfAnAkasaRoundTripInPartThenInFull()
+        {
+            string enq = Booking("QP", "QP");
+            Assert.Equal(new[] { 7920m }, Amounts(Post("api/TravelAPI/Refund", Request(enq, "DEL-BOM:1,2"))));
+            Assert.Equal(new[] { 3960m }, Amounts(Post("api/TravelAPI/Refund", Request(enq))));
+            Assert.Equal(new[] { "QP" + enq.Substring(2) + " 7920.00 Refund", "QP" + enq.Substring(2) + " 3960.00 Refund" }, Refunds(enq));
+            Assert.Equal(new[] { "False DEL-BOM 1,2", "True  " }, Db.Query("SELECT IsFull, Sector, PaxIds FROM CancelRequest WHERE EnquiryNo = @p0 ORDER BY Id", enq)
+                .Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
+        }
+
+        [Fact]
+        public void CancelOfAnAirIndiaExpressRoundTripInPartThenInFullAnswersTheRefundRecorded()
+        {
+            string enq = Booking("IX", "IX");
+            JToken part = Post("api/TravelAPI/Cancel", Request(enq, "DEL-BOM:1,2"));
+            Assert.Equal(enq, (string)part["EnquiryNo"]);
+            Assert.Equal(7920m, decimal.Parse((string)part["RefundAmount"]));
+            Assert.Equal(11880m, decimal.Parse((string)Post("api/TravelAPI/Cancel", Request(enq))["RefundAmount"]));
+            Assert.Equal(new[] { "IX" + enq.Substring(2) + " 7920.00 Cancel", "IX" + enq.Substring(2) + " 3960.00 Cancel" }, Refunds(enq));
+        }
+
+        // T53 on SpiceJet: a journey cancelled for some passengers is queued; a whole journey goes to T55, the rest to T56.
+        [Fact]
+        public void RefundOfASpiceJetRoundTripQueuesAPartOfAJourneyAndRefundsWholeJourneys()
+        {
+            string enq = Booking("LCCSG", "LCCSG"), pnr = Pnr(enq, "LCCSG");
+            Assert.Empty(Post("api/TravelAPI/Refund", Request(enq, "BOM-DEL:2")));
+            Assert.Equal(new[] { pnr + " BOM-DEL 2" }, Db.Query("SELECT PNR, Sector, PaxIds FROM CancelFlightQueue WHERE EnquiryNo = @p0", enq)
+                .Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
+            Assert.Equal(new[] { 7920m }, Amounts(Post("api/TravelAPI/Refund", Request(enq, "DEL-BOM:1,2"))));
+            Assert.Equal(new[] { 3960m }, Amounts(Post("api/TravelAPI/Refund", Request(enq))));
+            Assert.Equal(new[] { pnr + " 7920.00 Cancel", pnr + " 3960.00 Cancel" }, Refunds(enq));
+        }
+
+        // Each PNR refunds its own journey: Air India Express the way out of its 8800, Akasa the way back of its 4400.
+        [Fact]
+        public void RefundOfBothJourneysOfAnAirIndiaExpressAndAkasaTripAnswersBothSuppliers()
+        {
+            string enq = Booking("IX", "QP");
+            Assert.Equal(new[] { 7920m, 3960m }, Amounts(Post("api/TravelAPI/Refund", Request(enq, "DEL-BOM:1,2", "BOM-DEL:1,2"))).Where(a => a != 0));
+            Assert.Equal(11880m, decimal.Parse((string)Post("api/TravelAPI/Cancel", Request(enq))["RefundAmount"]));
+        }
+
+        [Theory]
+        [InlineData("api/AirindiaExpress/", "IX")]
+        [InlineData("api/Akasa/", "QP")]
+        public void SupplierRoutesRefundAndCancelEachJourneyOnce(string path, string provider)
+        {
+            string enq = Booking(provider, provider), pnr = Pnr(enq, provider);
+            JObject Cancel(int journey) => new JObject
+            {
+                ["PNR"] = pnr, ["EnquiryNo"] = enq, ["UID"] = "U" + provider + enq, ["ServiceCode"] = provider,
+                ["Journeys"] = new JArray(new JObject { ["JourneyKey"] = "J~" + enq + journey, ["PaxIds"] = new JArray("1", "2") })
+            };
+            Assert.Equal(new[] { 7920m }, Amounts(Post(path + "RefundJourney", Cancel(0))));
+            Assert.Null(Post(path + "CancelAll", Cancel(0)));
+            Assert.Null(Post(path + "CancelJourney", Cancel(1)));
+            Assert.Equal(0m, decimal.Parse((string)Post(path + "RefundAll", Cancel(0))["amount"]));
+            Assert.Equal(new[] { pnr + " 7920.00 Refund", pnr + " 3960.00 Cancel", pnr + " 0.00 Cancel", pnr + " 0.00 Refund" }, Refunds(enq));
+        }
+
+        [Fact]
+        public void RefundBookingAndRefundAllRoutesRefundSpiceJetJourneys()
+        {
+            string enq = Booking("LCCSG", "LCCSG");
+            var journey = new JObject { ["JourneyKey"] = "J~" + enq + 1, ["Flights"] = new JArray(new JObject { ["FlightKey"] = "S~" + enq + 1 }) };
+            Assert.Equal("3960", (string)Post("api/TravelAPI/RefundBooking", new JObject { ["EnquiryNo"] = enq, ["Journeys"] = new JArray(journey) })["amount"]);
+            var all = new JObject { ["EnquiryNo"] = enq, ["ServiceCode"] = "LCCSG", ["UID"] = "ULCCSG" + enq };
+            Assert.Equal("7920", (string)Post("api/TravelAPI/RefundAll", all)["amount"]);
+        }
+
+        [Fact]
+        public void CancelOfAnEnquiryWithNoBookingRefundsNothing()
+        {
+            string enq = "CN" + Db.Tag + "none";
+            Assert.Empty(Post("api/TravelAPI/Refund", Request(enq)));
+            Assert.Empty(Post("api/TravelAPI/Refund", Request(enq, "DEL-BOM:1")));
+            Assert.Equal("0.00", (string)Post("api/TravelAPI/Cancel", Request(enq))["RefundAmount"]);
+            Assert.Equal("0.00", (string)Post("api/TravelAPI/Cancel", Request(enq, "DEL-BOM:1"))["RefundAmount"]);
+        }
+    }
+}
