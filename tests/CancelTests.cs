@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Net;
 using InsuranceDAL;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -18,6 +17,7 @@ namespace Insurance.Tests
         static int count;
 
         // The journeys' providers, each PNR's (one per provider) journeys with their legs, fares and amount, and the passengers.
+        // SpiceJet's PNR is committed through T50 (its stand-in names it), the others' recorded through AkasaDAO.
         static string Booking(string outbound, string inbound)
         {
             string enq = "CN" + Db.Tag + System.Threading.Interlocked.Increment(ref count);
@@ -38,10 +38,13 @@ namespace Insurance.Tests
             }
             foreach (string provider in providers.Distinct())
             {
-                new AkasaDAO().InsertBookingCommitResponse(Pnr(enq, provider), enq, "U" + provider + enq);
+                if (provider == "LCCSG")
+                    Post("api/TravelAPI/BookingCommitRequest", new JObject { ["EnquiryNo"] = enq, ["ServiceCode"] = "SG", ["UID"] = "U" + provider + enq });
+                else
+                    new AkasaDAO().InsertBookingCommitResponse(provider + enq.Substring(2), enq, "U" + provider + enq);
                 for (int i = 0; i < 2; i++)
                     if (providers[i] == provider)
-                        Db.Execute("INSERT INTO BookingDetails (EnquiryNo, AirlineCode, Sector, Airlinepnr, Flgno, BookingAmount) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                        Db.Execute("INSERT INTO BookingDetails (EnquiryNo, AirlineCode, Sector, Airlinepnr, Flgno, BookingAmount, BalanceDue) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 0)",
                             enq, provider.Replace("LCC", ""), sectors[i], Pnr(enq, provider), (101 + i).ToString(),
                             Enumerable.Range(0, 2).Where(j => providers[j] == provider).Sum(j => fares[j] * 2.2m));
             }
@@ -49,13 +52,14 @@ namespace Insurance.Tests
             return enq;
         }
 
-        static string Pnr(string enq, string provider) => provider + enq.Substring(2);
+        static string Pnr(string enq, string provider) =>
+            (string)Db.Query("SELECT RecordLocator FROM BookingRecordLocator WHERE EnquiryNo = @p0 AND UID = @p1", enq, "U" + provider + enq).Rows[0][0];
 
         static JToken Post(string path, JObject body)
         {
             var response = Site.InProcess.PostJson(path, body.ToString());
-            Assert.True(response.IsSuccessStatusCode, response.StatusCode.ToString());
             string text = response.Content?.ReadAsStringAsync().Result ?? "";
+            Assert.True(response.IsSuccessStatusCode, text);
             return text == "" ? null : JToken.Parse(text);
         }
 
@@ -77,7 +81,7 @@ namespace Insurance.Tests
             string enq = Booking("QP", "QP");
             Assert.Equal(new[] { 7920m }, Amounts(Post("api/TravelAPI/Refund", Request(enq, "DEL-BOM:1,2"))));
             Assert.Equal(new[] { 3960m }, Amounts(Post("api/TravelAPI/Refund", Request(enq))));
-            Assert.Equal(new[] { "QP" + enq.Substring(2) + " 7920.00 Refund", "QP" + enq.Substring(2) + " 3960.00 Refund" }, Refunds(enq));
+            Assert.Equal(new[] { Pnr(enq, "QP") + " 7920.00 Refund", Pnr(enq, "QP") + " 3960.00 Refund" }, Refunds(enq));
             Assert.Equal(new[] { "False DEL-BOM 1,2", "True  " }, Db.Query("SELECT IsFull, Sector, PaxIds FROM CancelRequest WHERE EnquiryNo = @p0 ORDER BY Id", enq)
                 .Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
         }
@@ -90,7 +94,7 @@ namespace Insurance.Tests
             Assert.Equal(enq, (string)part["EnquiryNo"]);
             Assert.Equal(7920m, decimal.Parse((string)part["RefundAmount"]));
             Assert.Equal(11880m, decimal.Parse((string)Post("api/TravelAPI/Cancel", Request(enq))["RefundAmount"]));
-            Assert.Equal(new[] { "IX" + enq.Substring(2) + " 7920.00 Cancel", "IX" + enq.Substring(2) + " 3960.00 Cancel" }, Refunds(enq));
+            Assert.Equal(new[] { Pnr(enq, "IX") + " 7920.00 Cancel", Pnr(enq, "IX") + " 3960.00 Cancel" }, Refunds(enq));
         }
 
         // T53 on SpiceJet: a journey cancelled for some passengers is queued; a whole journey goes to T55, the rest to T56.
@@ -151,6 +155,21 @@ namespace Insurance.Tests
             Assert.Empty(Post("api/TravelAPI/Refund", Request(enq, "DEL-BOM:1")));
             Assert.Equal("0.00", (string)Post("api/TravelAPI/Cancel", Request(enq))["RefundAmount"]);
             Assert.Equal("0.00", (string)Post("api/TravelAPI/Cancel", Request(enq, "DEL-BOM:1"))["RefundAmount"]);
+        }
+
+        // T54 on SpiceJet pays the booking's amount again in the booking's session and commits it again (T57 a whole
+        // journey, T58 the booking); nothing is refunded.
+        [Fact]
+        public void CancelOfASpiceJetRoundTripPaysAndCommitsTheBookingAgain()
+        {
+            string enq = Booking("LCCSG", "LCCSG"), pnr = Pnr(enq, "LCCSG");
+            Db.Execute("INSERT INTO SessionMaster (Signature, EnquiryNo, Type, UID) VALUES (@p0, @p1, 'SG', @p2)", "SG-" + enq, enq, "ULCCSG" + enq);
+            Assert.Equal("0.00", (string)Post("api/TravelAPI/Cancel", Request(enq, "DEL-BOM:1,2"))["RefundAmount"]);
+            Assert.Equal("0.00", (string)Post("api/TravelAPI/Cancel", Request(enq))["RefundAmount"]);
+            Assert.Equal(new[] { "SG-" + enq + " 13200.00", "SG-" + enq + " 13200.00" }, Db.Query("SELECT SessionId, QuotedAmount FROM BookingPayment " +
+                "WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Equal(2, Db.Query("SELECT * FROM BookingCommitRequest WHERE EnquiryNo = @p0 AND SessionId = @p1", enq, "SG-" + enq).Rows.Count);
+            Assert.Equal(new[] { pnr }, Db.Query("SELECT DISTINCT RecordLocator FROM BookingRecordLocator WHERE EnquiryNo = @p0", enq).Rows.Cast<DataRow>().Select(r => r[0]));
         }
     }
 }

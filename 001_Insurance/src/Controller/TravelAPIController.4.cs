@@ -420,19 +420,19 @@ namespace Insurance.Controller
             CancelResponse result = new CancelResponse();
             InsurerServicesClient isClient = new InsurerServicesClient();
 
-            if(enq.ServiceCode=="SG")
+            if(enq.ServiceCode=="SG" || enq.ServiceCode=="LCCSG")
             {
                 Provider = "SG";
                 Session = quoteDAO.GetCancelSessionId(enq.EnquiryNo,enq.UID).SpicejetSession;
             }
-            else if(enq.ServiceCode=="IN" || enq.ServiceCode=="6E")
+            else if(enq.ServiceCode=="IN" || enq.ServiceCode=="6E" || enq.ServiceCode=="LCCIN")
             {
                 Provider = "IN";
                 Session = quoteDAO.GetCancelSessionId(enq.EnquiryNo, enq.UID).IndigoSession;
             }
             LocalPaymentRequest paymentRequest = new LocalPaymentRequest();
             paymentRequest.EnquiryNo = enq.EnquiryNo;
-            paymentRequest.ServiceCode = "IN";
+            paymentRequest.ServiceCode = Provider;
             paymentRequest.PaymentMethodType = "AgencyAccount";
             paymentRequest.PaymentMethodCode = "AG";
             paymentRequest.QuotedCurrencyCode = "INR";
@@ -450,7 +450,7 @@ namespace Insurance.Controller
             LocalBookingCommitRequest bc = new LocalBookingCommitRequest();
             bc = quoteDAO.GetLocalBookingCommitRequest(enq.EnquiryNo);
             bc.UID = enq.UID;
-            bc.ServiceCode = "IN";
+            bc.ServiceCode = Provider;
             bc.SessionId = Session;
             bc.RecordLocator = enq.PNR;
             ResultClass booking = BookingCommitRequest(bc);
@@ -496,7 +496,7 @@ namespace Insurance.Controller
             LocalBookingCommitRequest bc = new LocalBookingCommitRequest();
             bc = quoteDAO.GetLocalBookingCommitRequest(enq.EnquiryNo);
             bc.UID = enq.UID;
-            bc.ServiceCode = "IN";
+            bc.ServiceCode = Provider;
             bc.SessionId = Session;
             bc.RecordLocator = enq.PNR;
             ResultClass booking = BookingCommitRequest(bc);
