@@ -11,7 +11,9 @@ namespace Insurance.Tests
     /// Cancel and refund (T53–T58, X14–X17, AkasaController's four) on round trips DEL-BOM-DEL the tests book for 2 adults:
     /// the way out's fares are 4000 + 400 tax a passenger, the way back's 2000 + 200, so a PNR of both journeys costs
     /// 13200. The suppliers refund a journey its share of the PNR's amount by its fares less a 10 % fee: 7920 out, 3960 back.
+    /// Mono's WCF clients, made on parallel threads, now and then fail reading their configuration: these tests run alone.
     /// </summary>
+    [Collection("Cancel")]
     public class CancelTests
     {
         static int count;
@@ -172,4 +174,7 @@ namespace Insurance.Tests
             Assert.Equal(new[] { pnr }, Db.Query("SELECT DISTINCT RecordLocator FROM BookingRecordLocator WHERE EnquiryNo = @p0", enq).Rows.Cast<DataRow>().Select(r => r[0]));
         }
     }
+
+    [CollectionDefinition("Cancel", DisableParallelization = true)]
+    public class CancelCollection { }
 }
