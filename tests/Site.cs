@@ -3,6 +3,10 @@ using System.Net.Http;
 using System.Text;
 using System.Web.Http;
 using Insurance;
+using Xunit;
+
+// Mono's WCF clients, made on parallel threads, sometimes fail to read their configuration: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Insurance.Tests
 {

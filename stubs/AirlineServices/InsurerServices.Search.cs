@@ -13,9 +13,6 @@ namespace AirlineServices
         public void CreateSessionGetIndigoFlights(LocalAPIRequest allinfo, UserStatsEnquiry user, string UID) => Search(allinfo, Flights.Legs(allinfo), "6E", Program.Session("IN", allinfo.EnquiryNo, UID), UID);
         public void GetSpiceJetFlights(LocalAPIRequest allinfo, UserStatsEnquiry user, string sessionId, string UID) => Search(allinfo, Flights.Legs(allinfo), "SG", sessionId, UID);
 
-        // What the rebooking (T06) asks of the old booking before its new search, besides GetBooking: its cancellation.
-        public AirIndiaEx.UIRefundResponse CancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID) => new AirIndiaEx.UIRefundResponse();
-
         // Multicity: the legs as stored for the enquiry; each carrier searched where a leg asks for it (or for all).
         public void GetMulticityAvailableFlights(string EnquiryNo)
         {
