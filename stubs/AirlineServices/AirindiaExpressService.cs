@@ -6,7 +6,7 @@ using System;
 
 namespace AirlineServices
 {
-    public class AirindiaExpressService : Insurance.Reference.AirIndiaExpress.IAirindiaExpressService
+    public partial class AirindiaExpressService : Insurance.Reference.AirIndiaExpress.IAirindiaExpressService
     {
         public string CreateSession(string EnquiryNo, string UID) => Program.Session("IX", EnquiryNo, UID);
         public System.IAsyncResult BeginCreateSession(string EnquiryNo, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -20,7 +20,6 @@ namespace AirlineServices
         public void GetItineraryPrice(InsuranceDataContract.LocalItineraryPriceRequest allinfo) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetItineraryPrice(InsuranceDataContract.LocalItineraryPriceRequest allinfo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetItineraryPrice(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetInfantQuote(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetInfantQuote(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetInfantQuote(System.IAsyncResult result) => throw new NotSupportedException();
         public void GetMulticityAvailableFlights(string EnquiryNo) => throw new NotSupportedException();
@@ -38,16 +37,13 @@ namespace AirlineServices
         public InsuranceDataContract.ResultClass BookingCommit(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginBookingCommit(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.ResultClass EndBookingCommit(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetAvailableSRS(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetAvailableSRS(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetAvailableSRS(System.IAsyncResult result) => throw new NotSupportedException();
         public void GetSellSSRDetails(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSellSSRDetails(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetSellSSRDetails(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.SeatMapResponse GetSeatMaps(string EnquiryNo, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSeatMaps(string EnquiryNo, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SeatMapResponse EndGetSeatMaps(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetSellSeatsDetails(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSellSeatsDetails(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetSellSeatsDetails(System.IAsyncResult result) => throw new NotSupportedException();
         public string GetBookingPNR(string PNR, string EnquiryNo, string UID, string sessionId, string Provider) => throw new NotSupportedException();

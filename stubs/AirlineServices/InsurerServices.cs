@@ -6,7 +6,7 @@ using System;
 
 namespace AirlineServices
 {
-    public class InsurerServices : Insurance.Reference.Spicejet.IInsurerServices
+    public partial class InsurerServices : Insurance.Reference.Spicejet.IInsurerServices
     {
         public void GetSpiceJetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSpiceJetFlights(InsuranceDataContract.LocalAPIRequest allinfo, InsuranceDataContract.UserStatsEnquiry user, string sessionId, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -32,7 +32,6 @@ namespace AirlineServices
         public InsuranceDataContract.PriceResponse GetItineraryPriceGST(InsuranceDataContract.LocalItineraryPriceRequest allinfo, string type) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetItineraryPriceGST(InsuranceDataContract.LocalItineraryPriceRequest allinfo, string type, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.PriceResponse EndGetItineraryPriceGST(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.SellResponse GetSellRequest(InsuranceDataContract.LocalItineraryPriceRequest allinfo, string type) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSellRequest(InsuranceDataContract.LocalItineraryPriceRequest allinfo, string type, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SellResponse EndGetSellRequest(System.IAsyncResult result) => throw new NotSupportedException();
         public InsuranceDataContract.UpdatePassengerResponse UpdatePassengers(InsuranceDataContract.LocalUpdatePassengerClass allinfo, string type, string UID) => throw new NotSupportedException();
@@ -56,16 +55,12 @@ namespace AirlineServices
         public AirIndiaEx.UIRefundResponse CancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginCancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirIndiaEx.UIRefundResponse EndCancelAll(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.SeatAvailabilityResponse SeatAvailability(InsuranceDataContract.GetSeatAvailabilityRequest enq, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginSeatAvailability(InsuranceDataContract.GetSeatAvailabilityRequest enq, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SeatAvailabilityResponse EndSeatAvailability(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.SeatAvailabilityResponse GetSeats(InsuranceDataContract.GetSeatAvailabilityRequest[] enq, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSeats(InsuranceDataContract.GetSeatAvailabilityRequest[] enq, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SeatAvailabilityResponse EndGetSeats(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.AssignSeatsResponse AssignSeats(InsuranceDataContract.AssignSeatsRequest enq, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginAssignSeats(InsuranceDataContract.AssignSeatsRequest enq, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.AssignSeatsResponse EndAssignSeats(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.SSRAvailabilityForBookingResponse SSRAvailability(InsuranceDataContract.GetSSRAvailabilityForBookingRequest enq, string type, string UID) => throw new NotSupportedException();
         public System.IAsyncResult BeginSSRAvailability(InsuranceDataContract.GetSSRAvailabilityForBookingRequest enq, string type, string UID, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SSRAvailabilityForBookingResponse EndSSRAvailability(System.IAsyncResult result) => throw new NotSupportedException();
         public InsuranceDataContract.CancelResponse HoldBooking(InsuranceDataContract.LocalCancelRequest enq, string SessionId, string UID) => throw new NotSupportedException();

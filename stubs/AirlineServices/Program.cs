@@ -22,6 +22,7 @@ namespace AirlineServices
         {
             new[] { typeof(InsurerServices), typeof(Insurance.Reference.Spicejet.IInsurerServices) },
             new[] { typeof(AirindiaExpressService), typeof(Insurance.Reference.AirIndiaExpress.IAirindiaExpressService) },
+            new[] { typeof(AkasaServices), typeof(Insurance.Reference.Akasa.IAkasaServices) },
             new[] { typeof(FixedDepartureService), typeof(Insurance.Reference.FixedDeparture.IFixedDepartureService) },
             new[] { typeof(MystiflyServices), typeof(Insurance.Reference.Mystifly.IMystiflyServices) },
         };

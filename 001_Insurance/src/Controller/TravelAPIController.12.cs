@@ -433,7 +433,7 @@ namespace Insurance.Controller
                                 DataView viewCol = new DataView(dtnew);
 
 
-                                DataTable distinctCol = viewRow.ToTable(true, "Colnum");
+                                DataTable distinctCol = viewCol.ToTable(true, "Colnum");
                                 for (int k = 0; k < distinctCol.Rows.Count; k++)
                                 {
 
@@ -589,7 +589,7 @@ namespace Insurance.Controller
                             DataView viewCol = new DataView(dtnew);
 
 
-                            DataTable distinctCol = viewRow.ToTable(true, "Colnum");
+                            DataTable distinctCol = viewCol.ToTable(true, "Colnum");
                             for (int k = 0; k < distinctCol.Rows.Count; k++)
                             {
 
