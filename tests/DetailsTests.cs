@@ -70,8 +70,8 @@ namespace Insurance.Tests
             if (json != null)
                 request.Content = new StringContent(json, Encoding.UTF8, "application/json");
             HttpResponseMessage response = Site.InProcess.SendAsync(request).Result;
-            Assert.True(response.IsSuccessStatusCode, response.Content.ReadAsStringAsync().Result);
-            string text = response.Content.ReadAsStringAsync().Result;
+            string text = response.Content?.ReadAsStringAsync().Result ?? "";
+            Assert.True(response.IsSuccessStatusCode, text);
             return text == "" ? null : JToken.Parse(text);
         }
 
@@ -86,7 +86,9 @@ namespace Insurance.Tests
             }
         }
 
-        static void UntilMaps(string enq, int maps) => Until("SELECT COUNT(*) >= @p1 FROM SeatMap WHERE EnquiryNo = @p0", enq, maps);
+        // Waits until the enquiry's maps hold that many seats (118 on a one-deck aircraft).
+        static void UntilSeats(string enq, int seats) => Until("SELECT COUNT(*) >= @p1 FROM SeatMap m JOIN SeatMapCompartment c ON c.SeatMapId = m.Id " +
+            "JOIN SeatMapSeat s ON s.CompartmentId = c.Id WHERE m.EnquiryNo = @p0", enq, seats);
 
         // Rows of each deck and the seats of each row, as "deck:row:seat seat …".
         static string[] Layout(JToken map) => map["decks"].SelectMany(d => d["rownums"].Select(r => d["Deckno"] + ":" + r["Rowno"] + ":" +
@@ -101,7 +103,7 @@ namespace Insurance.Tests
             string enq = Enquiry("Return", "SG");
             string[] onward = Journey(enq, "LCCSG", "SG", 4000, "8169 DEL BOM 737"), back = Journey(enq, "LCCSG", "SG", 5000, "8170 BOM DEL 737");
             Send(HttpMethod.Post, "api/TravelAPI/GetItineraryDetails", Keys(enq, onward, back));
-            UntilMaps(enq, 2);
+            UntilSeats(enq, 236);
             JToken details = Send(HttpMethod.Post, "api/TravelAPI/GetItineraryDetails", Keys(enq, onward, back));
 
             Assert.Equal(new[] { "DEL-BOM", "BOM-DEL" }, details.Select(d => (string)d["Sector"]));
@@ -118,6 +120,177 @@ namespace Insurance.Tests
 
             JToken seats = Send(HttpMethod.Post, "api/TravelAPI/GetSeats", new JObject { ["EnquiryNo"] = enq, ["AirlineCode"] = "SG", ["Sector"] = "DEL-BOM" }.ToString());
             Assert.True(JToken.DeepEquals(map, seats), seats.ToString());
+        }
+
+        static readonly string[] TwoDecks = Enumerable.Range(1, 25).Select(r => (r > 20 ? 2 : 1) + ":" + r + ":" +
+            string.Join(" ", (r > 20 || r == 12 ? "ACDF" : "ABCDEF").Select(c => r + c.ToString()))).ToArray();
+
+        [Fact]
+        public void SeatAvailabilityStoresTheMapThatSeatStructureFareGetSeatsAndTheOldMapReadDeckByDeck()
+        {
+            string enq = Enquiry("Oneway", "SG");
+            Journey(enq, "LCCSG", "SG", 4000, "8101 DEL BOM 388");
+            JToken empty = Send(HttpMethod.Post, "api/TravelAPI/SeatAvailability?UID=U1", new JObject { ["EnquiryNo"] = enq, ["ServiceCode"] = "SG" }.ToString());
+            Assert.False(empty["decks"].HasValues);
+            UntilSeats(enq, 138);
+
+            JToken map = Send(HttpMethod.Get, "api/TravelAPI/GetSeatStructureFare?EnquiryNo=" + enq + "&AirlineCode=SG&Sector=DEL-BOM");
+            Assert.Equal(TwoDecks, Layout(map));
+            Assert.Equal(240.0, (double)Seat(map, "23D")["SeatFare"]);
+            Assert.True(JToken.DeepEquals(map, Send(HttpMethod.Post, "api/TravelAPI/GetSeats", new JObject { ["EnquiryNo"] = enq, ["AirlineCode"] = "SG", ["Sector"] = "DEL-BOM" }.ToString())));
+            JToken old = Send(HttpMethod.Get, "api/TravelAPI/GetSeatStructureFareOld?EnquiryNo=" + enq + "&AirlineCode=SG");
+            Assert.Equal(TwoDecks, Layout(old));
+        }
+
+        [Fact]
+        public void SeatStructureListsTheStoredLayoutDeckByDeckAllSeatsFree()
+        {
+            string equipment = "E" + Db.Tag;
+            foreach (string row in TwoDecks)
+            {
+                string[] part = row.Split(':');
+                foreach (string seat in part[2].Split(' '))
+                    Db.Execute("INSERT INTO SeatStructure (EquipmentNo, AirlineCode, DeckNo, Rownum, Colnum, SeatNumber, SeatType, IsAisle, IsWindow, " +
+                        "IsEmergencyExit, Length, Pitch, Width, Height) VALUES (@p0, 'SG', @p1, @p2, @p3, @p4, 'Seat', @p5 IN ('C', 'D'), " +
+                        "@p5 IN ('A', 'F'), @p2 = 12, '1', '30', '1', '1')", equipment, part[0], part[1], "ABC DEF".IndexOf(seat.Last()) + 1, seat,
+                        seat.Last().ToString());
+            }
+            JToken structure = Send(HttpMethod.Post, "api/TravelAPI/GetSeatStructure?Equipmentno=" + equipment + "&AirlineCode=SG");
+            Assert.Equal(TwoDecks, Layout(structure));
+            Assert.True((bool)Seat(structure, "12F")["IsEmergencyExit"] && (bool)Seat(structure, "12F")["IsSeatAvailable"]);
+            Assert.Equal(TwoDecks, Layout(Send(HttpMethod.Post, "api/TravelAPI/SeatStructure?Equipmentno=" + equipment + "&AirlineCode=SG")));
+        }
+
+        static string[] Column(string sql, params object[] values) => Db.Query(sql, values).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r[0])).ToArray();
+
+        [Fact]
+        public void SeatsAndSsrsAskedOfIndigoAreWhatTheClosedDetailsRead()
+        {
+            string enq = Enquiry("Oneway", "6E");
+            string[] key = Journey(enq, "LCCIN", "6E", 3000, "201 DEL BOM 320");
+            string ask = new JObject { ["EnquiryNo"] = enq, ["ServiceCode"] = "IN" }.ToString();
+            Assert.False(Send(HttpMethod.Post, "api/TravelAPI/SeatAvailabilityGST?UID=U1", ask)["decks"].HasValues);
+            JToken ssrs = Send(HttpMethod.Post, "api/TravelAPI/SSRAvailability?UID=U1&sessionId=SES-" + enq, ask);
+            Assert.Equal(new[] { "VGML", "NVML", "XB05", "XB10", "PRIO" }, ssrs["SSRSegmentList"].Single()["AvailablePaxSSRList"].Select(s => (string)s["SSRCode"]));
+            UntilSeats(enq, 118);
+
+            JToken details = Send(HttpMethod.Post, "api/TravelAPI/GetItineraryDetailsClosed", Keys(enq, key)).Single();
+            Assert.Equal("DEL-BOM", (string)details["Sector"]);
+            Assert.Equal(new[] { "VGML:120.00", "NVML:150.00" }, details["meals"].Select(m => m["Code"] + ":" + m["Price"]));
+            Assert.Equal(new[] { "XB05:450.00", "XB10:840.00" }, details["Baggage"].Select(b => b["SSRCode"] + ":" + b["Value"]));
+            Assert.Equal("1:12:12A 12C 12D 12F", Layout(details["seats"].Single())[11]);
+        }
+
+        [Fact]
+        public void AssignSeatsSellsSeatsAtTheirFeeAndTheNextDetailsRefreshDropsThemAndAsksForTheSsrsAgain()
+        {
+            string enq = Enquiry("Oneway", "SG");
+            string[] key = Journey(enq, "LCCSG", "SG", 4000, "8169 DEL BOM 737");
+            Func<string[], JToken> assign = seats => Send(HttpMethod.Post, "api/TravelAPI/AssignSeats?UID=U1", new JObject
+            {
+                ["ServiceCode"] = "SG", ["EnquiryNo"] = enq, ["SessionId"] = "SES-" + enq,
+                ["seats"] = new JArray(seats.Select(s => new JObject { ["FlightNo"] = "8169", ["SeatNo"] = s })),
+            }.ToString());
+            Assert.Equal(640.0, (double)assign(new[] { "12A", "3B" })["BookingUpdateResponseData"]["Success"]["PNRAmount"]["TotalCost"]);
+            Assert.Equal(new[] { "0 12A DEL-BOM", "1 3B DEL-BOM" }, Column("SELECT CONCAT_WS(' ', PassengerNumber, UnitDesignator, " +
+                "CONCAT(DepartureStation, '-', ArrivalStation)) FROM AssignedSeat WHERE EnquiryNo = @p0 AND FlightNo = '8169' ORDER BY 1", enq));
+            assign(new[] { "40Z" });
+            Assert.Equal("Seat 40Z is not on flight 8169.", Column("SELECT Error FROM ErrorLog WHERE EnquiryNo = @p0 AND Summary = 'InsertAssignSeatsResponse'", enq).Single());
+
+            Assert.Null(Send(HttpMethod.Get, "api/TravelAPI/GetItineraryDetailsAPIGST", Keys(enq, key)));
+            Assert.Empty(Column("SELECT UnitDesignator FROM AssignedSeat WHERE EnquiryNo = @p0", enq));
+            Assert.Equal(5, Column("SELECT SSRCode FROM SSRAvailability WHERE EnquiryNo = @p0 AND FlightNo = '8169'", enq).Length);
+        }
+
+        [Fact]
+        public void ItineraryDetailsV2SellsTheItineraryAndListsEachSsrGroup()
+        {
+            string enq = Enquiry("Oneway", "SG");
+            string[] key = Journey(enq, "LCCSG", "SG", 4000, "8169 DEL BOM 737");
+            JToken data = Send(HttpMethod.Post, "api/TravelAPI/GetItineraryDetailsv2", Keys(enq, key))["data"];
+            Assert.Equal(new[] { "Baggage", "Meals", "Priority" }, data.Select(d => (string)d["SSR"]).OrderBy(t => t));
+            Assert.Equal(new[] { "XB05", "XB10" }, data.Single(d => (string)d["SSR"] == "Baggage")["list"].Select(b => (string)b["SSRCode"]));
+            Assert.Equal(new[] { "VGML", "NVML" }, data.Single(d => (string)d["SSR"] == "Meals")["list"].Select(b => (string)b["Code"]));
+            Assert.Equal("PRIO:120.00", data.Single(d => (string)d["SSR"] == "Priority")["list"].Select(s => s["SSRCode"] + ":" + s["Amount"]).Single());
+            Assert.Equal("4000.00", Column("SELECT TotalCost FROM SellResponse WHERE EnquiryNo = @p0", enq).First());
+        }
+
+        [Fact]
+        public void ItineraryDetailsApiAsksSpicejetAndAkasaForSeatMapsAndAkasaForItsSsrs()
+        {
+            string enq = Enquiry("Oneway", "QP");
+            string[] sg = Journey(enq, "LCCSG", "SG", 4000, "8169 DEL BOM 737"), qp = Journey(enq, "QP", "QP", 3000, "1401 BOM BLR 7M8");
+            Assert.Null(Send(HttpMethod.Get, "api/TravelAPI/GetItineraryDetailsAPI", Keys(enq, sg, qp)));
+            Assert.Equal(new[] { "NVML", "PRIO", "VGML", "XB05", "XB10" }, Column("SELECT SSRCode FROM SSRAvailability WHERE EnquiryNo = @p0 ORDER BY 1", enq));
+            UntilSeats(enq, 236);
+            JToken map = Send(HttpMethod.Get, "api/TravelAPI/GetSeatStructureFare?EnquiryNo=" + enq + "&AirlineCode=QP&Sector=BOM");
+            Assert.Equal("BOM-BLR", (string)map["Sector"]);
+            Assert.Equal("1:12:12A 12C 12D 12F", Layout(map)[11]);
+            Assert.Equal("QP~1401~BOM~BLR~12A 300", Seat(map, "12A")["unitKey"] + " " + Seat(map, "12A")["SeatFare"]);
+        }
+
+        [Theory]
+        [InlineData("AirindiaExpress", "IX")]
+        [InlineData("Akasa", "QP")]
+        public void SupplierSsrsAndSeatMapsAreStoredForTheFlightsAsked(string controller, string carrier)
+        {
+            string enq = Enquiry("Oneway", carrier);
+            Journey(enq, carrier, carrier, 2000, "1401 DEL BOM 320");
+            string query = "?UID=U1&sessionId=S&Provider=" + carrier;
+            Send(HttpMethod.Post, "api/" + controller + "/GetAvailableSRS" + query, new JObject
+            {
+                ["EnquiryNo"] = enq,
+                ["trips"] = new JArray(new JObject { ["departureDate"] = "2030-01-10", ["origin"] = "DEL", ["destination"] = "BOM",
+                    ["identifier"] = new JObject { ["identifier"] = "1401", ["carrierCode"] = carrier } }),
+            }.ToString());
+            Assert.Equal(new[] { "NVML 100.00", "PRIO 60.00", "VGML 80.00", "XB05 300.00", "XB10 560.00" },
+                Column("SELECT CONCAT_WS(' ', SSRCode, Amount) FROM SSRAvailability WHERE EnquiryNo = @p0 ORDER BY 1", enq));
+            Send(HttpMethod.Post, "api/" + controller + "/GetSeatMaps" + query + "&EnquiryNo=" + enq);
+            UntilSeats(enq, 118);
+            JToken map = Send(HttpMethod.Get, "api/TravelAPI/GetSeatStructureFare?EnquiryNo=" + enq + "&AirlineCode=" + carrier + "&Sector=DEL-BOM");
+            Assert.Equal(TwoDecks.Take(20), Layout(map));
+            Assert.Equal(carrier + "~1401~DEL~BOM~12A 200", Seat(map, "12A")["unitKey"] + " " + Seat(map, "12A")["SeatFare"]);
+        }
+
+        [Theory]
+        [InlineData("api/TravelAPI/GetSellSeatsDetails")]
+        [InlineData("api/AirindiaExpress/GetSellSeatsDetails?UID=U1&sessionId=S&Provider=IX")]
+        public void SellingASeatOfTheMapRecordsItForThePassenger(string route)
+        {
+            string enq = Enquiry("Oneway", "IX");
+            Journey(enq, "IX", "IX", 2000, "1401 DEL BOM 320");
+            Send(HttpMethod.Post, route, new JObject { ["EnquiryNo"] = enq, ["journeyKey"] = "J", ["passengerKey"] = "P1", ["unitKey"] = "IX~1401~DEL~BOM~14C" }.ToString());
+            Assert.Equal("IX 1401 DEL BOM P1 14C", Column("SELECT CONCAT_WS(' ', CarrierCode, FlightNo, DepartureStation, ArrivalStation, " +
+                "PassengerNumber, UnitDesignator) FROM AssignedSeat WHERE EnquiryNo = @p0", enq).Single());
+        }
+
+        [Fact]
+        public void InfantQuoteChargesATenthOfTheFareAndItsGstOnEachMarket()
+        {
+            string enq = Enquiry("Oneway", "IX");
+            Journey(enq, "IX", "IX", 2000, "1401 DEL BOM 320");
+            Send(HttpMethod.Post, "api/AirindiaExpress/GetInfantQuote?UID=U1&sessionId=S&Provider=IX", new JObject
+            {
+                ["EnquiryNo"] = enq, ["currencyCode"] = "INR",
+                ["ssrs"] = new JArray(new JObject
+                {
+                    ["market"] = new JObject { ["departureDate"] = "2030-01-10", ["origin"] = "DEL", ["destination"] = "BOM",
+                        ["identifier"] = new JObject { ["identifier"] = "1401", ["carrierCode"] = "IX" } },
+                    ["items"] = new JArray(new JObject { ["passengerType"] = "ADT", ["ssrs"] = new JArray(new JObject { ["count"] = 1, ["ssrCode"] = "INFT" }) }),
+                }),
+            }.ToString());
+            Assert.Equal(new[] { "DEL-BOM GST 10.00", "DEL-BOM INFT 200.00" },
+                Column("SELECT CONCAT_WS(' ', Sector, ChargeCode, Amount) FROM InfantQuoteCharge WHERE EnquiryNo = @p0 ORDER BY 1", enq));
+        }
+
+        [Fact]
+        public void WithNothingStoredDetailsAreEmptyAndGetSeatsAnEmptyMapWithTheErrorsLogged()
+        {
+            string enq = "DTNONE" + Db.Tag;
+            Assert.Empty(Send(HttpMethod.Post, "api/TravelAPI/GetItineraryDetails", Keys(enq, new[] { "1", "1" })));
+            Assert.False(Send(HttpMethod.Post, "api/TravelAPI/GetSeats", new JObject { ["EnquiryNo"] = enq, ["AirlineCode"] = "SG", ["Sector"] = "DEL-BOM" }.ToString())["decks"].HasValues);
+            Assert.Equal(new[] { "GetItineraryDetails:Object reference not set to an instance of an object", "GetSeatStructureFare:There is no row at position 0." },
+                Column("SELECT CONCAT(Summary, ':', Error) FROM ErrorLog WHERE EnquiryNo = @p0 AND Method = 'GetItineraryDetails' ORDER BY Id", enq));
         }
     }
 }

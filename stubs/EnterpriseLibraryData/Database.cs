@@ -83,6 +83,9 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
         static DbParameter Add(DbCommand command, string name, DbType dbType, object value, ParameterDirection direction)
         {
+            // Text of a value of another type that converts itself (IConvertible, e.g. a JSON value), as SqlClient sends it.
+            if (dbType == DbType.String && value is IConvertible && Type.GetTypeCode(value.GetType()) == TypeCode.Object)
+                value = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
             MySqlParameter p = new MySqlParameter { ParameterName = name, DbType = dbType == DbType.Xml ? DbType.String : dbType, Direction = direction, Value = value ?? DBNull.Value };
             command.Parameters.Add(p);
             return p;

@@ -48,7 +48,7 @@ namespace Insurance.Controller
 
                     obj.rownums = new List<InsuranceDataContract.Rownum>();
 
-                    DataView viewRow = new DataView(dt);
+                    DataView viewRow = new DataView(dt, "deckno=" + obj.Deckno, "", DataViewRowState.CurrentRows);
 
                     DataTable distinctRow = viewRow.ToTable(true, "DeckNo", "Rownum");
                     for (int j = 0; j < distinctRow.Rows.Count; j++)
@@ -59,9 +59,9 @@ namespace Insurance.Controller
 
                         objRow.colnums = new List<InsuranceDataContract.Colnum>();
 
-                        DataView viewCol = new DataView(dt);
+                        DataView viewCol = new DataView(dt, "deckno=" + obj.Deckno + " and rownum=" + objRow.Rowno, "", DataViewRowState.CurrentRows);
 
-                        DataTable distinctCol = viewRow.ToTable(true, "DeckNo", "Rownum","Colnum");
+                        DataTable distinctCol = viewCol.ToTable(true, "DeckNo", "Rownum","Colnum");
                         for (int k = 0; k < distinctCol.Rows.Count; k++)
                         {
                             InsuranceDataContract.Colnum objCol = new InsuranceDataContract.Colnum();
@@ -151,7 +151,7 @@ namespace Insurance.Controller
 
                     obj.rownums = new List<InsuranceDataContract.Rownum>();
 
-                    DataView viewRow = new DataView(dt);
+                    DataView viewRow = new DataView(dt, "deckno=" + obj.Deckno, "", DataViewRowState.CurrentRows);
 
                     DataTable distinctRow = viewRow.ToTable(true, "DeckNo", "Rownum");
                     for (int j = 0; j < distinctRow.Rows.Count; j++)
@@ -178,7 +178,7 @@ namespace Insurance.Controller
                         DataView viewCol = new DataView(dtnew);
 
 
-                        DataTable distinctCol = viewRow.ToTable(true, "Colnum");
+                        DataTable distinctCol = viewCol.ToTable(true, "Colnum");
                         for (int k = 0; k < distinctCol.Rows.Count; k++)
                         {
 
@@ -278,7 +278,7 @@ namespace Insurance.Controller
 
                     obj.rownums = new List<InsuranceDataContract.Rownum>();
 
-                    DataView viewRow = new DataView(dt);
+                    DataView viewRow = new DataView(dt, "deckno=" + obj.Deckno, "", DataViewRowState.CurrentRows);
 
                     DataTable distinctRow = viewRow.ToTable(true, "DeckNo", "Rownum");
                     for (int j = 0; j < distinctRow.Rows.Count; j++)
@@ -305,7 +305,7 @@ namespace Insurance.Controller
                         DataView viewCol = new DataView(dtnew);
 
 
-                        DataTable distinctCol = viewRow.ToTable(true, "Colnum");
+                        DataTable distinctCol = viewCol.ToTable(true, "Colnum");
                         for (int k = 0; k < distinctCol.Rows.Count; k++)
                         {
 
@@ -406,7 +406,7 @@ namespace Insurance.Controller
 
                             obj.rownums = new List<InsuranceDataContract.Rownum>();
 
-                            DataView viewRow = new DataView(dt);
+                            DataView viewRow = new DataView(dt, "deckno=" + obj.Deckno, "", DataViewRowState.CurrentRows);
 
                             DataTable distinctRow = viewRow.ToTable(true, "DeckNo", "Rownum");
                             for (int j = 0; j < distinctRow.Rows.Count; j++)
@@ -562,7 +562,7 @@ namespace Insurance.Controller
 
                         obj.rownums = new List<InsuranceDataContract.Rownum>();
 
-                        DataView viewRow = new DataView(dt);
+                        DataView viewRow = new DataView(dt, "deckno=" + obj.Deckno, "", DataViewRowState.CurrentRows);
 
                         DataTable distinctRow = viewRow.ToTable(true, "DeckNo", "Rownum");
                         for (int j = 0; j < distinctRow.Rows.Count; j++)
