@@ -33,23 +33,19 @@ namespace Insurance.Tests
             return enq;
         }
 
-        // A stored journey of the supplier (legs "flight from to equipment"), priced at the adult fare per leg in an open
-        // session, as the search and the price leave it; its sell key {JourneyNo, FareId}.
-        static string[] Journey(string enq, string provider, string carrier, decimal fare, params string[] legs)
+        // A stored one-leg journey of the supplier ("flight from to equipment"), priced at the adult fare in an open session,
+        // as the search and the price leave it; its sell key {JourneyNo, FareId}.
+        static string[] Journey(string enq, string provider, string carrier, decimal fare, string flight)
         {
             string jno = Db.Query("CALL pSaveFlightJourney(@p0)", enq).Rows[0][0].ToString();
-            string[] first = legs[0].Split(' '), last = legs[legs.Length - 1].Split(' ');
-            foreach (string[] leg in legs.Select(l => l.Split(' ')))
-            {
-                Db.Execute("INSERT INTO FlightEnquiryDetail (JourneyNo, EnquiryNo, ProviderUsername, OrgDestFrom, OrgDestTo, DepartureLocation, " +
-                    "ArrivalLocation, DepFullDT, ArrFullDT, FlightIdentification, AirLineCode, Provider, EQ, ORGNLFlightKey, ORGNJourneyKey, Currency, " +
-                    "Session) VALUES (@p0, @p1, 'U1', @p2, @p3, @p4, @p5, '2030-01-10 06:00', '2030-01-10 08:10', @p6, @p7, @p8, @p9, @p10, @p11, " +
-                    "'INR', @p12)", jno, enq, first[1], last[2], leg[1], leg[2], leg[0], carrier, provider, leg[3], "S~" + leg[0], "J~" + jno,
-                    "SES-" + enq);
-                Db.Execute("INSERT INTO FlightEnquiryFare (FlightEnquiryDetailId, JourneyNo, EnquiryNo, FareID, PaxType, ClassOfService, " +
-                    "ProductClass, ORGNLFareKey, FarePrice, Tax, TotalFare) SELECT f.Id, @p0, @p1, '1', 'ADT', 'Y', 'RS', @p2, @p3, 0, @p3 " +
-                    "FROM FlightEnquiryDetail f WHERE f.JourneyNo = @p0 AND f.FlightIdentification = @p4", jno, enq, "F~" + leg[0], fare, leg[0]);
-            }
+            string[] leg = flight.Split(' ');
+            Db.Execute("INSERT INTO FlightEnquiryDetail (JourneyNo, EnquiryNo, ProviderUsername, OrgDestFrom, OrgDestTo, DepartureLocation, " +
+                "ArrivalLocation, DepFullDT, ArrFullDT, FlightIdentification, AirLineCode, Provider, EQ, ORGNLFlightKey, ORGNJourneyKey, Currency, " +
+                "Session) VALUES (@p0, @p1, 'U1', @p2, @p3, @p2, @p3, '2030-01-10 06:00', '2030-01-10 08:10', @p4, @p5, @p6, @p7, @p8, @p9, " +
+                "'INR', @p10)", jno, enq, leg[1], leg[2], leg[0], carrier, provider, leg[3], "S~" + leg[0], "J~" + jno, "SES-" + enq);
+            Db.Execute("INSERT INTO FlightEnquiryFare (FlightEnquiryDetailId, JourneyNo, EnquiryNo, FareID, PaxType, ClassOfService, " +
+                "ProductClass, ORGNLFareKey, FarePrice, Tax, TotalFare) SELECT f.Id, @p0, @p1, '1', 'ADT', 'Y', 'RS', @p2, @p3, 0, @p3 " +
+                "FROM FlightEnquiryDetail f WHERE f.JourneyNo = @p0", jno, enq, "F~" + leg[0], fare);
             Db.Execute("CALL pUpdateFlightJourneyFare(@p0, @p1, @p2)", enq, provider, jno);
             string fareId = Db.Query("SELECT FareId FROM FlightJourneyFare WHERE JourneyNo = @p0", jno).Rows[0][0].ToString();
             Db.Execute("INSERT INTO FlightsPriceRequest (EnquiryNo, SessionId, JourneyNo, FareId) VALUES (@p0, @p1, @p2, @p3)",

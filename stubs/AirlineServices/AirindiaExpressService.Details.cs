@@ -30,7 +30,7 @@ namespace AirlineServices
             var passengers = new JObject();
             foreach (AirIndiaEx.Ssr ssr in enq.ssrs ?? new List<AirIndiaEx.Ssr>())
             {
-                Flight flight = Details.Find(enq.EnquiryNo, ssr.market.identifier.identifier, ssr.market.origin);
+                Details.Flight flight = Details.Find(enq.EnquiryNo, ssr.market.identifier.identifier, ssr.market.origin);
                 string sector = ssr.market.origin + "-" + ssr.market.destination;
                 for (int i = 0; i < (ssr.items?.Count ?? 0); i++)
                 {

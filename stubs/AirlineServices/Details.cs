@@ -13,22 +13,22 @@ using Newtonsoft.Json.Linq;
 
 namespace AirlineServices
 {
-    public class Flight
-    {
-        public string Carrier, FlightNo, From, To, Equipment, Currency;
-        public DateTime STD, STA;
-        public decimal Fare;
-    }
-
-    public class SeatSpec
-    {
-        public int Deck, Row, Col, Group;
-        public string Designator;
-        public bool Window, Aisle, Exit;
-    }
-
     public static class Details
     {
+        public class Flight
+        {
+            public string Carrier, FlightNo, From, To, Equipment, Currency;
+            public DateTime STD, STA;
+            public decimal Fare;
+        }
+
+        public class SeatSpec
+        {
+            public int Deck, Row, Col, Group;
+            public string Designator;
+            public bool Window, Aisle, Exit;
+        }
+
         // Seat group fees and SSR prices, in percent of the adult fare.
         static readonly int[] GroupPercent = { 0, 10, 6, 2 };
         static readonly object[][] Ssrs =

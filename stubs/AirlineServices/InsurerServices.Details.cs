@@ -41,8 +41,8 @@ namespace AirlineServices
                 SeatAvailabilityRequest asked = request.SeatAvailabilityRequest;
                 if (asked.CarrierCode != type && !(type == "IN" && asked.CarrierCode == "6E"))
                     continue;
-                Flight flight = Details.Find(request.EnquiryNo, asked.FlightNumber, asked.DepartureStation);
-                List<SeatSpec> seats = Details.Seats(flight.Equipment);
+                Details.Flight flight = Details.Find(request.EnquiryNo, asked.FlightNumber, asked.DepartureStation);
+                List<Details.SeatSpec> seats = Details.Seats(flight.Equipment);
                 last = new SeatAvailabilityResponse
                 {
                     OtherServiceInfoList = "",
