@@ -18,7 +18,6 @@ namespace AirlineServices
         public AkasaDataContract.AkasaEnquiryResponse EndCreateSessionGetFlights(System.IAsyncResult result) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetItineraryPrice(InsuranceDataContract.LocalItineraryPriceRequest allinfo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetItineraryPrice(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetInfantQuote(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetInfantQuote(AirIndiaEx.InfantQuote enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetInfantQuote(System.IAsyncResult result) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetMulticityAvailableFlights(string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
@@ -31,12 +30,10 @@ namespace AirlineServices
         public void EndPaymentRequest(System.IAsyncResult result) => throw new NotSupportedException();
         public System.IAsyncResult BeginBookingCommit(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.ResultClass EndBookingCommit(System.IAsyncResult result) => throw new NotSupportedException();
-        public void GetAvailableSRS(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetAvailableSRS(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetAvailableSRS(System.IAsyncResult result) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSellSSRDetails(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndGetSellSSRDetails(System.IAsyncResult result) => throw new NotSupportedException();
-        public InsuranceDataContract.SeatMapResponse GetSeatMaps(string EnquiryNo, string UID, string sessionId, string Provider) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSeatMaps(string EnquiryNo, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.SeatMapResponse EndGetSeatMaps(System.IAsyncResult result) => throw new NotSupportedException();
         public System.IAsyncResult BeginGetSellSeatsDetails(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();

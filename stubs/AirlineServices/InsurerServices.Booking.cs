@@ -28,9 +28,6 @@ namespace AirlineServices
         public SellResponse SellRequestSSR(LocalSellSSRRequest allinfo, string type, string UID) =>
             new SellResponse { EnquiryNo = allinfo.EnquiryNo, BookingUpdateResponseData = Update(allinfo.EnquiryNo, type, allinfo.SessionId) };
 
-        public AssignSeatsResponse AssignSeats(AssignSeatsRequest enq, string type, string UID) =>
-            new AssignSeatsResponse { EnquiryNo = enq.EnquiryNo, BookingUpdateResponseData = Update(enq.EnquiryNo, type, enq.SessionId) };
-
         public UpdateContactsResponse UpdateContacts(AddContcats enq, string SessionId, string UID) =>
             new UpdateContactsResponse { EnquiryNo = enq.EnquiryNo, BookingUpdateResponseData = Update(enq.EnquiryNo, SessionType(SessionId), SessionId) };
 
