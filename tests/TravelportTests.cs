@@ -107,6 +107,25 @@ namespace Insurance.Tests
             Assert.Equal("UK/A" + Db.Tag, Recorded("A05-" + Db.Tag));
         }
 
+        // T01 for a user with a Travelport login: the low fare search ends the user's pending search (the first call to the
+        // stand-in may take seconds), and T08 shows its flights.
+        [Fact]
+        public void GetAvailableFlightsOfATravelportUserShowsItsFlightsInGetFlightsWithRT1()
+        {
+            string user = "t01@" + Db.Tag, uid = "TP" + Db.Tag;
+            Db.Execute("INSERT INTO UserProviderCredentials (Provider, AirlineCode, ProviderUserCode, ProviderUsername, Password) VALUES ('TP', '', @p0, @p0, 'pw')", uid);
+            Db.Execute("INSERT INTO UserProviders (UserId, ProviderUsername) SELECT @p0, c.Id FROM UserProviderCredentials c WHERE c.ProviderUsername = @p1", user, uid);
+            var request = JObject.FromObject(Enquiry(null, null, 1, 0, 0, "AI", "UK"));
+            request["UserId"] = user;
+            string enquiryNo = JsonConvert.DeserializeObject<string>(Post("api/TravelAPI/GetAvailableFlights", request));
+            JObject list = null;
+            for (int i = 0; i < 600 && (list == null || (bool)list["RetryHit"]); i++, Thread.Sleep(100))
+                list = JObject.Parse(Get("api/TravelAPI/GetFlightsWithRT1/" + enquiryNo));
+            Assert.False((bool)list["RetryHit"]);
+            Assert.Equal(new[] { "AI DEL-BOM", "UK DEL-BOM" }, list.SelectTokens("$.oneway..availabilities[*].journey")
+                .Select(j => j["flights"][0]["AirLineCode"] + " " + j["Sector"]).OrderBy(j => j));
+        }
+
         [Fact]
         public void MulticityLowFareSearchRecordsEachLegOfTheStoredEnquiry()
         {
