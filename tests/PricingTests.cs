@@ -153,6 +153,28 @@ namespace Insurance.Tests
             Assert.All(prices, p => Assert.Equal("2", (string)p["flightDetails"]["flights"][0]["fares"][0]["PaxCount"]));
         }
 
+        // T16 on a round trip of two suppliers: the way back a Travelport flight (recorded by its low fare search, A04), priced and
+        // recorded by Travelport, its answer not the SpiceJet price of the way out again.
+        [Fact]
+        public void ItineraryPriceOldPricesATravelportKeyThroughTravelport()
+        {
+            string enq = Enquiry("Return");
+            Session("S-" + enq, enq, 0);
+            string[] onward = Flight(enq, "LCCSG", "DEL", "BOM", "S-" + enq);
+            var search = new JObject { ["EnquiryNo"] = enq, ["DepartureStation"] = "BOM", ["ArrivalStation"] = "DEL", ["BeginDate"] = "2030-01-15",
+                ["PaxAdultCount"] = "2", ["PaxChildCount"] = "1", ["PaxInfantCount"] = "1", ["CarrierCodes"] = new JArray("AI") };
+            Assert.Equal(HttpStatusCode.NoContent, Site.InProcess.SendAsync(new HttpRequestMessage(HttpMethod.Get, "api/Air/LowFarePricePoint?UID=T" + enq)
+                { Content = new StringContent(search.ToString(), Encoding.UTF8, "application/json") }).Result.StatusCode);
+            string[] back = Db.Query("SELECT f.JourneyNo, j.FareId FROM FlightEnquiryDetail f JOIN FlightJourneyFare j ON j.JourneyNo = f.JourneyNo " +
+                "AND j.PaxType = 'ADT' WHERE f.EnquiryNo = @p0 AND f.Provider = 'TP'", enq).Rows[0].ItemArray.Select(v => v.ToString()).ToArray();
+            JToken prices = Price("GetItineraryPriceOld", enq, onward, back);
+            Assert.Equal(2, prices.Count());
+            Assert.Equal("S~" + onward[0], (string)prices[0]["flightDetails"]["flights"][0]["FareBasis"]);
+            Assert.Equal(JTokenType.Null, prices[1]["flightDetails"].Type);
+            Assert.Equal(new[] { "ADT BOM-DEL", "CNN BOM-DEL", "INF BOM-DEL" }, Db.Query("SELECT CONCAT(PaxType, ' ', Origin, '-', Destination) FROM GalileoAirPriceResponse " +
+                "WHERE EnquiryNo = @p0 ORDER BY PaxType", enq).Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+        }
+
         [Fact]
         public void MystiflyItineraryPriceRevalidatesTheFareSource()
         {

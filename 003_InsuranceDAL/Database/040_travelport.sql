@@ -112,14 +112,15 @@ BEGIN
   END WHILE;
 END//
 
--- AirPrice: the segments of the journeys picked, the passenger types and counts, the passenger count, one row a passenger.
+-- AirPrice: the segments of the journeys picked (by a flight's key, or by journey number as the itinerary price routes send it),
+-- the passenger types and counts, the passenger count, one row a passenger.
 CREATE PROCEDURE pGalileoInsertAirPriceRequest(IN EnquiryNo VARCHAR(50), IN XMLSellKeys LONGTEXT)
 BEGIN
   CALL pSaveGalileoSellKeys(EnquiryNo, XMLSellKeys);
   SELECT e.ORGNLFlightKey, e.MarriageGrp, e.OperatingCarrier, e.FlightIdentification, e.DepartureLocation, e.ArrivalLocation,
     e.Departure_Date, e.DepartureTime, e.Arrival_Date, e.ArrivalTime, e.EQ
   FROM FlightEnquiryDetail e
-  WHERE e.JourneyNo IN (SELECT d.JourneyNo FROM FlightEnquiryDetail d JOIN GalileoAirPriceRequest r ON r.ORGNLFlightKey = d.ORGNLFlightKey
+  WHERE e.JourneyNo IN (SELECT d.JourneyNo FROM FlightEnquiryDetail d JOIN GalileoAirPriceRequest r ON r.ORGNLFlightKey IN (d.ORGNLFlightKey, CAST(d.JourneyNo AS CHAR))
     WHERE d.EnquiryNo = EnquiryNo AND r.EnquiryNo = EnquiryNo)
   ORDER BY e.Id;
   SELECT p.PaxType, p.PaxCount FROM GalileoPaxType p WHERE p.EnquiryNo = EnquiryNo AND p.PaxCount > 0 ORDER BY p.PaxType;
