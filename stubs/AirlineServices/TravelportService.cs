@@ -16,7 +16,7 @@ using TextInfo = InsuranceDataContract.AirService.TextInfo;
 
 namespace AirlineServices
 {
-    public class TravelportService : Insurance.Reference.Travel.ITravelportService
+    public partial class TravelportService : Insurance.Reference.Travel.ITravelportService
     {
         // The airports the supplier knows: code and city.
         static readonly Dictionary<string, string> Airports = new Dictionary<string, string>
@@ -135,7 +135,6 @@ namespace AirlineServices
         public System.IAsyncResult BeginSSRAvailability(GalileoSSR enq, string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirMerchandisingOfferAvailabilityRsp EndSSRAvailability(System.IAsyncResult result) => throw new NotSupportedException();
 
-        public string AirCreateBooking(string EnquiryNo) => throw new NotSupportedException();
         public System.IAsyncResult BeginAirCreateBooking(string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndAirCreateBooking(System.IAsyncResult result) => throw new NotSupportedException();
 

@@ -15,12 +15,12 @@ namespace InsuranceDataContract.AirService {
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")]
     public partial class AirPricingInfo : BaseAirPricingInfo {
         public FareInfoRef[] FareInfoRef { get; set; }
-        public typeFarePenalty[] ChangePenalty { get; set; }
-        public typeFarePenalty[] CancelPenalty { get; set; }
         public BookingInfo[] BookingInfo { get; set; }
         public typeTaxInfo[] TaxInfo { get; set; }
         public string FareCalc { get; set; }
         public typePassengerType[] PassengerType { get; set; }
+        public typeFarePenalty[] ChangePenalty { get; set; }
+        public typeFarePenalty[] CancelPenalty { get; set; }
         public BaggageAllowances BaggageAllowances { get; set; }
     }
     

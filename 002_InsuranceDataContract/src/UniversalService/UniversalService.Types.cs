@@ -557,7 +557,7 @@ namespace InsuranceDataContract.UniversalService {
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeDistance { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeDoorCount { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeElement { }
-    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeEticketability { }
+    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public enum typeEticketability { Yes }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeFareBreak { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeFareGuarantee { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeFarePenalty { }
@@ -588,7 +588,7 @@ namespace InsuranceDataContract.UniversalService {
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typePaymentCard { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typePaymentInformation { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typePolicyCodesList { }
-    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typePricingMethod { }
+    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public enum typePricingMethod { Guaranteed }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typePricingType { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typePrivateFare { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeProduct { }
