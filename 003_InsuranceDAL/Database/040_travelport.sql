@@ -199,8 +199,8 @@ BEGIN
 END//
 
 -- A stored enquiry's legs (LocalAPIRequest columns) and their lists, as LORLELIA/AkasaDAO.GetMulticityEnquiryRequest read
--- them for the suppliers' multicity searches. IF NOT EXISTS: the search schema may define it too.
-CREATE PROCEDURE IF NOT EXISTS pGetEnquiryRequestDetails(IN EnquiryNo VARCHAR(50))
+-- them for the suppliers' multicity searches.
+CREATE PROCEDURE pGetEnquiryRequestDetails(IN EnquiryNo VARCHAR(50))
 BEGIN
   SELECT q.Id AS AvailabilityRequestId, q.EnquiryNo, q.OldEnquiryNo, q.UserId, q.EmulateId, q.DepartureStation, q.ArrivalStation,
     q.BeginDate, q.EndDate, q.PaxAdultCount, q.PaxChildCount, q.PaxInfantCount

@@ -3,36 +3,6 @@
 -- BookingRecordLocator (with the supplier login, UID), its segments (one row per leg, with the booking's amounts),
 -- passengers, seats, add-ons and fare charges in the BookingDetails tables, keyed by EnquiryNo.
 
--- The pricing tables these procedures read, as 030_pricing.sql defines them.
-CREATE TABLE IF NOT EXISTS FlightsPriceRequest (
-  Id INT AUTO_INCREMENT PRIMARY KEY,
-  EnquiryNo VARCHAR(50),
-  SessionId VARCHAR(500),
-  JourneyNo INT,
-  FareId INT,
-  CreatedOn DATETIME DEFAULT CURRENT_TIMESTAMP,
-  KEY (EnquiryNo)
-);
-
-CREATE TABLE IF NOT EXISTS ItineraryPriceCharge (
-  Id INT AUTO_INCREMENT PRIMARY KEY,
-  EnquiryNo VARCHAR(50),
-  SegmentKey VARCHAR(1000),
-  FareKey VARCHAR(1000),
-  PaxType VARCHAR(10),
-  ChargeType VARCHAR(50),
-  ChargeCode VARCHAR(50),
-  Amount DECIMAL(18,2),
-  CurrencyCode VARCHAR(10),
-  KEY (EnquiryNo)
-);
-
-CREATE TABLE IF NOT EXISTS FlightBookingDetail (
-  EnquiryNo VARCHAR(50) PRIMARY KEY,
-  TotalFare DECIMAL(18,2),
-  CreatedOn DATETIME DEFAULT CURRENT_TIMESTAMP
-);
-
 -- pSavePassengerInformation: one row per passenger, saved again on a second save (PassengerID: infants numbered apart).
 CREATE TABLE FlightPassenger (
   EnquiryNo VARCHAR(50) NOT NULL,
