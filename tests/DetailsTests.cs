@@ -279,6 +279,29 @@ namespace Insurance.Tests
                 Column("SELECT CONCAT_WS(' ', Sector, ChargeCode, Amount) FROM InfantQuoteCharge WHERE EnquiryNo = @p0 ORDER BY 1", enq));
         }
 
+        // T20 on a Travelport flight its low fare search recorded (A04) and T14 priced: the segment's seat map is the one
+        // Travelport answered for the priced segment, each seat group's fee with a tenth of it in tax.
+        [Fact]
+        public void ItineraryDetailsOfATravelportKeyGiveItsSegmentTheSeatMapTravelportAnswered()
+        {
+            string enq = Enquiry("Oneway", "AI");
+            Send(HttpMethod.Get, "api/Air/LowFarePricePoint?UID=T" + enq, new JObject { ["EnquiryNo"] = enq, ["DepartureStation"] = "DEL",
+                ["ArrivalStation"] = "BOM", ["BeginDate"] = "2030-01-15", ["PaxAdultCount"] = "1", ["PaxChildCount"] = "0", ["PaxInfantCount"] = "0",
+                ["CarrierCodes"] = new JArray("AI") }.ToString());
+            string[] key = Db.Query("SELECT f.JourneyNo, j.FareId, f.FlightIdentification, r.FarePrice FROM FlightEnquiryDetail f JOIN FlightJourneyFare j " +
+                "ON j.JourneyNo = f.JourneyNo JOIN FlightEnquiryFare r ON r.FlightEnquiryDetailId = f.Id WHERE f.EnquiryNo = @p0", enq).Rows[0].ItemArray.Select(Convert.ToString).ToArray();
+            Send(HttpMethod.Post, "api/TravelAPI/GetItineraryPrice", Keys(enq, key));
+            JToken details = Send(HttpMethod.Post, "api/TravelAPI/GetItineraryDetails", Keys(enq, key)).Single(), map = details["seats"].Single();
+
+            Assert.Equal("DEL-BOM", (string)details["Sector"]);
+            Assert.Equal(Enumerable.Range(1, 20).Select(r => "1:" + r + ":" + string.Join(" ", (r == 12 ? "ACDF" : "ABCDEF").Select(c => r + c.ToString()))), Layout(map));
+            decimal fare = decimal.Parse(key[3], System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Equal(new[] { 10, 6, 2 }.Select(p => (double)(Math.Round(fare * p / 100) + Math.Round(Math.Round(fare * p / 100) / 10))),
+                new[] { "12A", "1A", "15C" }.Select(s => (double)Seat(map, s)["SeatFare"]));
+            Assert.Equal(new[] { true, true, false, true }, new[] { "IsEmergencyExit", "IsWindowSeat", "IsAisle", "IsSeatAvailable" }.Select(f => (bool)Seat(map, "12A")[f]));
+            Assert.Equal("DEL-BOM " + key[2], Seat(map, "12A")["Sector"] + " " + Seat(map, "12A")["FlightNo"]);
+        }
+
         [Fact]
         public void WithNothingStoredDetailsAreEmptyAndGetSeatsAnEmptyMapWithTheErrorsLogged()
         {

@@ -184,10 +184,13 @@ namespace Insurance.Tests
         [Fact]
         public void SeatMapHasRowsOfSeatsForEachSegmentAsked()
         {
-            var map = JObject.Parse(Post("api/Air/SeatMap?EnquiryNo=S" + Db.Tag, new { seats = new[] { new { Key = "K1", Origin = "DEL", Destination = "BOM" }, new { Key = "K2", Origin = "BOM", Destination = "DEL" } } }));
-            Assert.Equal(new[] { "K1", "K2" }, map["AirSegment"].Select(s => (string)s["Key"]));
-            Assert.Equal(new[] { "K1", "K2" }, map["Rows"].Select(r => (string)r["SegmentRef"]));
-            Assert.Equal(new[] { "1-A", "1-B", "1-E", "1-F" }, map["Rows"][0]["Row"][0]["Facility"].Select(f => (string)f["SeatCode"]));
+            string enquiryNo = Search();
+            var seats = Rows("SELECT ORGNLFlightKey AS `Key`, FlightIdentification AS FlightNumber, DepartureLocation AS Origin FROM FlightEnquiryDetail WHERE EnquiryNo = @p0 ORDER BY Id", enquiryNo)
+                .Select(r => new { Key = (string)r[0], FlightNumber = (string)r[1], Origin = (string)r[2] }).ToArray();
+            var map = JObject.Parse(Post("api/Air/SeatMap?EnquiryNo=" + enquiryNo, new { seats }));
+            Assert.Equal(seats.Select(s => s.Key), map["AirSegment"].Select(s => (string)s["Key"]));
+            Assert.Equal(seats.Select(s => s.Key), map["Rows"].Select(r => (string)r["SegmentRef"]));
+            Assert.Equal(new[] { "12-A", "12-C", "12-D", "12-F" }, map["Rows"][0]["Row"][11]["Facility"].Select(f => (string)f["SeatCode"]));
         }
 
         [Fact]

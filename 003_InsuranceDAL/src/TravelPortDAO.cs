@@ -3660,7 +3660,7 @@ namespace InsuranceDAL
 
                         book.CollectType = optService.Type;
                         book.ChargeCode = "SGST";
-                        book.Amount = Convert.ToDouble(optService.BasePrice.Substring(3));
+                        book.Amount = Convert.ToDouble(optService.Taxes.Substring(3));
                         book.TicketCode = "SST";
                         book.ChargeDetail = typebase.Origin + "-" + typebase.Destination;
                         book.ForeignAmount = Convert.ToDouble(optService.Taxes.Substring(3));

@@ -106,25 +106,11 @@ namespace AirlineServices
         public System.IAsyncResult BeginGetBooking(GetBooking.GetBookingRequest obj, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.UniversalService.UniversalRecordRetrieveRsp EndGetBooking(System.IAsyncResult result) => throw new NotSupportedException();
 
-        // Five rows of seats A–F on each segment asked; the aisle seats C and D are the ones taken.
-        public SeatMapRsp SeatMap(GalileoSeat enq, string EnquiryNo) => new SeatMapRsp
-        {
-            AirSegment = enq.seats.ToArray(),
-            Rows = enq.seats.Select(s => new Rows
-            {
-                SegmentRef = s.Key,
-                Row = Enumerable.Range(1, 5).Select(r => new Row
-                {
-                    Number = r.ToString(),
-                    Facility = "ABCDEF".Select(c => new Facility { Type = typeFacility.Seat, SeatCode = r + "-" + c, Availability = typeSeatAvailability.Available }).Where(f => !f.SeatCode.EndsWith("C") && !f.SeatCode.EndsWith("D")).ToArray(),
-                }).ToArray(),
-            }).ToArray(),
-        };
         public System.IAsyncResult BeginSeatMap(GalileoSeat enq, string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public SeatMapRsp EndSeatMap(System.IAsyncResult result) => throw new NotSupportedException();
 
-        // A meal and a bag on each segment asked, for each traveller sent.
-        public AirMerchandisingOfferAvailabilityRsp SSRAvailability(GalileoSSR enq, string EnquiryNo) => new AirMerchandisingOfferAvailabilityRsp
+        // A meal and a bag on each segment asked, for each traveller sent (recorded, see TravelportService.Details.cs).
+        public AirMerchandisingOfferAvailabilityRsp SSRAvailability(GalileoSSR enq, string EnquiryNo) => Recorded(new AirMerchandisingOfferAvailabilityRsp
         {
             OptionalServices = new OptionalServices
             {
@@ -134,7 +120,7 @@ namespace AirlineServices
                     new OptionalService { Key = s.Key + p.BookingTravelerRef + "B", Type = "Baggage", SSRCode = "XBAG", BasePrice = "INR1500", Taxes = "INR75" },
                 })).ToArray(),
             },
-        };
+        }, EnquiryNo);
         public System.IAsyncResult BeginSSRAvailability(GalileoSSR enq, string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirMerchandisingOfferAvailabilityRsp EndSSRAvailability(System.IAsyncResult result) => throw new NotSupportedException();
 
