@@ -12,7 +12,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using InsuranceDAL;
 using InsuranceDataContract;
-using Microsoft.Practices.EnterpriseLibrary.Data;
 using B = GetBooking;
 
 namespace AirlineServices
@@ -56,7 +55,7 @@ namespace AirlineServices
 
         public B.Booking GetBooking(string EnquiryNo, string BookingId, string SessionId, string type, string UID)
         {
-            DataTable stored = Query("SELECT b.BookingAmount, b.BalanceDue FROM BookingDetails b WHERE b.EnquiryNo = @p0 AND b.Airlinepnr = @p1 LIMIT 1", EnquiryNo, BookingId);
+            DataTable stored = Program.Query("SELECT b.BookingAmount, b.BalanceDue FROM BookingDetails b WHERE b.EnquiryNo = @p0 AND b.Airlinepnr = @p1 LIMIT 1", EnquiryNo, BookingId);
             B.Booking booking = Booking(EnquiryNo, type, SessionId, true);
             if (stored.Rows.Count == 0 || booking.RecordLocator != BookingId)
                 return new B.Booking();
@@ -84,16 +83,7 @@ namespace AirlineServices
         };
 
         static string SessionType(string sessionId) =>
-            Query("SELECT s.Type FROM SessionMaster s WHERE s.Signature = @p0", sessionId).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
-
-        internal static DataTable Query(string sql, params object[] values)
-        {
-            Database db = DatabaseFactory.CreateDatabase("DbConn");
-            var command = db.GetSqlStringCommand(sql);
-            for (int i = 0; i < values.Length; i++)
-                db.AddInParameter(command, "@p" + i, DbType.String, values[i]);
-            return db.ExecuteDataSet(command).Tables[0];
-        }
+            Program.Query("SELECT s.Type FROM SessionMaster s WHERE s.Signature = @p0", sessionId).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
 
         internal static string Pnr(string EnquiryNo, string provider) => Program.Hash(provider + "|" + EnquiryNo).Substring(0, 6);
 
@@ -105,12 +95,12 @@ namespace AirlineServices
         {
             provider = (provider ?? "").ToUpper();
             string pnr = Pnr(EnquiryNo, provider);
-            DataTable pax = Query("SELECT p.PassengerID, p.PaxType, p.passengerKey, p.Title, p.FirstName, p.MiddleName, p.LastName, p.DOB FROM FlightPassenger p WHERE p.EnquiryNo = @p0 ORDER BY p.PaxType = 'INF', p.PassengerID", EnquiryNo);
-            DataTable ssrs = Query("SELECT s.PassengerID, s.FlightNo, s.SectorName, s.SSRCode, s.Name, s.SSRAmount, (SELECT MIN(t.Type) FROM SSRTypes t WHERE t.Code = s.SSRCode AND t.AirlineCode = s.CarrierCode) AS Type FROM FlightPaxSSR s WHERE s.EnquiryNo = @p0", EnquiryNo);
+            DataTable pax = Program.Query("SELECT p.PassengerID, p.PaxType, p.passengerKey, p.Title, p.FirstName, p.MiddleName, p.LastName, p.DOB FROM FlightPassenger p WHERE p.EnquiryNo = @p0 ORDER BY p.PaxType = 'INF', p.PassengerID", EnquiryNo);
+            DataTable ssrs = Program.Query("SELECT s.PassengerID, s.FlightNo, s.SectorName, s.SSRCode, s.Name, s.SSRAmount, (SELECT MIN(t.Type) FROM SSRTypes t WHERE t.Code = s.SSRCode AND t.AirlineCode = s.CarrierCode) AS Type FROM FlightPaxSSR s WHERE s.EnquiryNo = @p0", EnquiryNo);
             DataRow[] adults = pax.Select("PaxType <> 'INF'"), infants = pax.Select("PaxType = 'INF'");
             var booking = new B.Booking
             {
-                RecordLocator = booked || Query("SELECT 1 FROM BookingRecordLocator b WHERE b.EnquiryNo = @p0 AND b.RecordLocator = @p1", EnquiryNo, pnr).Rows.Count > 0 ? pnr : null,
+                RecordLocator = booked || Program.Query("SELECT 1 FROM BookingRecordLocator b WHERE b.EnquiryNo = @p0 AND b.RecordLocator = @p1", EnquiryNo, pnr).Rows.Count > 0 ? pnr : null,
                 BookingID = Convert.ToInt64(Program.Hash(pnr).Substring(0, 8), 16).ToString(),
                 CurrencyCode = "INR", SystemCode = provider, GroupName = "",
                 BookingInfo = new BookingInfo { BookingDate = DateTime.Now, PriceStatus = "Valid", ProfileStatus = "Default", ModifiedAgentID = provider, OwningCarrierCode = provider },
@@ -130,9 +120,9 @@ namespace AirlineServices
             double total = 0;
             foreach (ItineraryPriceSellKey key in new LORLELIA().GetPriceEnquiryDetails(EnquiryNo).SellKeys.Where(k => k.Provider.ToUpper().EndsWith(provider)))
             {
-                DataTable legs = Query("SELECT f.DepartureLocation, f.ArrivalLocation, f.DepFullDT, f.ArrFullDT, f.FlightIdentification, f.AirLineCode, f.EQ, f.DepartureTerminal, f.ArrivalTerminal, f.ORGNJourneyKey FROM FlightEnquiryDetail f WHERE f.EnquiryNo = @p0 AND f.ORGNLFlightKey = @p1 GROUP BY f.FlightIdentification, f.DepFullDT ORDER BY MIN(f.Id)", EnquiryNo, key.ORGNLFlightKey);
-                DataTable fare = Query("SELECT fr.ClassOfService, fr.FareBasisCode, fr.ProductClass FROM FlightEnquiryFare fr WHERE fr.EnquiryNo = @p0 AND fr.ORGNLFareKey = @p1 LIMIT 1", EnquiryNo, key.ORGNLFareKey);
-                DataTable charges = Query("SELECT c.PaxType, c.ChargeType, c.ChargeCode, c.Amount FROM ItineraryPriceCharge c WHERE c.EnquiryNo = @p0 AND c.SegmentKey = @p1 ORDER BY c.Id", EnquiryNo, key.ORGNLFlightKey);
+                DataTable legs = Program.Query("SELECT f.DepartureLocation, f.ArrivalLocation, f.DepFullDT, f.ArrFullDT, f.FlightIdentification, f.AirLineCode, f.EQ, f.DepartureTerminal, f.ArrivalTerminal, f.ORGNJourneyKey FROM FlightEnquiryDetail f WHERE f.EnquiryNo = @p0 AND f.ORGNLFlightKey = @p1 GROUP BY f.FlightIdentification, f.DepFullDT ORDER BY MIN(f.Id)", EnquiryNo, key.ORGNLFlightKey);
+                DataTable fare = Program.Query("SELECT fr.ClassOfService, fr.FareBasisCode, fr.ProductClass FROM FlightEnquiryFare fr WHERE fr.EnquiryNo = @p0 AND fr.ORGNLFareKey = @p1 LIMIT 1", EnquiryNo, key.ORGNLFareKey);
+                DataTable charges = Program.Query("SELECT c.PaxType, c.ChargeType, c.ChargeCode, c.Amount FROM ItineraryPriceCharge c WHERE c.EnquiryNo = @p0 AND c.SegmentKey = @p1 ORDER BY c.Id", EnquiryNo, key.ORGNLFlightKey);
                 if (legs.Rows.Count == 0)
                     continue;
                 DataRow first = legs.Rows[0], last = legs.Rows[legs.Rows.Count - 1];

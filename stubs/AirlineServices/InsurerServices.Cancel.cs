@@ -47,13 +47,13 @@ namespace AirlineServices
         // names (its record locator, the login that booked it or one of its journeys' keys); they are cancelled.
         internal static Refunded Refund(string EnquiryNo, string booking, ICollection<string> keys)
         {
-            List<DataRow> journeys = Pricing.Rows("SELECT b.RecordLocator, b.UID, b.ORGNJourneyKey, MIN(b.AirLineCode) AS AirLineCode, " +
+            List<DataRow> journeys = Program.Query("SELECT b.RecordLocator, b.UID, b.ORGNJourneyKey, MIN(b.AirLineCode) AS AirLineCode, " +
                 "MIN(b.DepFullDT) AS Departure, IFNULL(SUM(x.Amount), 0) AS Fare, (SELECT MAX(d.BookingAmount) FROM BookingDetails d " +
                 "WHERE d.EnquiryNo = b.EnquiryNo AND d.Airlinepnr = b.RecordLocator) AS Amount FROM BookedFlight b " +
                 "LEFT JOIN BookingDetailsFare x ON x.EnquiryNo = b.EnquiryNo AND x.Sector = CONCAT(b.DepartureLocation, '-', b.ArrivalLocation) " +
                 "WHERE b.EnquiryNo = @p0 AND b.RecordLocator = (SELECT MIN(c.RecordLocator) FROM BookedFlight c WHERE c.EnquiryNo = @p0 " +
                 "AND @p1 IN (c.RecordLocator, c.UID, c.ORGNJourneyKey)) GROUP BY b.RecordLocator, b.UID, b.ORGNJourneyKey ORDER BY MIN(b.SectorIndex)",
-                EnquiryNo, booking).Cast<DataRow>().ToList();
+                EnquiryNo, booking).Rows.Cast<DataRow>().ToList();
             decimal fares = journeys.Sum(j => (decimal)j["Fare"]);
             decimal gross = Math.Round(journeys
                 .Where(j => (keys == null || keys.Contains((string)j["ORGNJourneyKey"])) && cancelled.TryAdd(EnquiryNo + "|" + j["RecordLocator"] + "|" + j["ORGNJourneyKey"], true))

@@ -12,9 +12,9 @@ namespace AirlineServices
     {
         public void GetItineraryPrice(MystiflyItineraryPriceRequest allinfo)
         {
-            DataRowCollection rows = Pricing.Rows("select fr.PaxType, sum(fr.TotalFare) as Amount, fPaxCount(@p0, fr.PaxType) as Quantity " +
+            DataRowCollection rows = Program.Query("select fr.PaxType, sum(fr.TotalFare) as Amount, fPaxCount(@p0, fr.PaxType) as Quantity " +
                 "from FlightEnquiryDetail f join FlightEnquiryFare fr on fr.FlightEnquiryDetailId = f.Id " +
-                "where f.EnquiryNo = @p0 and f.ORGNJourneyKey = @p1 group by fr.PaxType", allinfo.EnquiryNo, allinfo.FareSourceCode);
+                "where f.EnquiryNo = @p0 and f.ORGNJourneyKey = @p1 group by fr.PaxType", allinfo.EnquiryNo, allinfo.FareSourceCode).Rows;
             var itinerary = new ItineraryRspPricedItinerary
             {
                 OriginDestinationOptions = new List<OriginDestinationOption>(),

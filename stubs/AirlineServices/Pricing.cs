@@ -4,11 +4,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Common;
 using System.Linq;
 using InsuranceDAL;
 using InsuranceDataContract;
-using Microsoft.Practices.EnterpriseLibrary.Data;
 using Newtonsoft.Json.Linq;
 
 namespace AirlineServices
@@ -23,16 +21,6 @@ namespace AirlineServices
 
     public static class Pricing
     {
-        // The rows of a query on the site's database, values as @p0, @p1, ….
-        public static DataRowCollection Rows(string sql, params string[] values)
-        {
-            Database db = DatabaseFactory.CreateDatabase("DbConn");
-            DbCommand command = db.GetSqlStringCommand(sql);
-            for (int i = 0; i < values.Length; i++)
-                db.AddInParameter(command, "@p" + i, DbType.String, values[i]);
-            return db.ExecuteDataSet(command).Tables[0].Rows;
-        }
-
         // The request's segments priced; a key that is none of the supplier's flights of the enquiry is named in the error.
         public static List<PricedSegment> Price(LocalItineraryPriceRequest allinfo, string provider, out string error)
         {
@@ -40,11 +28,11 @@ namespace AirlineServices
             var segments = new List<PricedSegment>();
             foreach (ItineraryPriceSellKey key in allinfo.SellKeys ?? new List<ItineraryPriceSellKey>())
             {
-                DataRowCollection rows = Rows("select f.ORGNJourneyKey, f.AirLineCode, f.FlightIdentification, f.DepartureLocation, " +
+                DataRowCollection rows = Program.Query("select f.ORGNJourneyKey, f.AirLineCode, f.FlightIdentification, f.DepartureLocation, " +
                     "f.ArrivalLocation, f.DepFullDT, f.ArrFullDT, f.Currency, fr.PaxType, fr.FarePrice, fr.Tax, fr.ClassOfService, fr.FareBasisCode " +
                     "from FlightEnquiryDetail f join FlightEnquiryFare fr on fr.FlightEnquiryDetailId = f.Id " +
                     "where f.EnquiryNo = @p0 and f.ORGNLFlightKey = @p1 and fr.ORGNLFareKey = @p2 and f.Provider = @p3 order by f.Id, fr.FareRowId",
-                    allinfo.EnquiryNo, key.ORGNLFlightKey, key.ORGNLFareKey, provider);
+                    allinfo.EnquiryNo, key.ORGNLFlightKey, key.ORGNLFareKey, provider).Rows;
                 if (rows.Count == 0)
                 {
                     error = "No fare is available for the sell key " + key.ORGNLFlightKey + " / " + key.ORGNLFareKey + ".";

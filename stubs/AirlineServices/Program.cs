@@ -4,6 +4,7 @@
 // through the project's DAO writers.
 using System;
 using System.Configuration;
+using System.Data;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography;
@@ -12,6 +13,7 @@ using System.Text;
 using System.Threading;
 using System.Xml;
 using InsuranceDAL;
+using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace AirlineServices
 {
@@ -59,6 +61,16 @@ namespace AirlineServices
             ctx.Response.ContentType = "application/json";
             ctx.Response.OutputStream.Write(reply, 0, reply.Length);
             ctx.Response.Close();
+        }
+
+        // The rows of a query on the site's database, values as @p0, @p1, ….
+        public static DataTable Query(string sql, params object[] values)
+        {
+            Database db = DatabaseFactory.CreateDatabase("DbConn");
+            var command = db.GetSqlStringCommand(sql);
+            for (int i = 0; i < values.Length; i++)
+                db.AddInParameter(command, "@p" + i, DbType.String, values[i]);
+            return db.ExecuteDataSet(command).Tables[0];
         }
 
         public static string Hash(string text)
