@@ -8,7 +8,6 @@ using System.Data;
 using System.Linq;
 using InsuranceDAL;
 using InsuranceDataContract;
-using Microsoft.Practices.EnterpriseLibrary.Data;
 using Newtonsoft.Json.Linq;
 
 namespace AirlineServices
@@ -41,15 +40,10 @@ namespace AirlineServices
         // The enquiry's legs that match the condition on FlightEnquiryDetail f (values @p1, @p2, …).
         public static List<Flight> Flights(string enquiryNo, string condition, params string[] values)
         {
-            Database db = DatabaseFactory.CreateDatabase("DbConn");
-            var command = db.GetSqlStringCommand("select f.AirLineCode, f.FlightIdentification, f.DepartureLocation, f.ArrivalLocation, " +
+            return Program.Query("select f.AirLineCode, f.FlightIdentification, f.DepartureLocation, f.ArrivalLocation, " +
                 "f.DepFullDT, f.ArrFullDT, f.EQ, f.Currency, (select min(fr.FarePrice) from FlightEnquiryFare fr where " +
                 "fr.FlightEnquiryDetailId = f.Id and fr.PaxType = 'ADT') as Fare from FlightEnquiryDetail f where f.EnquiryNo = @p0 and " +
-                condition + " order by f.JourneyNo, f.Id");
-            db.AddInParameter(command, "@p0", DbType.String, enquiryNo);
-            for (int i = 0; i < values.Length; i++)
-                db.AddInParameter(command, "@p" + (i + 1), DbType.String, values[i]);
-            return db.ExecuteDataSet(command).Tables[0].Rows.Cast<DataRow>().Select(r => new Flight
+                condition + " order by f.JourneyNo, f.Id", new object[] { enquiryNo }.Concat(values).ToArray()).Rows.Cast<DataRow>().Select(r => new Flight
             {
                 Carrier = Convert.ToString(r["AirLineCode"]), FlightNo = Convert.ToString(r["FlightIdentification"]),
                 From = Convert.ToString(r["DepartureLocation"]), To = Convert.ToString(r["ArrivalLocation"]),
@@ -231,10 +225,8 @@ namespace AirlineServices
         // The first passenger's key the supplier gave when pricing, or one derived from the enquiry.
         static string PassengerKey(string enquiryNo)
         {
-            Database db = DatabaseFactory.CreateDatabase("DbConn");
-            var command = db.GetSqlStringCommand("select p.PassengerKey from ItineraryPassenger p where p.EnquiryNo = @p0 order by p.PId");
-            db.AddInParameter(command, "@p0", DbType.String, enquiryNo);
-            return Convert.ToString(db.ExecuteScalar(command)) is string key && key != "" ? key : "K" + Program.Hash(enquiryNo).Substring(0, 15);
+            DataRowCollection rows = Program.Query("select p.PassengerKey from ItineraryPassenger p where p.EnquiryNo = @p0 order by p.PId", enquiryNo).Rows;
+            return rows.Count > 0 && Convert.ToString(rows[0][0]) is string key && key != "" ? key : "K" + Program.Hash(enquiryNo).Substring(0, 15);
         }
     }
 }

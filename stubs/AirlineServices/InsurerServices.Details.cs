@@ -110,15 +110,10 @@ namespace AirlineServices
         // The stored fare and tax per passenger of that type for the sell key.
         static double Fare(string enquiryNo, ItineraryPriceSellKey key, string paxType)
         {
-            var db = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase("DbConn");
-            var command = db.GetSqlStringCommand("select fr.FarePrice + fr.Tax from FlightEnquiryDetail f join FlightEnquiryFare fr on " +
-                "fr.FlightEnquiryDetailId = f.Id where f.EnquiryNo = @p0 and f.ORGNLFlightKey = @p1 and fr.ORGNLFareKey = @p2 and fr.PaxType = @p3");
-            db.AddInParameter(command, "@p0", DbType.String, enquiryNo);
-            db.AddInParameter(command, "@p1", DbType.String, key.ORGNLFlightKey);
-            db.AddInParameter(command, "@p2", DbType.String, key.ORGNLFareKey);
-            db.AddInParameter(command, "@p3", DbType.String, paxType);
-            object value = db.ExecuteScalar(command);
-            return value == null || value == DBNull.Value ? 0 : Convert.ToDouble(value);
+            DataRowCollection rows = Program.Query("select fr.FarePrice + fr.Tax from FlightEnquiryDetail f join FlightEnquiryFare fr on " +
+                "fr.FlightEnquiryDetailId = f.Id where f.EnquiryNo = @p0 and f.ORGNLFlightKey = @p1 and fr.ORGNLFareKey = @p2 and fr.PaxType = @p3",
+                enquiryNo, key.ORGNLFlightKey, key.ORGNLFareKey, paxType).Rows;
+            return rows.Count == 0 || rows[0][0] == DBNull.Value ? 0 : Convert.ToDouble(rows[0][0]);
         }
     }
 }
