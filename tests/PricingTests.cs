@@ -76,6 +76,7 @@ namespace Insurance.Tests
         [Theory]
         [InlineData("LCCSG", 3)]
         [InlineData("AirIQ", 0)]
+        [InlineData("MYSTIFLY", 0)]
         public void ItineraryPriceOfAOneWayFlightIsTheStandInsPriceWithThePassengersKeys(string provider, int paxKeys)
         {
             string enq = Enquiry("Oneway");

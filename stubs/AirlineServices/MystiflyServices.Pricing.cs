@@ -1,9 +1,10 @@
-// Mystifly pricing (revalidation): the journey of the fare source code is priced from its stored fares and the
-// enquiry's passenger counts, and the answer goes to MystiflyDAO.SaveItinerary, which keeps nothing of it.
-using System.Collections.Generic;
+// Mystifly pricing (revalidation): the legs of the fare source code are priced from their stored fares for the enquiry's
+// passenger counts (Pricing.Price) and recorded where the site reads a price (Pricing.SaveItinerary), without passenger
+// keys, which Mystifly does not give.
+using System;
 using System.Data;
 using System.Linq;
-using InsuranceDAL;
+using InsuranceDataContract;
 using MystiflyDataContract;
 
 namespace AirlineServices
@@ -12,23 +13,17 @@ namespace AirlineServices
     {
         public void GetItineraryPrice(MystiflyItineraryPriceRequest allinfo)
         {
-            DataRowCollection rows = Program.Query("select fr.PaxType, sum(fr.TotalFare) as Amount, fPaxCount(@p0, fr.PaxType) as Quantity " +
+            DataRow[] rows = Program.Query("select distinct f.ORGNLFlightKey, fr.ORGNLFareKey, fr.PaxType, fPaxCount(@p0, fr.PaxType) as PaxCount " +
                 "from FlightEnquiryDetail f join FlightEnquiryFare fr on fr.FlightEnquiryDetailId = f.Id " +
-                "where f.EnquiryNo = @p0 and f.ORGNJourneyKey = @p1 group by fr.PaxType", allinfo.EnquiryNo, allinfo.FareSourceCode).Rows;
-            var itinerary = new ItineraryRspPricedItinerary
+                "where f.EnquiryNo = @p0 and f.ORGNJourneyKey = @p1 and f.Provider = 'MYSTIFLY'", allinfo.EnquiryNo, allinfo.FareSourceCode).Select();
+            Pricing.SaveItinerary(new LocalItineraryPriceRequest
             {
-                OriginDestinationOptions = new List<OriginDestinationOption>(),
-                AirItineraryPricingInfo = new AirItineraryPricingInfo
-                {
-                    PTC_FareBreakdowns = rows.Cast<DataRow>().Where(r => (r["Quantity"] as int?) > 0).Select(r => new PTCFareBreakdown
-                    {
-                        PassengerTypeQuantity = new PassengerTypeQuantity { Code = r["PaxType"].ToString(), Quantity = (int)r["Quantity"] },
-                        PassengerFare = new PassengerFare { EquivFare = new FareAmount { Amount = r["Amount"].ToString() } }
-                    }).ToList()
-                }
-            };
-            new MystiflyDAO().SaveItinerary(allinfo.EnquiryNo, allinfo.UID,
-                new MystiflyItineraryResponse { Data = new MystiflyItineraryData { PricedItineraries = new List<ItineraryRspPricedItinerary> { itinerary } } });
+                EnquiryNo = allinfo.EnquiryNo, UID = allinfo.UID,
+                SellKeys = rows.GroupBy(r => Tuple.Create(Convert.ToString(r["ORGNLFlightKey"]), Convert.ToString(r["ORGNLFareKey"])))
+                    .Select(k => new ItineraryPriceSellKey { ORGNLFlightKey = k.Key.Item1, ORGNLFareKey = k.Key.Item2 }).ToList(),
+                PaxPriceTypes = rows.Where(r => (r["PaxCount"] as int?) > 0).GroupBy(r => Convert.ToString(r["PaxType"]))
+                    .Select(p => new PaxPriceType { PaxType = p.Key, PaxCount = Convert.ToString(p.First()["PaxCount"]) }).ToList()
+            }, "MYSTIFLY", false);
         }
     }
 }

@@ -62,13 +62,13 @@ namespace AirlineServices
 
         // IX / QP: the priced booking as their API answers it (passengers with their keys, journeys, segments, fares, a
         // FarePrice and a TAX charge per passenger fare), recorded by the project's own reader of that answer. Infants
-        // travel on an adult's seat and get no passenger key.
-        public static void SaveItinerary(LocalItineraryPriceRequest allinfo, string provider)
+        // travel on an adult's seat and get no passenger key; without passengerKeys (Mystifly's price) none does.
+        public static void SaveItinerary(LocalItineraryPriceRequest allinfo, string provider, bool passengerKeys = true)
         {
             string error;
             List<PricedSegment> segments = Price(allinfo, provider, out error);
             var passengers = new JObject();
-            foreach (PaxPriceType pax in (allinfo.PaxPriceTypes ?? new List<PaxPriceType>()).Where(p => p.PaxType != "INF"))
+            foreach (PaxPriceType pax in (allinfo.PaxPriceTypes ?? new List<PaxPriceType>()).Where(p => passengerKeys && p.PaxType != "INF"))
                 for (int i = 0; i < Convert.ToInt32(pax.PaxCount); i++)
                 {
                     string key = "K" + Program.Hash(allinfo.EnquiryNo + "|" + pax.PaxType + "|" + i).Substring(0, 15);
