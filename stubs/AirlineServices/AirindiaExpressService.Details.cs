@@ -10,7 +10,7 @@ namespace AirlineServices
 {
     public partial class AirindiaExpressService
     {
-        public void GetAvailableSRS(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider) => AkasaServices.SaveSsrs(enq);
+        public void GetAvailableSRS(AirIndiaEx.SSRAvailability enq, string UID, string sessionId, string Provider) => AkasaServices.SaveSsrs(enq, Provider);
 
         public SeatMapResponse GetSeatMaps(string EnquiryNo, string UID, string sessionId, string Provider) => Details.SaveSeatMaps(EnquiryNo, UID, sessionId, Provider);
 
@@ -20,7 +20,7 @@ namespace AirlineServices
             string[] unit = (enq.unitKey ?? "").Split('~');
             if (unit.Length != 5)
                 throw new ArgumentException("Unknown unit key " + enq.unitKey + ".");
-            Details.Assign(enq.EnquiryNo, new List<string[]> { unit.Concat(new[] { enq.passengerKey }).ToArray() });
+            Details.Assign(enq.EnquiryNo, Provider, new List<string[]> { unit.Concat(new[] { enq.passengerKey }).ToArray() });
         }
 
         // Per market asked, the infant fee (a tenth of the flight's adult fare) and its 5% GST for each infant, answered per
@@ -30,7 +30,7 @@ namespace AirlineServices
             var passengers = new JObject();
             foreach (AirIndiaEx.Ssr ssr in enq.ssrs ?? new List<AirIndiaEx.Ssr>())
             {
-                Details.Flight flight = Details.Find(enq.EnquiryNo, ssr.market.identifier.identifier, ssr.market.origin);
+                Details.Flight flight = Details.Find(enq.EnquiryNo, Provider, ssr.market.identifier.identifier, ssr.market.origin);
                 string sector = ssr.market.origin + "-" + ssr.market.destination;
                 for (int i = 0; i < (ssr.items?.Count ?? 0); i++)
                 {

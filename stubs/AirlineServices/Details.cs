@@ -52,11 +52,12 @@ namespace AirlineServices
             }).ToList();
         }
 
-        // The enquiry's flight of that number leaving from there; none is a request the supplier refuses.
-        public static Flight Find(string enquiryNo, string flightNo, string from)
+        // The enquiry's flight of that number leaving from there that the supplier (its provider, SG or LCCSG alike) offered,
+        // not another supplier's copy of it; none is a request the supplier refuses.
+        public static Flight Find(string enquiryNo, string supplier, string flightNo, string from)
         {
-            Flight flight = Flights(enquiryNo, "f.FlightIdentification = @p1 and f.DepartureLocation = @p2", (flightNo ?? "").Trim(), from)
-                .FirstOrDefault();
+            Flight flight = Flights(enquiryNo, "f.FlightIdentification = @p1 and f.DepartureLocation = @p2 and replace(f.Provider, 'LCC', '') = " +
+                "replace(@p3, 'LCC', '')", (flightNo ?? "").Trim(), from, supplier).FirstOrDefault();
             if (flight == null)
                 throw new ArgumentException("No flight " + flightNo + " from " + from + " in enquiry " + enquiryNo + ".");
             return flight;
@@ -91,12 +92,12 @@ namespace AirlineServices
         public static decimal Fee(Flight flight, int group) => Percent(flight, GroupPercent[group]);
 
         // The SSR segments offered on these legs, priced from each flight's fare, recorded as the SG/6E service records them.
-        public static GetSSRAvailabilityForBookingResponse SaveSsrs(string enquiryNo, IEnumerable<LegKey> legs)
+        public static GetSSRAvailabilityForBookingResponse SaveSsrs(string enquiryNo, string supplier, IEnumerable<LegKey> legs)
         {
             var segments = new List<SSRSegment>();
             foreach (LegKey leg in legs)
             {
-                Flight flight = Find(enquiryNo, leg.FlightNumber, leg.DepartureStation);
+                Flight flight = Find(enquiryNo, supplier, leg.FlightNumber, leg.DepartureStation);
                 segments.Add(new SSRSegment
                 {
                     LegKey = leg,
@@ -121,14 +122,14 @@ namespace AirlineServices
 
         // Seats sold to passengers (carrier, flight, origin, destination, seat, passenger), recorded as the SG/6E service
         // records an AssignSeats answer; a seat the flight does not have is answered with a warning and not recorded.
-        public static AssignSeatsResponse Assign(string enquiryNo, List<string[]> seats)
+        public static AssignSeatsResponse Assign(string enquiryNo, string supplier, List<string[]> seats)
         {
             var segments = new List<AssignSeatSegment>();
             decimal total = 0;
             string warning = "";
             foreach (string[] s in seats)
             {
-                Flight flight = Find(enquiryNo, s[1], s[2]);
+                Flight flight = Find(enquiryNo, supplier, s[1], s[2]);
                 SeatSpec seat = Seats(flight.Equipment).FirstOrDefault(x => x.Designator == s[4]);
                 if (seat == null)
                 {

@@ -41,7 +41,7 @@ namespace AirlineServices
                 SeatAvailabilityRequest asked = request.SeatAvailabilityRequest;
                 if (asked.CarrierCode != type && !(type == "IN" && asked.CarrierCode == "6E"))
                     continue;
-                Details.Flight flight = Details.Find(request.EnquiryNo, asked.FlightNumber, asked.DepartureStation);
+                Details.Flight flight = Details.Find(request.EnquiryNo, type, asked.FlightNumber, asked.DepartureStation);
                 List<Details.SeatSpec> seats = Details.Seats(flight.Equipment);
                 last = new SeatAvailabilityResponse
                 {
@@ -87,7 +87,7 @@ namespace AirlineServices
         }
 
         public SSRAvailabilityForBookingResponse SSRAvailability(GetSSRAvailabilityForBookingRequest enq, string type, string UID) =>
-            Details.SaveSsrs(enq.EnquiryNo, enq.SSRAvailabilityForBookingRequest.SegmentKeyList).SSRAvailabilityForBookingResponse;
+            Details.SaveSsrs(enq.EnquiryNo, type, enq.SSRAvailabilityForBookingRequest.SegmentKeyList).SSRAvailabilityForBookingResponse;
 
         // The seats asked go to passengers 0, 1, … of each flight in the order asked; the answer carries the booking's
         // amounts with the seats' fees, which the site pays. A request with no seats (T48's) assigns none.
@@ -99,7 +99,7 @@ namespace AirlineServices
             foreach (IGrouping<string, SegmentSeatRequest> flight in enq.SellSeatRequest.SegmentSeatRequests.GroupBy(s => s.FlightDesignator.FlightNumber))
                 seats.AddRange(flight.Select((s, i) => new[] { s.FlightDesignator.CarrierCode, s.FlightDesignator.FlightNumber, s.DepartureStation,
                     s.ArrivalStation, s.UnitDesignator, i.ToString() }));
-            AssignSeatsResponse response = Details.Assign(enq.EnquiryNo, seats);
+            AssignSeatsResponse response = Details.Assign(enq.EnquiryNo, type, seats);
             PNRAmount seatFees = response.BookingUpdateResponseData.Success.PNRAmount;
             response.BookingUpdateResponseData.Success = Update(enq.EnquiryNo, type, enq.SessionId).Success;
             response.BookingUpdateResponseData.Success.PNRAmount.TotalCost += seatFees.TotalCost;

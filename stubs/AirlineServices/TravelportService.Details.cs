@@ -20,7 +20,7 @@ namespace AirlineServices
             var rows = new List<Rows>();
             foreach (typeBaseAirSegment s in enq.seats)
             {
-                Offer.Flight flight = Offer.Find(EnquiryNo, s.FlightNumber, s.Origin);
+                Offer.Flight flight = Offer.Find(EnquiryNo, "TP", s.FlightNumber, s.Origin);
                 List<Offer.SeatSpec> seats = Offer.Seats(flight.Equipment);
                 string group = Program.Hash(s.Key).Substring(0, 8);
                 services.AddRange(seats.Select(x => x.Group).Distinct().Select(g => new OptionalService
