@@ -198,6 +198,23 @@ namespace Insurance.Tests
             Assert.Equal(5, Column("SELECT SSRCode FROM SSRAvailability WHERE EnquiryNo = @p0 AND FlightNo = '8169'", enq).Length);
         }
 
+        // T15 on a SpiceJet flight that AirIQ also sells (dearer, no equipment): the SSRs it asks SpiceJet for are those of
+        // SpiceJet's flight, they survive the IX/QP refresh (T24) that T15 ends with, and T22, asking again, keeps them once.
+        [Fact]
+        public void SpicejetSsrsOfItsOwnFlightOutliveThePriceAndTheDetailsRefresh()
+        {
+            string enq = Enquiry("Oneway", "SG");
+            Journey(enq, "AirIQ", "SG", 5000, "8169 DEL BOM ");
+            string[] key = Journey(enq, "LCCSG", "SG", 4000, "8169 DEL BOM 737");
+            Assert.Equal("", (string)Send(HttpMethod.Post, "api/TravelAPI/GetItineraryPriceClosed", Keys(enq, key))["Error"]);
+            JToken details = Send(HttpMethod.Post, "api/TravelAPI/GetItineraryDetailsClosed", Keys(enq, key)).Single();
+            Assert.Equal(new[] { "VGML:160.00", "NVML:200.00" }, details["meals"].Select(m => m["Code"] + ":" + m["Price"]));
+            Assert.Equal(new[] { "XB05:600.00", "XB10:1120.00" }, details["Baggage"].Select(b => b["SSRCode"] + ":" + b["Value"]));
+            Send(HttpMethod.Get, "api/TravelAPI/GetItineraryDetailsAPIGST", Keys(enq, key));
+            Send(HttpMethod.Get, "api/TravelAPI/GetItineraryDetailsAPIGST", Keys(enq, key));
+            Assert.Equal(new[] { "NVML", "PRIO", "VGML", "XB05", "XB10" }, Column("SELECT SSRCode FROM SSRAvailability WHERE EnquiryNo = @p0 ORDER BY 1", enq));
+        }
+
         [Fact]
         public void ItineraryDetailsV2SellsTheItineraryAndListsEachSsrGroup()
         {

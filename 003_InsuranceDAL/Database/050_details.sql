@@ -71,9 +71,9 @@ CREATE TABLE SeatStructure (
   Height VARCHAR(10)
 );
 
--- The SSR offer of every supplier is kept in SSRAvailability (001_tables.sql); AkasaDAO.DeleteSSRAvailability clears it
--- under this name before the details routes ask the suppliers again.
-CREATE VIEW AkasaAISSRAvailability AS SELECT * FROM SSRAvailability;
+-- The SSR offer of every supplier is kept in SSRAvailability (001_tables.sql); under this name, the IX/QP offers, which
+-- AkasaDAO.DeleteSSRAvailability clears before the details routes ask IX and QP again.
+CREATE VIEW AkasaAISSRAvailability AS SELECT * FROM SSRAvailability WHERE AirlineCode IN ('IX', 'QP');
 
 -- Seats assigned in the supplier's booking (pInsertAssignSeatsResponse); a new sell starts without them (pDeleteSeatResponse).
 CREATE TABLE AssignedSeat (

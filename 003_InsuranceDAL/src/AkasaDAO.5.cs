@@ -476,7 +476,7 @@ namespace InsuranceDAL
         /// <param name="EnquiryNo">The enquiry no.</param>
         public void DeleteSSRAvailability(string EnquiryNo)
         {
-            // This removes every availability row for the enquiry. Deleting zero rows is not an
+            // This removes the enquiry's IX/QP availability rows. Deleting zero rows is not an
             // error.
             DbCommand dbCommand = _policyDb.GetSqlStringCommand(@"delete from AkasaAISSRAvailability where EnquiryNo=@EnquiryNo");
             _policyDb.AddInParameter(dbCommand, "@EnquiryNo", DbType.String, EnquiryNo);

@@ -185,7 +185,7 @@ namespace Insurance.Controller
         }
 
         /// <summary>
-        /// Clears the stored seat responses and SSR availability for the enquiry, then asks each
+        /// Clears the stored seat responses and IX/QP SSR availability for the enquiry, then asks each
         /// supplier at most once per call for seat maps and SSR availability. IX goes through
         /// backupController, QP through akasacontroller, and SG and IN through SeatAvailabilityGST
         /// and SSRAvailability. TP sell keys get seat maps through Gds and Air. A supplier failure

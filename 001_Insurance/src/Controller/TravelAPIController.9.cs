@@ -537,7 +537,7 @@ namespace Insurance.Controller
             List<SeatMapResponse> seats = new List<SeatMapResponse>();
             List<Mealclass> meals = new List<Mealclass>();
 
-            // Stored seat responses and SSR availability are cleared first. If a later supplier
+            // Stored seat responses and IX/QP SSR availability are cleared first. If a later supplier
             // call fails, the enquiry is left without the earlier data.
             quoteDAO.DeleteSeatResponse(enq.EnquiryNo);
             OtherDetails _other = new OtherDetails();
