@@ -62,6 +62,19 @@ namespace Insurance.Tests
             return JToken.Parse(response.Content.ReadAsStringAsync().Result);
         }
 
+        // T14 on the sell keys {JourneyNo, FareId}.
+        static JToken Price(string enq, params string[][] keys)
+        {
+            var response = Site.InProcess.PostJson("api/TravelAPI/GetItineraryPrice", new JObject
+            {
+                ["EnquiryNo"] = enq, ["SellKeys"] = new JArray(keys.Select(k => new JObject { ["ORGNLFlightKey"] = k[0], ["ORGNLFareKey"] = k[1] }))
+            }.ToString());
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return JToken.Parse(response.Content.ReadAsStringAsync().Result);
+        }
+
+        static decimal TotalFare(JToken price) => (decimal)price["taxes"].First(t => (string)t["faretype"] == "Total Fare")["farevalue"];
+
         // Waits (up to a minute) until the query finds rows.
         static System.Data.DataTable Await(string sql, params object[] values)
         {
@@ -88,7 +101,8 @@ namespace Insurance.Tests
 
         static JToken[] Journeys(JToken detail) => detail.SelectTokens("$..availabilities[*].journey").ToArray();
 
-        // Both carriers' flights of the one-way search: DEL-BOM on the day, two each, with the fares of 2 adults and 1 infant.
+        // Both carriers' flights of the one-way search: DEL-BOM on the day, two each (flight number, stations, date and
+        // time), with the fares of 2 adults and 1 infant.
         static void AssertOneWayJourneys(JToken[] journeys)
         {
             Assert.Equal(4, journeys.Length);
@@ -96,6 +110,10 @@ namespace Insurance.Tests
             {
                 Assert.Equal("DEL-BOM", (string)j["Sector"]);
                 Assert.StartsWith("2030-03-10 ", (string)j["MinSTD"]);
+                var flight = j["flights"][0];
+                Assert.Matches("^[0-9]+$", (string)flight["FlightIdentification"]);
+                Assert.Equal("DEL-BOM 3/10/2030 " + ((string)j["MinSTD"]).Substring(11), flight["DepartureLocation"] + "-" + flight["ArrivalLocation"] + " " +
+                    flight["Departure_Date"] + " " + flight["DepartureTime"]);
                 Assert.Equal(new[] { "ADT", "INF" }, j["flights"][0]["fares"].Select(f => (string)f["PaxType"]));
                 var adult = j["flights"][0]["fares"][0];
                 Assert.Equal((decimal)adult["FarePrice"] + (decimal)adult["Tax"], (decimal)j["totalFares"][0]["JourneyFare"]);
@@ -161,6 +179,16 @@ namespace Insurance.Tests
                 .Min(j => (decimal)j["totalFares"][0]["JourneyFare"]), (decimal)m["Fare"]));
             Assert.Equal(new[] { "DEL-BOM 1" }, list["sectors"].Select(s => s["Sector"] + " " + s["SectorIndex"]));
             Assert.Contains(list["coupons"], c => (string)c["CouponCode"] == "SG" + Db.Tag && (string)c["Description"] == "Flat 5% off");
+        }
+
+        [Fact]
+        public void AJourneyIsPricedWithTheIdsGetFlightsWithRT1Gives()
+        {
+            var journey = Journeys(Get("GetFlightsWithRT1", OneWay.Value)["oneway"]).First(j => (string)j["flights"][0]["AirLineCode"] == "SG");
+            var total = journey["totalFares"][0];
+            JToken price = Price(OneWay.Value, new[] { (string)journey["JourneyNo"], ((string)total["FareIds"]).Split(',')[0] });
+            Assert.Equal("", (string)price["Error"]);
+            Assert.Equal(2 * (decimal)total["JourneyFare"] + 1250, TotalFare(price));
         }
 
         [Fact]

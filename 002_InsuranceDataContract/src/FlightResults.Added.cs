@@ -46,6 +46,42 @@ namespace InsuranceDataContract
         public string AirLineCode { get; set; }
         public string Provider { get; set; }
         public string ValiDatingCarrier { get; set; }
+        public string TripId { get; set; }
+        public string JNo { get; set; }
+        public string AirLineName { get; set; }
+        public string Vendor { get; set; }
+        public string MarketingCarrier { get; set; }
+        public string OperatingCarrier { get; set; }
+        public string FlightIdentification { get; set; }
+        public string EQ { get; set; }
+        public string Distance { get; set; }
+        public string Stops { get; set; }
+        public string Tot_Dur { get; set; }
+        public string Currency { get; set; }
+        public string ReviewsCount { get; set; }
+        public string OrgDestFrom { get; set; }
+        public string OrgDestTo { get; set; }
+        public string Sector { get; set; }
+        public string Trip { get; set; }
+        public string AvailableSeats { get; set; }
+        public string DepartureLocation { get; set; }
+        public string DepAirportCode { get; set; }
+        public string DepAirportName { get; set; }
+        public string DepartureCityName { get; set; }
+        public string DepartureTerminal { get; set; }
+        public string Departure_Date { get; set; }
+        public string DepartureTime { get; set; }
+        public string ArrivalLocation { get; set; }
+        public string ArrAirportCode { get; set; }
+        public string ArrAirportName { get; set; }
+        public string ArrivalCityName { get; set; }
+        public string ArrivalTerminal { get; set; }
+        public string Arrival_Date { get; set; }
+        public string ArrivalTime { get; set; }
+        public string ORGNLFlightKey { get; set; }
+        public string ORGNJourneyKey { get; set; }
+        public string FareBasis { get; set; }
+        public string EnquiryNo { get; set; }
         public string TotalFlyingHours { get; set; }
         public string TotalLayoverHours { get; set; }
         public string TotalFlightHours { get; set; }
@@ -253,6 +289,8 @@ namespace InsuranceDataContract
     {
         public string JourneyNo { get; set; }
         public string JourneyFare { get; set; }
+        public string FareIds { get; set; }
+        public string Vendor { get; set; }
     }
     public class AllianceMaster
     {
