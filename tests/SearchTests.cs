@@ -238,6 +238,28 @@ namespace Insurance.Tests
         }
 
         [Fact]
+        public void GetFlightFareGroupingListsInAGroupTheJourneysOfItsSectorsOnly()
+        {
+            // A return whose airline has one fare both ways: one DEL-BOM and one BOM-DEL flight for one adult at 4500.
+            string enq = "FG" + Db.Tag;
+            Db.Execute("INSERT INTO EnquiryRequest (EnquiryNo, TripType, DepartureStation, ArrivalStation, PaxAdultCount, PaxChildCount, " +
+                "PaxInfantCount) VALUES (@p0, 'Return', 'DEL', 'BOM', 1, 0, 0)", enq);
+            foreach (string[] leg in new[] { new[] { "DEL", "BOM", "2030-03-10" }, new[] { "BOM", "DEL", "2030-03-15" } })
+            {
+                string jno = Db.Query("CALL pSaveFlightJourney(@p0)", enq).Rows[0][0].ToString();
+                Db.Execute("INSERT INTO FlightEnquiryDetail (JourneyNo, EnquiryNo, OrgDestFrom, OrgDestTo, DepartureLocation, ArrivalLocation, DepFullDT, " +
+                    "ArrFullDT, FlightIdentification, AirLineCode, Provider) VALUES (@p0, @p1, @p2, @p3, @p2, @p3, @p4, @p4 + INTERVAL 2 HOUR, '101', 'SG', " +
+                    "'LCCSG')", jno, enq, leg[0], leg[1], leg[2] + " 06:00");
+                Db.Execute("INSERT INTO FlightEnquiryFare (FlightEnquiryDetailId, JourneyNo, EnquiryNo, FareID, PaxType, FarePrice, Tax, TotalFare) " +
+                    "SELECT f.Id, @p0, @p1, '1', 'ADT', 4000, 500, 4500 FROM FlightEnquiryDetail f WHERE f.JourneyNo = @p0", jno, enq);
+                Db.Execute("CALL pUpdateFlightJourneyFare(@p0, 'LCCSG', @p1)", enq, jno);
+            }
+            var groups = Get("GetFlightFareGrouping", enq)["flightGroups"];
+            Assert.Equal(new[] { "SG DEL-BOM,BOM-DEL 4500.00 2" }, groups.Select(g => g["AirLineCode"] + " " + g["Sector"] + " " + g["JourneyFare"] + " " + g["JourneyCount"]));
+            Assert.Equal(new[] { "DEL-BOM", "BOM-DEL" }, groups[0]["journeys"].Select(j => (string)j["Sector"]));
+        }
+
+        [Fact]
         public void GetEnquiryDetailsAnswersTheJourneysWithTheFaresOfEachPassengerType()
         {
             var journeys = Get("GetEnquiryDetails", OneWay.Value)["Journeys"];

@@ -436,20 +436,22 @@ BEGIN
   CALL pSearchRules(EnquiryNo);
 END//
 
--- 27 sets: 0-22 as GetFlightEnquiryDetailNew, 23 groups of journeys by airline, sector and adult fare, 24 the journeys of
--- each group, 25 benefits, 26 cancellation/date-change bands.
+-- 27 sets: 0-22 as GetFlightEnquiryDetailNew, 23 groups of journeys by airline and adult fare (the key the site matches
+-- set 24 on; Sector: the sectors of the group's journeys), 24 the journeys of each group, 25 benefits, 26
+-- cancellation/date-change bands.
 CREATE PROCEDURE GetFlightEnquiryFareGrouping(IN EnquiryNo VARCHAR(50))
 BEGIN
   CALL pSearchSets(EnquiryNo);
   CALL pSearchFareSets(EnquiryNo);
-  SELECT g.AirLineCode, MIN(g.AirlineName) AS AirlineName, g.JourneyFare, COUNT(DISTINCT g.JourneyNo) AS JourneyCount, g.Sector
-  FROM (SELECT t.JourneyNo, t.JourneyFare, j.Sector, f.AirLineCode, IFNULL(l.AirlineName, IFNULL(NULLIF(f.AirLineName, ''), f.AirLineCode)) AS AirlineName
+  SELECT g.AirLineCode, MIN(g.AirlineName) AS AirlineName, g.JourneyFare, COUNT(DISTINCT g.JourneyNo) AS JourneyCount,
+    GROUP_CONCAT(DISTINCT g.Sector ORDER BY g.SectorIndex) AS Sector
+  FROM (SELECT t.JourneyNo, t.JourneyFare, j.Sector, j.SectorIndex, f.AirLineCode, IFNULL(l.AirlineName, IFNULL(NULLIF(f.AirLineName, ''), f.AirLineCode)) AS AirlineName
     FROM FlightJourneyTotal t JOIN FlightJourney j ON j.JourneyNo = t.JourneyNo
     JOIN FlightEnquiryDetail f ON f.Id = (SELECT MIN(h.Id) FROM FlightEnquiryDetail h WHERE h.JourneyNo = t.JourneyNo)
     LEFT JOIN Airline l ON l.AirlineCode = f.AirLineCode
     WHERE t.EnquiryNo = EnquiryNo) g
-  GROUP BY g.AirLineCode, g.Sector, g.JourneyFare
-  ORDER BY g.Sector, g.JourneyFare, g.AirLineCode;
+  GROUP BY g.AirLineCode, g.JourneyFare
+  ORDER BY Sector, g.JourneyFare, g.AirLineCode;
   SELECT DISTINCT t.JourneyFare, f.AirLineCode, CAST(t.JourneyNo AS CHAR) AS JourneyNo
   FROM FlightJourneyTotal t JOIN FlightEnquiryDetail f ON f.Id = (SELECT MIN(h.Id) FROM FlightEnquiryDetail h WHERE h.JourneyNo = t.JourneyNo)
   WHERE t.EnquiryNo = EnquiryNo ORDER BY t.JourneyFare, t.JourneyNo;
