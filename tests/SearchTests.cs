@@ -274,9 +274,9 @@ namespace Insurance.Tests
         }
 
         [Fact]
-        public void GetMultiCityAvailableFlightsSearchesEachLegOfTheAskedCarriers()
+        public void GetMultiCityAvailableFlightsSearchesEachLegOfTheAskedCarriersAndTheirJourneysPrice()
         {
-            var leg = Request("mc" + Db.Tag + "@agency.example", null, "1", "0", "SG", "QP");
+            var leg = Request(User("mc", SG, QP), null, "1", "0", "SG", "QP");
             var legs = new JArray(leg, leg.DeepClone());
             legs[1]["DepartureStation"] = "BOM";
             legs[1]["ArrivalStation"] = "GOI";
@@ -287,6 +287,11 @@ namespace Insurance.Tests
             Await(sql + " LIMIT 7, 1", enq);
             Assert.Equal(new[] { "QP BOM-GOI 2 3/12/2030", "QP DEL-BOM 1 3/10/2030", "SG BOM-GOI 2 3/12/2030", "SG DEL-BOM 1 3/10/2030" },
                 Db.Query(sql, enq).Select().Select(r => (string)r["x"]).Distinct());
+            // A QP journey, priced with the ids the results give, costs its fare.
+            var qp = Journeys(Get("GetFlightsWithRT1", enq)["oneway"]).First(j => (string)j["flights"][0]["AirLineCode"] == "QP");
+            JToken price = Price(enq, new[] { (string)qp["JourneyNo"], ((string)qp["totalFares"][0]["FareIds"]).Split(',')[0] });
+            Assert.Equal("", (string)price["Error"]);
+            Assert.Equal((decimal)qp["totalFares"][0]["JourneyFare"], TotalFare(price));
         }
 
         [Fact]

@@ -20,12 +20,15 @@ namespace AirlineServices
 
         public void GetMulticityAvailableFlights(string EnquiryNo) => Multicity(EnquiryNo, "QP");
 
-        // Multicity: the legs as stored for the enquiry, searched when a leg asks for the carrier (or for all).
+        // Multicity: the legs as stored for the enquiry, searched when a leg asks for the carrier (or for all), under the
+        // enquiry user's login for the carrier (as the one-way search is); not searched for a user without one.
         public static void Multicity(string EnquiryNo, string carrier)
         {
-            var asked = new AkasaDAO().GetMulticityEnquiryRequest(EnquiryNo).requests.Where(r => r.CarrierCodes.Any(c => c == carrier || c.ToUpper() == "ALL")).ToList();
-            if (asked.Count > 0)
-                Search(asked[0], asked.SelectMany(Flights.Legs).ToList(), carrier, Program.Session(carrier, EnquiryNo, ""), "");
+            var dao = new AkasaDAO();
+            var asked = dao.GetMulticityEnquiryRequest(EnquiryNo).requests.Where(r => r.CarrierCodes.Any(c => c == carrier || c.ToUpper() == "ALL")).ToList();
+            string UID = asked.Count > 0 ? dao.GetEnquiryUserStats(asked[0]).UserDetails.Where(u => u.AirlineCode.ToUpper() == carrier).Select(u => u.ProviderUsername).FirstOrDefault() : null;
+            if (UID != null)
+                Search(asked[0], asked.SelectMany(Flights.Legs).ToList(), carrier, Program.Session(carrier, EnquiryNo, UID), UID);
         }
 
         public static void Search(LocalAPIRequest q, List<string[]> legs, string carrier, string session, string UID)
