@@ -136,9 +136,11 @@ namespace AirlineServices
             return legs;
         }
 
-        // One flight a leg for each carrier asked (AI when none is), leaving at 06:00, 09:00, … and taking 2 h 5 min.
+        // One flight a leg for each carrier asked (AI when none is; "All" asks for the carriers the other stand-ins take it
+        // for: SG, 6E, QP, IX), leaving at 06:00, 09:00, … and taking 2 h 5 min.
         static List<typeBaseAirSegment> Segments(string EnquiryNo, List<string[]> legs, List<string> carriers)
         {
+            carriers = carriers?.SelectMany(c => c.ToUpper() == "ALL" ? new[] { "SG", "6E", "QP", "IX" } : new[] { c }).Distinct().ToList();
             if (carriers == null || carriers.Count == 0)
                 carriers = new List<string> { "AI" };
             var segs = new List<typeBaseAirSegment>();
