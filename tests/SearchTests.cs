@@ -62,6 +62,19 @@ namespace Insurance.Tests
             return JToken.Parse(response.Content.ReadAsStringAsync().Result);
         }
 
+        // T14 on the sell keys {JourneyNo, FareId}.
+        static JToken Price(string enq, params string[][] keys)
+        {
+            var response = Site.InProcess.PostJson("api/TravelAPI/GetItineraryPrice", new JObject
+            {
+                ["EnquiryNo"] = enq, ["SellKeys"] = new JArray(keys.Select(k => new JObject { ["ORGNLFlightKey"] = k[0], ["ORGNLFareKey"] = k[1] }))
+            }.ToString());
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return JToken.Parse(response.Content.ReadAsStringAsync().Result);
+        }
+
+        static decimal TotalFare(JToken price) => (decimal)price["taxes"].First(t => (string)t["faretype"] == "Total Fare")["farevalue"];
+
         // Waits (up to a minute) until the query finds rows.
         static System.Data.DataTable Await(string sql, params object[] values)
         {
@@ -88,7 +101,8 @@ namespace Insurance.Tests
 
         static JToken[] Journeys(JToken detail) => detail.SelectTokens("$..availabilities[*].journey").ToArray();
 
-        // Both carriers' flights of the one-way search: DEL-BOM on the day, two each, with the fares of 2 adults and 1 infant.
+        // Both carriers' flights of the one-way search: DEL-BOM on the day, two each (flight number, stations, date and
+        // time), with the fares of 2 adults and 1 infant.
         static void AssertOneWayJourneys(JToken[] journeys)
         {
             Assert.Equal(4, journeys.Length);
@@ -96,6 +110,10 @@ namespace Insurance.Tests
             {
                 Assert.Equal("DEL-BOM", (string)j["Sector"]);
                 Assert.StartsWith("2030-03-10 ", (string)j["MinSTD"]);
+                var flight = j["flights"][0];
+                Assert.Matches("^[0-9]+$", (string)flight["FlightIdentification"]);
+                Assert.Equal("DEL-BOM 3/10/2030 " + ((string)j["MinSTD"]).Substring(11), flight["DepartureLocation"] + "-" + flight["ArrivalLocation"] + " " +
+                    flight["Departure_Date"] + " " + flight["DepartureTime"]);
                 Assert.Equal(new[] { "ADT", "INF" }, j["flights"][0]["fares"].Select(f => (string)f["PaxType"]));
                 var adult = j["flights"][0]["fares"][0];
                 Assert.Equal((decimal)adult["FarePrice"] + (decimal)adult["Tax"], (decimal)j["totalFares"][0]["JourneyFare"]);
@@ -164,6 +182,16 @@ namespace Insurance.Tests
         }
 
         [Fact]
+        public void AJourneyIsPricedWithTheIdsGetFlightsWithRT1Gives()
+        {
+            var journey = Journeys(Get("GetFlightsWithRT1", OneWay.Value)["oneway"]).First(j => (string)j["flights"][0]["AirLineCode"] == "SG");
+            var total = journey["totalFares"][0];
+            JToken price = Price(OneWay.Value, new[] { (string)journey["JourneyNo"], ((string)total["FareIds"]).Split(',')[0] });
+            Assert.Equal("", (string)price["Error"]);
+            Assert.Equal(2 * (decimal)total["JourneyFare"] + 1250, TotalFare(price));
+        }
+
+        [Fact]
         public void GetFlightEnquiryDetailAnswersTheFlightsAndTheirFilters()
         {
             var detail = Get("GetFlightEnquiryDetail", OneWay.Value);
@@ -210,6 +238,28 @@ namespace Insurance.Tests
         }
 
         [Fact]
+        public void GetFlightFareGroupingListsInAGroupTheJourneysOfItsSectorsOnly()
+        {
+            // A return whose airline has one fare both ways: one DEL-BOM and one BOM-DEL flight for one adult at 4500.
+            string enq = "FG" + Db.Tag;
+            Db.Execute("INSERT INTO EnquiryRequest (EnquiryNo, TripType, DepartureStation, ArrivalStation, PaxAdultCount, PaxChildCount, " +
+                "PaxInfantCount) VALUES (@p0, 'Return', 'DEL', 'BOM', 1, 0, 0)", enq);
+            foreach (string[] leg in new[] { new[] { "DEL", "BOM", "2030-03-10" }, new[] { "BOM", "DEL", "2030-03-15" } })
+            {
+                string jno = Db.Query("CALL pSaveFlightJourney(@p0)", enq).Rows[0][0].ToString();
+                Db.Execute("INSERT INTO FlightEnquiryDetail (JourneyNo, EnquiryNo, OrgDestFrom, OrgDestTo, DepartureLocation, ArrivalLocation, DepFullDT, " +
+                    "ArrFullDT, FlightIdentification, AirLineCode, Provider) VALUES (@p0, @p1, @p2, @p3, @p2, @p3, @p4, @p4 + INTERVAL 2 HOUR, '101', 'SG', " +
+                    "'LCCSG')", jno, enq, leg[0], leg[1], leg[2] + " 06:00");
+                Db.Execute("INSERT INTO FlightEnquiryFare (FlightEnquiryDetailId, JourneyNo, EnquiryNo, FareID, PaxType, FarePrice, Tax, TotalFare) " +
+                    "SELECT f.Id, @p0, @p1, '1', 'ADT', 4000, 500, 4500 FROM FlightEnquiryDetail f WHERE f.JourneyNo = @p0", jno, enq);
+                Db.Execute("CALL pUpdateFlightJourneyFare(@p0, 'LCCSG', @p1)", enq, jno);
+            }
+            var groups = Get("GetFlightFareGrouping", enq)["flightGroups"];
+            Assert.Equal(new[] { "SG DEL-BOM,BOM-DEL 4500.00 2" }, groups.Select(g => g["AirLineCode"] + " " + g["Sector"] + " " + g["JourneyFare"] + " " + g["JourneyCount"]));
+            Assert.Equal(new[] { "DEL-BOM", "BOM-DEL" }, groups[0]["journeys"].Select(j => (string)j["Sector"]));
+        }
+
+        [Fact]
         public void GetEnquiryDetailsAnswersTheJourneysWithTheFaresOfEachPassengerType()
         {
             var journeys = Get("GetEnquiryDetails", OneWay.Value)["Journeys"];
@@ -224,9 +274,9 @@ namespace Insurance.Tests
         }
 
         [Fact]
-        public void GetMultiCityAvailableFlightsSearchesEachLegOfTheAskedCarriers()
+        public void GetMultiCityAvailableFlightsSearchesEachLegOfTheAskedCarriersAndTheirJourneysPrice()
         {
-            var leg = Request("mc" + Db.Tag + "@agency.example", null, "1", "0", "SG", "QP");
+            var leg = Request(User("mc", SG, QP), null, "1", "0", "SG", "QP");
             var legs = new JArray(leg, leg.DeepClone());
             legs[1]["DepartureStation"] = "BOM";
             legs[1]["ArrivalStation"] = "GOI";
@@ -237,6 +287,11 @@ namespace Insurance.Tests
             Await(sql + " LIMIT 7, 1", enq);
             Assert.Equal(new[] { "QP BOM-GOI 2 3/12/2030", "QP DEL-BOM 1 3/10/2030", "SG BOM-GOI 2 3/12/2030", "SG DEL-BOM 1 3/10/2030" },
                 Db.Query(sql, enq).Select().Select(r => (string)r["x"]).Distinct());
+            // A QP journey, priced with the ids the results give, costs its fare.
+            var qp = Journeys(Get("GetFlightsWithRT1", enq)["oneway"]).First(j => (string)j["flights"][0]["AirLineCode"] == "QP");
+            JToken price = Price(enq, new[] { (string)qp["JourneyNo"], ((string)qp["totalFares"][0]["FareIds"]).Split(',')[0] });
+            Assert.Equal("", (string)price["Error"]);
+            Assert.Equal((decimal)qp["totalFares"][0]["JourneyFare"], TotalFare(price));
         }
 
         [Fact]
