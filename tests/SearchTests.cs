@@ -287,8 +287,8 @@ namespace Insurance.Tests
             Await(sql + " LIMIT 7, 1", enq);
             Assert.Equal(new[] { "QP BOM-GOI 2 3/12/2030", "QP DEL-BOM 1 3/10/2030", "SG BOM-GOI 2 3/12/2030", "SG DEL-BOM 1 3/10/2030" },
                 Db.Query(sql, enq).Select().Select(r => (string)r["x"]).Distinct());
-            // A QP journey, priced with the ids the results give, costs its fare.
-            var qp = Journeys(Get("GetFlightsWithRT1", enq)["oneway"]).First(j => (string)j["flights"][0]["AirLineCode"] == "QP");
+            // A journey the QP supplier sells, priced with the ids the results give, costs its fare.
+            var qp = Journeys(Get("GetFlightsWithRT1", enq)["oneway"]).First(j => (string)j["flights"][0]["Provider"] == "QP");
             JToken price = Price(enq, new[] { (string)qp["JourneyNo"], ((string)qp["totalFares"][0]["FareIds"]).Split(',')[0] });
             Assert.Equal("", (string)price["Error"]);
             Assert.Equal((decimal)qp["totalFares"][0]["JourneyFare"], TotalFare(price));
