@@ -151,16 +151,24 @@ namespace Insurance.Tests
             Assert.Equal("Confirmed 0.00", string.Join(" ", Db.Query("SELECT Bookingstatus, BalanceDue FROM BookingDetails WHERE EnquiryNo = @p0", enq).Rows[0].ItemArray));
         }
 
+        // 6E out and SG back, each of two segments: each supplier books its own legs under its own login, once, paid once.
         [Theory]
         [InlineData("PaymentNoSSR")]
         [InlineData("BookSSR")]
-        public void PaidBookingsWithoutOrAfterSsrAreCommitted(string route)
+        public void PaidBookingsWithoutOrAfterSsrBookEachSupplierOnce(string route)
         {
-            string enq = Trip.Priced(route.ToUpper().Substring(0, 5), SG);
-            Trip.Transaction(enq, "success", 9400);
+            string enq = Trip.Priced(route.ToUpper().Substring(0, 5), "LCCIN 6E INAGENT 601 DEL HYD 1", "LCCIN 6E INAGENT 603 HYD BOM 1",
+                "LCCSG SG SGAGENT 102 BOM AMD 2", "LCCSG SG SGAGENT 104 AMD DEL 2");
+            Trip.Transaction(enq, "success", 37600);
             var result = Trip.Post("api/TravelAPI/" + route, "{\"EnquiryNo\":\"" + enq + "\"}");
-            Assert.Equal("Success", (string)result["Status"]);
-            Assert.Equal((string)result["PNR"], Trip.Pnrs(enq).Rows[0]["RecordLocator"]);
+            var pnrs = Trip.Pnrs(enq);
+            Assert.Equal(new[] { "INAGENT", "SGAGENT" }, pnrs.Rows.Cast<DataRow>().Select(r => r["UID"]));
+            Assert.NotEqual(pnrs.Rows[0][0], pnrs.Rows[1][0]);
+            Assert.Equal($"Success {pnrs.Rows[1][0]}", $"{result["Status"]} {result["PNR"]}");
+            Assert.Equal(new[] { $"6E {pnrs.Rows[0][0]} DEL-HYD", $"6E {pnrs.Rows[0][0]} HYD-BOM", $"SG {pnrs.Rows[1][0]} BOM-AMD", $"SG {pnrs.Rows[1][0]} AMD-DEL" },
+                Db.Query("SELECT AirlineCode, Airlinepnr, Sector FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal(new[] { Trip.Session(enq, "6E"), Trip.Session(enq, "SG") },
+                Db.Query("SELECT SessionId FROM BookingPayment WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
         [Fact]

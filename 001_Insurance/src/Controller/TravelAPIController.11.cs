@@ -69,6 +69,8 @@ namespace Insurance.Controller
             {
                 LocalItineraryPriceRequest price = quoteDAO.GetPriceEnquiryDetails(enq.EnquiryNo);
                 int i = 0;
+                int indigo = 0;
+                int spice = 0;
                 foreach (ItineraryPriceSellKey data in price.SellKeys)
                 {
                     if (data.Provider == "IX")
@@ -104,7 +106,7 @@ namespace Insurance.Controller
                         }
                         i++;
                     }
-                    else if (data.Provider == "LCCIN")
+                    else if (data.Provider == "LCCIN" && indigo++ == 0)
                     {
                         LocalUpdatePassengerClass paxList = quoteDAO.GetLocalUpdatePassengerClass(enq.EnquiryNo);
                         paxList.ServiceCode = "IN";
@@ -136,6 +138,7 @@ namespace Insurance.Controller
                                 commitEnq = quoteDAO.GetLocalBookingCommitRequest(enq.EnquiryNo);
                                 commitEnq.UID = data.UID;
                                 commitEnq.SessionId = data.sessionId;
+                                commitEnq.ServiceCode = "IN";
 
                                 res = BookingCommitRequest(commitEnq);
 
@@ -146,7 +149,7 @@ namespace Insurance.Controller
                         }
 
                     }
-                    else if (data.Provider == "LCCSG")
+                    else if (data.Provider == "LCCSG" && spice++ == 0)
                     {
                         LocalUpdatePassengerClass paxList = quoteDAO.GetLocalUpdatePassengerClass(enq.EnquiryNo);
                         paxList.ServiceCode = "SG";
@@ -205,6 +208,8 @@ namespace Insurance.Controller
             {
                 LocalItineraryPriceRequest price = quoteDAO.GetPriceEnquiryDetails(enq.EnquiryNo);
                 int i = 0;
+                int indigo = 0;
+                int spice = 0;
                 foreach (ItineraryPriceSellKey data in price.SellKeys)
                 {
                     if (data.Provider == "IX")
@@ -247,7 +252,7 @@ namespace Insurance.Controller
                         }
                         i++;
                     }
-                    else if (data.Provider == "LCCIN")
+                    else if (data.Provider == "LCCIN" && indigo++ == 0)
                     {
                         LocalUpdatePassengerClass paxList = quoteDAO.GetLocalUpdatePassengerClass(enq.EnquiryNo);
                         paxList.ServiceCode = "IN";
@@ -290,6 +295,7 @@ namespace Insurance.Controller
                                 commitEnq = quoteDAO.GetLocalBookingCommitRequest(enq.EnquiryNo);
                                 commitEnq.UID = data.UID;
                                 commitEnq.SessionId = data.sessionId;
+                                commitEnq.ServiceCode = "IN";
 
 
                                 res = BookingCommitRequest(commitEnq);
@@ -297,7 +303,7 @@ namespace Insurance.Controller
                         }
 
                     }
-                    else if (data.Provider == "LCCSG")
+                    else if (data.Provider == "LCCSG" && spice++ == 0)
                     {
                         LocalUpdatePassengerClass paxList = quoteDAO.GetLocalUpdatePassengerClass(enq.EnquiryNo);
                         paxList.ServiceCode = "SG";
