@@ -49,7 +49,8 @@ namespace Insurance.Tests
 
         public static string Session(string enq, string carrier) => carrier + "-" + enq;
 
-        // Two adults; passenger i takes seat (row of the leg)(A + i) and a 15 Kg bag on each leg.
+        // Two adults; passenger i takes seat (row of the leg)(A + i) and a 15 Kg bag on each leg. An IX or QP seat's key is the
+        // unit key of their seat maps (carrier~flight~origin~destination~seat).
         public static string Passengers(string enq, string[] legs, string firstName = "Asha") => new JObject
         {
             ["EnquiryNo"] = enq,
@@ -60,7 +61,8 @@ namespace Insurance.Tests
                 ["Phone"] = new JObject { ["CountryCode"] = "91", ["Number"] = "555010" + i }, ["EmergencyPhone"] = new JObject(),
                 ["ssr"] = new JArray(legs.Select(x => x.Split(' ')).SelectMany((l, n) => new[]
                 {
-                    new JObject { ["SectorName"] = l[4] + "-" + l[5], ["FlightNo"] = l[3], ["SSRCode"] = "seat", ["Name"] = (12 + n) + "ABCDEF".Substring(i, 1), ["SSRAmount"] = "300", ["SSRKey"] = "U~" + n + i },
+                    new JObject { ["SectorName"] = l[4] + "-" + l[5], ["FlightNo"] = l[3], ["SSRCode"] = "seat", ["Name"] = (12 + n) + "ABCDEF".Substring(i, 1), ["SSRAmount"] = "300",
+                        ["SSRKey"] = l[0] == "IX" || l[0] == "QP" ? string.Join("~", l[1], l[3], l[4], l[5], (12 + n) + "ABCDEF".Substring(i, 1)) : "U~" + n + i },
                     new JObject { ["SectorName"] = l[4] + "-" + l[5], ["FlightNo"] = l[3], ["SSRCode"] = "XBPA", ["Name"] = "15 Kg", ["SSRAmount"] = "900", ["SSRKey"] = "B~" + n + i }
                 }))
             }))
@@ -169,6 +171,22 @@ namespace Insurance.Tests
                 Db.Query("SELECT AirlineCode, Airlinepnr, Sector FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
             Assert.Equal(new[] { Trip.Session(enq, "6E"), Trip.Session(enq, "SG") },
                 Db.Query("SELECT SessionId FROM BookingPayment WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        // 6E out and IX back, the IX leg booked already: BookSSR books 6E at IndiGo and adds the IX passengers' own SSRs and
+        // seats to the IX booking of the PNR asked.
+        [Fact]
+        public void BookSsrBooksIndiGoAndAddsToTheAirIndiaExpressBooking()
+        {
+            string enq = Trip.Priced("SSRIX", "LCCIN 6E INAGENT 601 DEL BOM 1", "IX IX IXAGENT 802 BOM DEL 2");
+            Trip.Transaction(enq, "success", 18800);
+            string ix = (string)Trip.Post("api/AirindiaExpress/BookingCommit?UID=IXAGENT&Provider=IX&sessionId=" + Trip.Session(enq, "IX"), "{\"EnquiryNo\":\"" + enq + "\"}")["PNR"];
+            var result = Trip.Post("api/TravelAPI/BookSSR", new JObject { ["EnquiryNo"] = enq, ["PNR"] = ix }.ToString());
+            Assert.Equal($"success {ix}", $"{result["Status"]} {result["PNR"]}");
+            var indigo = Trip.Pnrs(enq).Select("UID = 'INAGENT'");
+            Assert.Single(indigo);
+            Assert.NotEqual(ix, indigo[0]["RecordLocator"]);
+            Assert.Equal(new[] { "IXAGENT" }, Trip.Pnrs(enq).Select("RecordLocator = '" + ix + "'").Select(r => r["UID"]).Distinct());
         }
 
         [Fact]

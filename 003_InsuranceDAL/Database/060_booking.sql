@@ -234,12 +234,13 @@ CREATE PROCEDURE pGetPassengerDetailsAkasaAI(IN EnquiryNo VARCHAR(50))
 CREATE PROCEDURE pGetLocalBookingCommitRequest(IN EnquiryNo VARCHAR(50))
   CALL pGetPassengerDetails(EnquiryNo)//
 
--- The seats chosen on the supplier's flights (all of the enquiry's when @Provider is NULL): the leg's journey key, the
--- passenger's key and the seat's unit key.
+-- The seats chosen on the supplier's flights (on the Air India Express and Akasa ones, which sell by unit key, when
+-- @Provider is NULL): the leg's journey key, the passenger's key and the seat's unit key.
 CREATE PROCEDURE pGetSeatsSellDetails(IN EnquiryNo VARCHAR(50), IN Provider VARCHAR(50))
   SELECT (SELECT f.ORGNJourneyKey FROM FlightEnquiryDetail f WHERE f.EnquiryNo = s.EnquiryNo AND f.FlightIdentification = s.FlightNo
       AND CONCAT(f.OrgDestFrom, '-', f.OrgDestTo) = s.SectorName LIMIT 1) AS JourneyKey, s.passengerKey, s.SSRKey AS unitKey
-  FROM FlightPaxSSR s WHERE s.EnquiryNo = EnquiryNo AND s.SSRCode = 'seat' AND (Provider IS NULL OR s.CarrierCode = Provider)
+  FROM FlightPaxSSR s WHERE s.EnquiryNo = EnquiryNo AND s.SSRCode = 'seat'
+    AND (s.CarrierCode = Provider OR Provider IS NULL AND s.CarrierCode IN ('IX', 'QP'))
   ORDER BY s.Id//
 
 -- The priced itinerary: per segment of each priced journey its supplier keys (the leg's flight key, its adult fare key of

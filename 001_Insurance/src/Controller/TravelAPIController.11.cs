@@ -218,7 +218,7 @@ namespace Insurance.Controller
                         if (i == 0)
                         {
                             data.sessionId = controllerIX.GetBookingPNR(enq.PNR, enq.EnquiryNo, data.UID, data.sessionId, data.Provider);
-                            AirIndiaEx.SellSSR sellSSR = akasaDAO.GetSellSSRDetails(enq.EnquiryNo);
+                            AirIndiaEx.SellSSR sellSSR = akasaDAO.GetSellSSRDetails(enq.EnquiryNo, data.Provider);
                             controllerIX.GetSellSSRDetails(sellSSR, data.UID, data.sessionId, data.Provider);
 
                             List<AirIndiaEx.SellSeat> SellSeats = new List<AirIndiaEx.SellSeat>();
