@@ -11,7 +11,8 @@ namespace Insurance.Tests
     /// <summary>
     /// A priced trip stored as the search and pricing store it, and its two adult passengers saved through SavePaxDetail.
     /// A leg is "provider carrier login flight from to journey"; each leg is a segment of its journey, priced in its
-    /// supplier's session at 3000 fare + 500 YQ per adult; each passenger takes a seat (300) and a 15 Kg bag (900) on each.
+    /// supplier's session at 3000 fare + 500 YQ per adult; each passenger takes a seat (300, the exit row's fee at that fare)
+    /// and a 15 Kg bag (900) on each.
     /// </summary>
     public static class Trip
     {
@@ -36,7 +37,7 @@ namespace Insurance.Tests
                 int detail = Id("INSERT INTO FlightEnquiryDetail (JourneyNo, EnquiryNo, ProviderUsername, OrgDestFrom, OrgDestTo, DepartureLocation, ArrivalLocation, Departure_Date, DepartureTime, Arrival_Date, ArrivalTime, DepFullDT, ArrFullDT, FlightIdentification, AirLineCode, Provider, ORGNLFlightKey, ORGNJourneyKey, EQ, DepartureTerminal, ArrivalTerminal) " +
                     "VALUES (@p0, @p1, @p2, @p3, @p4, @p3, @p4, @p5, @p6, @p5, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, '320', '1', '2')",
                     journeys[l[6]], enq, l[2], l[4], l[5], dep.ToString("M/d/yyyy"), dep.ToString("HH:mm"), dep.AddHours(2).ToString("HH:mm"), dep, dep.AddHours(2), l[3], l[1], l[0], key, "J~" + l[6] + "~" + enq);
-                Db.Execute("INSERT INTO FlightEnquiryFare (FlightEnquiryDetailId, JourneyNo, EnquiryNo, FareID, PaxType, ClassOfService, FareBasisCode, ProductClass, ORGNLFareKey, TotalFare) VALUES (@p0, @p1, @p2, '1', 'ADT', 'Y', 'YSAVER', 'Saver', @p3, 3500)",
+                Db.Execute("INSERT INTO FlightEnquiryFare (FlightEnquiryDetailId, JourneyNo, EnquiryNo, FareID, PaxType, ClassOfService, FareBasisCode, ProductClass, ORGNLFareKey, FarePrice, Tax, TotalFare) VALUES (@p0, @p1, @p2, '1', 'ADT', 'Y', 'YSAVER', 'Saver', @p3, 3000, 500, 3500)",
                     detail, journeys[l[6]], enq, "F~" + key);
                 Db.Execute("INSERT INTO ItineraryPriceCharge (EnquiryNo, SegmentKey, FareKey, PaxType, ChargeType, ChargeCode, Amount) VALUES (@p0, @p1, @p2, 'ADT', 'FarePrice', '', 3000), (@p0, @p1, @p2, 'ADT', 'Tax', 'YQ', 500)", enq, key, "F~" + key);
                 Db.Execute("INSERT INTO SSRTypes (Type, Code, Provider, AirlineCode) VALUES ('Baggage', 'XBPA', @p0, @p1)", l[0], l[1]);
@@ -135,8 +136,9 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "SGAGENT", "QPAGENT_7" }, pnrs.Rows.Cast<DataRow>().Select(r => r["UID"]));
             Assert.Equal("success", (string)result["Status"]);
             Assert.Equal(pnrs.Rows[1]["RecordLocator"], (string)result["PNR"]);
-            var legs = Db.Query("SELECT AirlineCode, Airlinepnr, Sector, Bookingstatus, Paidstatus, BookingAmount FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq);
-            Assert.Equal(new[] { $"SG {pnrs.Rows[0][0]} DEL-BOM Confirmed PaidInFull 9400.00", $"QP {pnrs.Rows[1][0]} BOM-GOI Confirmed OverPaid 9400.00" },
+            // SG's seat 12A (300) is in the amount it is paid, once: its booking ends with nothing due.
+            var legs = Db.Query("SELECT AirlineCode, Airlinepnr, Sector, Bookingstatus, Paidstatus, BookingAmount, BalanceDue FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq);
+            Assert.Equal(new[] { $"SG {pnrs.Rows[0][0]} DEL-BOM Confirmed PaidInFull 9400.00 0.00", $"QP {pnrs.Rows[1][0]} BOM-GOI Confirmed OverPaid 9400.00 -9400.00" },
                 legs.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
 

@@ -120,8 +120,9 @@ namespace AirlineServices
         }
 
         // Seats sold to passengers (carrier, flight, origin, destination, seat, passenger), recorded as the SG/6E service
-        // records an AssignSeats answer; a seat the flight does not have is answered with a warning and not recorded.
-        public static AssignSeatsResponse Assign(string enquiryNo, List<string[]> seats)
+        // records an AssignSeats answer, with the fees of those not `held` already; a seat the flight does not have is
+        // answered with a warning and not recorded.
+        public static AssignSeatsResponse Assign(string enquiryNo, List<string[]> seats, Func<string[], bool> held = null)
         {
             var segments = new List<AssignSeatSegment>();
             decimal total = 0;
@@ -135,7 +136,8 @@ namespace AirlineServices
                     warning += "Seat " + s[4] + " is not on flight " + flight.FlightNo + ". ";
                     continue;
                 }
-                total += Fee(flight, seat.Group);
+                if (held == null || !held(s))
+                    total += Fee(flight, seat.Group);
                 segments.Add(new AssignSeatSegment
                 {
                     DepartureStation = flight.From, ArrivalStation = flight.To, STD = flight.STD, STA = flight.STA,

@@ -90,7 +90,8 @@ namespace AirlineServices
             Details.SaveSsrs(enq.EnquiryNo, enq.SSRAvailabilityForBookingRequest.SegmentKeyList).SSRAvailabilityForBookingResponse;
 
         // The seats asked go to passengers 0, 1, … of each flight in the order asked; the answer carries the booking's
-        // amounts with the seats' fees, which the site pays. A request with no seats (T48's) assigns none.
+        // amounts with the fees of the seats it does not hold yet (the passengers' chosen seats are among its SSRs), which the
+        // site pays. A request with no seats (T48's) assigns none.
         public AssignSeatsResponse AssignSeats(AssignSeatsRequest enq, string type, string UID)
         {
             if (enq.SellSeatRequest == null)
@@ -99,9 +100,12 @@ namespace AirlineServices
             foreach (IGrouping<string, SegmentSeatRequest> flight in enq.SellSeatRequest.SegmentSeatRequests.GroupBy(s => s.FlightDesignator.FlightNumber))
                 seats.AddRange(flight.Select((s, i) => new[] { s.FlightDesignator.CarrierCode, s.FlightDesignator.FlightNumber, s.DepartureStation,
                     s.ArrivalStation, s.UnitDesignator, i.ToString() }));
-            AssignSeatsResponse response = Details.Assign(enq.EnquiryNo, seats);
+            GetBooking.Booking booking = Booking(enq.EnquiryNo, type, enq.SessionId, false);
+            var held = new HashSet<string>(booking.Journeys.SelectMany(j => j.Segments)
+                .SelectMany(g => g.PaxSeats.Select(p => g.FlightDesignator.FlightNumber + " " + p.UnitDesignator)));
+            AssignSeatsResponse response = Details.Assign(enq.EnquiryNo, seats, s => held.Contains(s[1].Trim() + " " + s[4]));
             PNRAmount seatFees = response.BookingUpdateResponseData.Success.PNRAmount;
-            response.BookingUpdateResponseData.Success = Update(enq.EnquiryNo, type, enq.SessionId).Success;
+            response.BookingUpdateResponseData.Success = Answer(booking).Success;
             response.BookingUpdateResponseData.Success.PNRAmount.TotalCost += seatFees.TotalCost;
             response.BookingUpdateResponseData.Success.PNRAmount.BalanceDue += seatFees.BalanceDue;
             return response;
