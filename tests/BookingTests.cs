@@ -243,8 +243,12 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "Asha PK0~" + enq, "Ravi PK1~" + enq }, pax.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
             Assert.Equal(new[] { "12A", "12B" }, Db.Query("SELECT Seatno FROM BookingDetailsSeats WHERE EnquiryNo = @p0 ORDER BY PaxKey", enq).Rows.Cast<DataRow>().Select(r => r[0]));
             if (controller == "AirindiaExpress")
+            {
+                // X13 opens a session on the booking of a PNR booked under the login; an unknown PNR is refused.
                 Assert.Equal(1, Db.Query("SELECT 1 FROM SessionMaster WHERE Signature = @p0 AND EnquiryNo = @p1",
                     (string)Trip.Post(api + "GetBookingPNR" + query + "&PNR=" + booked["PNR"] + "&EnquiryNo=" + enq, "{}"), enq).Rows.Count);
+                Assert.Equal(HttpStatusCode.InternalServerError, Site.InProcess.PostJson(api + "GetBookingPNR" + query + "&PNR=NONE&EnquiryNo=" + enq, "{}").StatusCode);
+            }
         }
 
         [Fact]

@@ -10,6 +10,6 @@ namespace AirlineServices
         public void GetSellSSRDetails(AirIndiaEx.SellSSR enq, string UID, string sessionId, string Provider) { }
         public void PaymentRequest(AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider) => InsurerServices.Pay(sessionId, enq.amount);
         public ResultClass BookingCommit(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider) => AkasaServices.Commit(enq.EnquiryNo, UID, sessionId, Provider);
-        public string GetBookingPNR(string PNR, string EnquiryNo, string UID, string sessionId, string Provider) => Program.Session(Provider, EnquiryNo, UID);
+        public string GetBookingPNR(string PNR, string EnquiryNo, string UID, string sessionId, string Provider) => AkasaServices.Retrieve(PNR, UID, Provider);
     }
 }

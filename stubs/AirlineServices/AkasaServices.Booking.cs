@@ -1,8 +1,9 @@
 // The Akasa booking operations (the Air India Express service shares them): the passenger, SSR and seat steps are taken
 // as sent; a payment is held by the session until the commit; the commit books under a PNR derived from the enquiry and
 // records it as the service does (AkasaDAO.InsertBookingCommitResponse) with the booking in the supplier's own JSON
-// (AkasaDAO.SavePNR); GetBookingPNR opens a session on the booking.
+// (AkasaDAO.SavePNR); GetBookingPNR opens a session on the booking of a PNR booked under the login.
 using System;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using InsuranceDAL;
@@ -19,7 +20,16 @@ namespace AirlineServices
         public void GetSellSeatsDetails(AirIndiaEx.SellSeat enq, string UID, string sessionId, string Provider) { }
         public void PaymentRequest(AirIndiaEx.AddPaymentRequest enq, string UID, string sessionId, string Provider) => InsurerServices.Pay(sessionId, enq.amount);
         public ResultClass BookingCommit(AirIndiaEx.BookingCommit enq, string UID, string sessionId, string Provider) => Commit(enq.EnquiryNo, UID, sessionId, Provider);
-        public string GetBookingPNR(string PNR, string EnquiryNo, string UID, string sessionId, string Provider) => Program.Session(Provider, EnquiryNo, UID);
+        public string GetBookingPNR(string PNR, string EnquiryNo, string UID, string sessionId, string Provider) => Retrieve(PNR, UID, Provider);
+
+        // The booking of that PNR, booked under this login, loaded into a session of its enquiry; an unknown PNR is refused.
+        internal static string Retrieve(string PNR, string UID, string provider)
+        {
+            DataTable booked = Program.Query("SELECT b.EnquiryNo FROM BookingRecordLocator b WHERE b.RecordLocator = @p0 AND b.UID = @p1 LIMIT 1", PNR, UID);
+            if (booked.Rows.Count == 0)
+                throw new ArgumentException("No booking " + PNR + " under " + UID + ".");
+            return Program.Session(provider, booked.Rows[0]["EnquiryNo"].ToString(), UID);
+        }
 
         internal static ResultClass Commit(string EnquiryNo, string UID, string sessionId, string provider)
         {
