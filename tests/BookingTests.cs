@@ -11,7 +11,8 @@ namespace Insurance.Tests
     /// <summary>
     /// A priced trip stored as the search and pricing store it, and its two adult passengers saved through SavePaxDetail.
     /// A leg is "provider carrier login flight from to journey"; each leg is a segment of its journey, priced in its
-    /// supplier's session at 3000 fare + 500 YQ per adult; each passenger takes a seat (300) and a 15 Kg bag (900) on each.
+    /// supplier's session at 3000 fare + 500 YQ per adult; each passenger takes a seat (300, the exit row's fee at that fare)
+    /// and a 15 Kg bag (900) on each.
     /// </summary>
     public static class Trip
     {
@@ -36,7 +37,7 @@ namespace Insurance.Tests
                 int detail = Id("INSERT INTO FlightEnquiryDetail (JourneyNo, EnquiryNo, ProviderUsername, OrgDestFrom, OrgDestTo, DepartureLocation, ArrivalLocation, Departure_Date, DepartureTime, Arrival_Date, ArrivalTime, DepFullDT, ArrFullDT, FlightIdentification, AirLineCode, Provider, ORGNLFlightKey, ORGNJourneyKey, EQ, DepartureTerminal, ArrivalTerminal) " +
                     "VALUES (@p0, @p1, @p2, @p3, @p4, @p3, @p4, @p5, @p6, @p5, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, '320', '1', '2')",
                     journeys[l[6]], enq, l[2], l[4], l[5], dep.ToString("M/d/yyyy"), dep.ToString("HH:mm"), dep.AddHours(2).ToString("HH:mm"), dep, dep.AddHours(2), l[3], l[1], l[0], key, "J~" + l[6] + "~" + enq);
-                Db.Execute("INSERT INTO FlightEnquiryFare (FlightEnquiryDetailId, JourneyNo, EnquiryNo, FareID, PaxType, ClassOfService, FareBasisCode, ProductClass, ORGNLFareKey, TotalFare) VALUES (@p0, @p1, @p2, '1', 'ADT', 'Y', 'YSAVER', 'Saver', @p3, 3500)",
+                Db.Execute("INSERT INTO FlightEnquiryFare (FlightEnquiryDetailId, JourneyNo, EnquiryNo, FareID, PaxType, ClassOfService, FareBasisCode, ProductClass, ORGNLFareKey, FarePrice, Tax, TotalFare) VALUES (@p0, @p1, @p2, '1', 'ADT', 'Y', 'YSAVER', 'Saver', @p3, 3000, 500, 3500)",
                     detail, journeys[l[6]], enq, "F~" + key);
                 Db.Execute("INSERT INTO ItineraryPriceCharge (EnquiryNo, SegmentKey, FareKey, PaxType, ChargeType, ChargeCode, Amount) VALUES (@p0, @p1, @p2, 'ADT', 'FarePrice', '', 3000), (@p0, @p1, @p2, 'ADT', 'Tax', 'YQ', 500)", enq, key, "F~" + key);
                 Db.Execute("INSERT INTO SSRTypes (Type, Code, Provider, AirlineCode) VALUES ('Baggage', 'XBPA', @p0, @p1)", l[0], l[1]);
@@ -49,7 +50,8 @@ namespace Insurance.Tests
 
         public static string Session(string enq, string carrier) => carrier + "-" + enq;
 
-        // Two adults; passenger i takes seat (row of the leg)(A + i) and a 15 Kg bag on each leg.
+        // Two adults; passenger i takes seat (row of the leg)(A + i) and a 15 Kg bag on each leg. An IX or QP seat's key is the
+        // unit key of their seat maps (carrier~flight~origin~destination~seat).
         public static string Passengers(string enq, string[] legs, string firstName = "Asha") => new JObject
         {
             ["EnquiryNo"] = enq,
@@ -60,7 +62,8 @@ namespace Insurance.Tests
                 ["Phone"] = new JObject { ["CountryCode"] = "91", ["Number"] = "555010" + i }, ["EmergencyPhone"] = new JObject(),
                 ["ssr"] = new JArray(legs.Select(x => x.Split(' ')).SelectMany((l, n) => new[]
                 {
-                    new JObject { ["SectorName"] = l[4] + "-" + l[5], ["FlightNo"] = l[3], ["SSRCode"] = "seat", ["Name"] = (12 + n) + "ABCDEF".Substring(i, 1), ["SSRAmount"] = "300", ["SSRKey"] = "U~" + n + i },
+                    new JObject { ["SectorName"] = l[4] + "-" + l[5], ["FlightNo"] = l[3], ["SSRCode"] = "seat", ["Name"] = (12 + n) + "ABCDEF".Substring(i, 1), ["SSRAmount"] = "300",
+                        ["SSRKey"] = l[0] == "IX" || l[0] == "QP" ? string.Join("~", l[1], l[3], l[4], l[5], (12 + n) + "ABCDEF".Substring(i, 1)) : "U~" + n + i },
                     new JObject { ["SectorName"] = l[4] + "-" + l[5], ["FlightNo"] = l[3], ["SSRCode"] = "XBPA", ["Name"] = "15 Kg", ["SSRAmount"] = "900", ["SSRKey"] = "B~" + n + i }
                 }))
             }))
@@ -133,8 +136,9 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "SGAGENT", "QPAGENT_7" }, pnrs.Rows.Cast<DataRow>().Select(r => r["UID"]));
             Assert.Equal("success", (string)result["Status"]);
             Assert.Equal(pnrs.Rows[1]["RecordLocator"], (string)result["PNR"]);
-            var legs = Db.Query("SELECT AirlineCode, Airlinepnr, Sector, Bookingstatus, Paidstatus, BookingAmount FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq);
-            Assert.Equal(new[] { $"SG {pnrs.Rows[0][0]} DEL-BOM Confirmed PaidInFull 9400.00", $"QP {pnrs.Rows[1][0]} BOM-GOI Confirmed OverPaid 9400.00" },
+            // SG's seat 12A (300) is in the amount it is paid, once: its booking ends with nothing due.
+            var legs = Db.Query("SELECT AirlineCode, Airlinepnr, Sector, Bookingstatus, Paidstatus, BookingAmount, BalanceDue FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq);
+            Assert.Equal(new[] { $"SG {pnrs.Rows[0][0]} DEL-BOM Confirmed PaidInFull 9400.00 0.00", $"QP {pnrs.Rows[1][0]} BOM-GOI Confirmed OverPaid 9400.00 -9400.00" },
                 legs.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
 
@@ -151,16 +155,40 @@ namespace Insurance.Tests
             Assert.Equal("Confirmed 0.00", string.Join(" ", Db.Query("SELECT Bookingstatus, BalanceDue FROM BookingDetails WHERE EnquiryNo = @p0", enq).Rows[0].ItemArray));
         }
 
+        // 6E out and SG back, each of two segments: each supplier books its own legs under its own login, once, paid once.
         [Theory]
         [InlineData("PaymentNoSSR")]
         [InlineData("BookSSR")]
-        public void PaidBookingsWithoutOrAfterSsrAreCommitted(string route)
+        public void PaidBookingsWithoutOrAfterSsrBookEachSupplierOnce(string route)
         {
-            string enq = Trip.Priced(route.ToUpper().Substring(0, 5), SG);
-            Trip.Transaction(enq, "success", 9400);
+            string enq = Trip.Priced(route.ToUpper().Substring(0, 5), "LCCIN 6E INAGENT 601 DEL HYD 1", "LCCIN 6E INAGENT 603 HYD BOM 1",
+                "LCCSG SG SGAGENT 102 BOM AMD 2", "LCCSG SG SGAGENT 104 AMD DEL 2");
+            Trip.Transaction(enq, "success", 37600);
             var result = Trip.Post("api/TravelAPI/" + route, "{\"EnquiryNo\":\"" + enq + "\"}");
-            Assert.Equal("Success", (string)result["Status"]);
-            Assert.Equal((string)result["PNR"], Trip.Pnrs(enq).Rows[0]["RecordLocator"]);
+            var pnrs = Trip.Pnrs(enq);
+            Assert.Equal(new[] { "INAGENT", "SGAGENT" }, pnrs.Rows.Cast<DataRow>().Select(r => r["UID"]));
+            Assert.NotEqual(pnrs.Rows[0][0], pnrs.Rows[1][0]);
+            Assert.Equal($"Success {pnrs.Rows[1][0]}", $"{result["Status"]} {result["PNR"]}");
+            Assert.Equal(new[] { $"6E {pnrs.Rows[0][0]} DEL-HYD", $"6E {pnrs.Rows[0][0]} HYD-BOM", $"SG {pnrs.Rows[1][0]} BOM-AMD", $"SG {pnrs.Rows[1][0]} AMD-DEL" },
+                Db.Query("SELECT AirlineCode, Airlinepnr, Sector FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal(new[] { Trip.Session(enq, "6E"), Trip.Session(enq, "SG") },
+                Db.Query("SELECT SessionId FROM BookingPayment WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        // 6E out and IX back, the IX leg booked already: BookSSR books 6E at IndiGo and adds the IX passengers' own SSRs and
+        // seats to the IX booking of the PNR asked.
+        [Fact]
+        public void BookSsrBooksIndiGoAndAddsToTheAirIndiaExpressBooking()
+        {
+            string enq = Trip.Priced("SSRIX", "LCCIN 6E INAGENT 601 DEL BOM 1", "IX IX IXAGENT 802 BOM DEL 2");
+            Trip.Transaction(enq, "success", 18800);
+            string ix = (string)Trip.Post("api/AirindiaExpress/BookingCommit?UID=IXAGENT&Provider=IX&sessionId=" + Trip.Session(enq, "IX"), "{\"EnquiryNo\":\"" + enq + "\"}")["PNR"];
+            var result = Trip.Post("api/TravelAPI/BookSSR", new JObject { ["EnquiryNo"] = enq, ["PNR"] = ix }.ToString());
+            Assert.Equal($"success {ix}", $"{result["Status"]} {result["PNR"]}");
+            var indigo = Trip.Pnrs(enq).Select("UID = 'INAGENT'");
+            Assert.Single(indigo);
+            Assert.NotEqual(ix, indigo[0]["RecordLocator"]);
+            Assert.Equal(new[] { "IXAGENT" }, Trip.Pnrs(enq).Select("RecordLocator = '" + ix + "'").Select(r => r["UID"]).Distinct());
         }
 
         [Fact]
@@ -215,8 +243,12 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "Asha PK0~" + enq, "Ravi PK1~" + enq }, pax.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
             Assert.Equal(new[] { "12A", "12B" }, Db.Query("SELECT Seatno FROM BookingDetailsSeats WHERE EnquiryNo = @p0 ORDER BY PaxKey", enq).Rows.Cast<DataRow>().Select(r => r[0]));
             if (controller == "AirindiaExpress")
+            {
+                // X13 opens a session on the booking of a PNR booked under the login; an unknown PNR is refused.
                 Assert.Equal(1, Db.Query("SELECT 1 FROM SessionMaster WHERE Signature = @p0 AND EnquiryNo = @p1",
                     (string)Trip.Post(api + "GetBookingPNR" + query + "&PNR=" + booked["PNR"] + "&EnquiryNo=" + enq, "{}"), enq).Rows.Count);
+                Assert.Equal(HttpStatusCode.InternalServerError, Site.InProcess.PostJson(api + "GetBookingPNR" + query + "&PNR=NONE&EnquiryNo=" + enq, "{}").StatusCode);
+            }
         }
 
         [Fact]
