@@ -63,7 +63,8 @@ namespace Insurance.Tests
                 using (var bitmap = new Bitmap(new MemoryStream(Convert.FromBase64String(image))))
                     Assert.Equal(text, new BarcodeReader { Options = { PureBarcode = true } }.Decode(bitmap).Text);
             Assert.Equal(new[] { "DEL-BOM 101 2:0", "BOM-GOI 103 2:0" }, ticket["sectors"].Select(s => $"{s["SectorName"]} {s["flights"][0]["Flightno"]} {s["flights"][0]["FlightDuration"]}"));
-            Assert.Equal(new[] { "3000.00 500.00 0 0 2400.00 5900.00", "3000.00 500.00 0 0 2400.00 5900.00" }, ticket["FlightFare"].Select(f => string.Join(" ", f["farebreakups"].Select(b => (string)b["Farevalue"]))));
+            // Each sector's fares are both passengers' (2 x (3000 + 500 YQ)) with their SSRs: together the 18800 they paid.
+            Assert.Equal(new[] { "6000.00 1000.00 0 0 2400.00 9400.00", "6000.00 1000.00 0 0 2400.00 9400.00" }, ticket["FlightFare"].Select(f => string.Join(" ", f["farebreakups"].Select(b => (string)b["Farevalue"]))));
             Assert.Equal("Details Error Please Contact to Support", (string)Get("api/TravelAPI/GetBookingDetails1?Enquiryno=NONE" + Db.Tag)["ErrorMessage"]);
         }
     }

@@ -365,8 +365,10 @@ BEGIN
   SELECT p.Title, p.Fname, p.Lname, p.Paxtypecode, p.Dob FROM BookingDetailsPax p WHERE p.EnquiryNo = Enquiryno ORDER BY p.Id;
 END//
 
--- The e-ticket: segments, passengers (paxnumber: the key their seats and add-ons carry), fare charges, seats, SSRs per
--- sector, fees, the fares' sectors, and the SSR amounts chosen per sector.
+-- The e-ticket: segments, passengers (paxnumber: the key their seats and add-ons carry), fare charges of all passengers,
+-- seats, SSRs per sector, fees, the fares' sectors, and the SSR amounts chosen per sector. A booking records a sector's
+-- charges once a passenger type, its types in the order ADT, CHD, INF: the n-th charge of a code and name on a sector is
+-- the n-th type's of the enquiry's passengers, times that type's passengers.
 CREATE PROCEDURE GetBookingDetails1(IN Enquiryno VARCHAR(50))
 BEGIN
   SELECT b.BookDateTime AS BookingDateTime, b.Bookingstatus AS BookingStatus, b.Sector, b.Airlinepnr AS AirlinePnr, b.AirlineCode,
@@ -379,7 +381,12 @@ BEGIN
   WHERE b.EnquiryNo = Enquiryno ORDER BY b.Id;
   SELECT p.Fname, p.Lname, p.Paxtypecode, p.Title AS title, IFNULL(p.PaxNumber, p.Paxkey) AS paxnumber
   FROM BookingDetailsPax p WHERE p.EnquiryNo = Enquiryno ORDER BY p.Id;
-  SELECT f.Sector, f.ChargeCode, f.Amount FROM BookingDetailsFare f WHERE f.EnquiryNo = Enquiryno ORDER BY f.Id;
+  SELECT f.Sector, f.ChargeCode, f.Amount * IFNULL(t.Pax, 1) AS Amount
+  FROM (SELECT x.*, ROW_NUMBER() OVER (PARTITION BY x.Sector, x.ChargeCode, x.ChargeName ORDER BY x.Id) AS n
+    FROM BookingDetailsFare x WHERE x.EnquiryNo = Enquiryno) f
+  LEFT JOIN (SELECT COUNT(*) AS Pax, ROW_NUMBER() OVER (ORDER BY FIELD(p.PaxType, 'ADT', 'CHD', 'INF')) AS n
+    FROM FlightPassenger p WHERE p.EnquiryNo = Enquiryno GROUP BY p.PaxType) t ON t.n = f.n
+  ORDER BY f.Id;
   SELECT s.PaxKey AS paxnumber, s.Seatno, s.Sector FROM BookingDetailsSeats s WHERE s.EnquiryNo = Enquiryno;
   SELECT s.Sector, s.PaxKey AS paxkey, s.AddonCode, s.AddonDetail FROM BookingDetailsAddonSelected s WHERE s.EnquiryNo = Enquiryno;
   SELECT d.PaxKey, d.AddonCode, d.AddonDetail, d.Amount FROM BookingDetailsAddons d WHERE d.EnquiryNo = Enquiryno;
