@@ -159,19 +159,37 @@ namespace Insurance.Tests
             Assert.Equal("0.00", (string)Post("api/TravelAPI/Cancel", Request(enq, "DEL-BOM:1"))["RefundAmount"]);
         }
 
-        // T54 on SpiceJet pays the booking's amount again in the booking's session and commits it again (T57 a whole
-        // journey, T58 the booking); nothing is refunded.
-        [Fact]
-        public void CancelOfASpiceJetRoundTripPaysAndCommitsTheBookingAgain()
+        // A SpiceJet booking of two journeys (DEL-BOM, BOM-DEL) for two adults, booked through Payment once paid: 18800.
+        static string SpiceJetBooking(string name)
         {
-            string enq = Booking("LCCSG", "LCCSG"), pnr = Pnr(enq, "LCCSG");
-            Db.Execute("INSERT INTO SessionMaster (Signature, EnquiryNo, Type, UID) VALUES (@p0, @p1, 'SG', @p2)", "SG-" + enq, enq, "ULCCSG" + enq);
-            Assert.Equal("0.00", (string)Post("api/TravelAPI/Cancel", Request(enq, "DEL-BOM:1,2"))["RefundAmount"]);
-            Assert.Equal("0.00", (string)Post("api/TravelAPI/Cancel", Request(enq))["RefundAmount"]);
-            Assert.Equal(new[] { "SG-" + enq + " 13200.00", "SG-" + enq + " 13200.00" }, Db.Query("SELECT SessionId, QuotedAmount FROM BookingPayment " +
-                "WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
-            Assert.Equal(2, Db.Query("SELECT * FROM BookingCommitRequest WHERE EnquiryNo = @p0 AND SessionId = @p1", enq, "SG-" + enq).Rows.Count);
-            Assert.Equal(new[] { pnr }, Db.Query("SELECT DISTINCT RecordLocator FROM BookingRecordLocator WHERE EnquiryNo = @p0", enq).Rows.Cast<DataRow>().Select(r => r[0]));
+            string enq = Trip.Priced(name, "LCCSG SG SGAGENT 101 DEL BOM 1", "LCCSG SG SGAGENT 103 BOM DEL 2");
+            Trip.Transaction(enq, "success", 18800);
+            Trip.Post("api/TravelAPI/Payment", "{\"EnquiryNo\":\"" + enq + "\"}");
+            return enq;
+        }
+
+        static IEnumerable<string> Legs(string enq) =>
+            Db.Query("SELECT Airlinepnr, Flgno, Bookingstatus FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]);
+
+        static JToken Get(string path) => JToken.Parse(Site.InProcess.GetAsync(path).Result.Content.ReadAsStringAsync().Result);
+
+        // T53 cancels the booking at SpiceJet and records the refund (90 % of 18800); T54 settles it in the booking's session:
+        // the refund paid back to the agency once (a second T54 pays nothing), the booking not booked again. T59, T60 and
+        // T61 show it cancelled.
+        [Fact]
+        public void CancelOfARefundedSpiceJetBookingPaysTheRefundBackOnceAndShowsItCancelled()
+        {
+            string enq = SpiceJetBooking("CNSG"), pnr = (string)Trip.Pnrs(enq).Rows[0][0];
+            Assert.Equal(new[] { 16920m }, Amounts(Post("api/TravelAPI/Refund", Request(enq))));
+            Assert.Equal(16920m, decimal.Parse((string)Post("api/TravelAPI/Cancel", Request(enq))["RefundAmount"]));
+            Assert.Equal(16920m, decimal.Parse((string)Post("api/TravelAPI/Cancel", Request(enq))["RefundAmount"]));
+            Assert.Equal(new[] { "SG-" + enq + " -16920.00", "SG-" + enq + " 0.00" }, Db.Query("SELECT SessionId, QuotedAmount FROM BookingPayment " +
+                "WHERE EnquiryNo = @p0 AND QuotedAmount <= 0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Equal(new[] { pnr + " 101 Cancelled", pnr + " 103 Cancelled" }, Legs(enq));
+            Assert.Single(Trip.Pnrs(enq).Rows);
+            Assert.Equal("Cancelled", (string)Trip.Post("api/TravelAPI/GetBooking", "{\"EnquiryNo\":\"" + enq + "\",\"ServiceCode\":\"SG\",\"UID\":\"SGAGENT\"}")["BookingStatus"]);
+            Assert.Equal(new[] { "Cancelled", "Cancelled" }, Get("api/TravelAPI/GetBookingDetails?Enquiryno=" + enq)["Table"].Select(r => (string)r["Bookingstatus"]));
+            Assert.Equal("Cancelled", (string)Get("api/TravelAPI/GetBookingDetails1?Enquiryno=" + enq)["BookingStatus"]);
         }
     }
 

@@ -93,7 +93,8 @@ CREATE TABLE BookingCommitRequest (
 -- pInsertBookingCommitResponse, pFixedDepartureBookingCommit: the supplier login that booked the PNR.
 ALTER TABLE BookingRecordLocator ADD UID VARCHAR(100);
 
--- InsertBookingDetails: one row per leg; AirlineCode the carrier, Flgno the flight number, amounts the booking's.
+-- InsertBookingDetails: one row per leg; AirlineCode the carrier, Flgno the flight number, amounts the booking's; Bookingstatus
+-- 'Cancelled' once the supplier cancelled the leg's journey.
 CREATE TABLE BookingDetails (
   Id INT AUTO_INCREMENT PRIMARY KEY,
   EnquiryNo VARCHAR(50),
@@ -323,12 +324,22 @@ CREATE PROCEDURE InsertBookingDetails(IN EnquiryNo VARCHAR(50), IN Createdon DAT
   IN productclass VARCHAR(20), IN departureTimeUtc VARCHAR(30), IN arrivalTimeUtc VARCHAR(30), IN capacity VARCHAR(10),
   IN changeOfDirection VARCHAR(10), IN codeShareIndicator VARCHAR(50), IN prbccode VARCHAR(20), IN sold VARCHAR(10),
   IN legstatus VARCHAR(20), IN govtapproval VARCHAR(10), IN bookdate VARCHAR(30), IN bookdatetime VARCHAR(50))
-  INSERT INTO BookingDetails (EnquiryNo, Createdon, AirlineCode, Sector, Airlinepnr, BookingKey, BalanceDue, BookingAmount, EmailID,
-    Phone, CompanyName, DepDate, ArrDate, DepTime, ArrTime, Stops, Flgno, Eqipno, DepTerminal, ArrTerminal, ClassOfService,
-    ProductClass, Bookingstatus, Paidstatus, Currency, BookDateTime)
-  VALUES (EnquiryNo, Createdon, AirlineCode, Sector, Airlinepnr, BookingKey, BalanceDue, BookingAmount, EmailID, Phone, CompanyName,
-    DepDate, ArrDate, DepTime, ArrTime, Stops, Flgno, Eqipno, DepTerminal, arrivalteminal, clsofserv, productclass, Bookingstatus,
-    paidstatus, Currency, bookdatetime)//
+BEGIN
+  -- A leg recorded again as cancelled (a supplier's cancel records its journeys' legs so): the PNR's row of that flight
+  -- takes the status.
+  IF Bookingstatus = 'Cancelled' AND EXISTS (SELECT 1 FROM BookingDetails b WHERE b.EnquiryNo = EnquiryNo AND b.Airlinepnr = Airlinepnr
+      AND b.Flgno = Flgno) THEN
+    UPDATE BookingDetails b SET b.Bookingstatus = Bookingstatus
+    WHERE b.EnquiryNo = EnquiryNo AND b.Airlinepnr = Airlinepnr AND b.Flgno = Flgno;
+  ELSE
+    INSERT INTO BookingDetails (EnquiryNo, Createdon, AirlineCode, Sector, Airlinepnr, BookingKey, BalanceDue, BookingAmount, EmailID,
+      Phone, CompanyName, DepDate, ArrDate, DepTime, ArrTime, Stops, Flgno, Eqipno, DepTerminal, ArrTerminal, ClassOfService,
+      ProductClass, Bookingstatus, Paidstatus, Currency, BookDateTime)
+    VALUES (EnquiryNo, Createdon, AirlineCode, Sector, Airlinepnr, BookingKey, BalanceDue, BookingAmount, EmailID, Phone, CompanyName,
+      DepDate, ArrDate, DepTime, ArrTime, Stops, Flgno, Eqipno, DepTerminal, arrivalteminal, clsofserv, productclass, Bookingstatus,
+      paidstatus, Currency, bookdatetime);
+  END IF;
+END//
 
 CREATE PROCEDURE InsertBookingDetailsPax(IN EnquiryNo VARCHAR(50), IN Createdon DATETIME, IN Fname VARCHAR(100),
   IN Lname VARCHAR(200), IN Title VARCHAR(20), IN Dob VARCHAR(30), IN Paxtypecode VARCHAR(10), IN Paxkey VARCHAR(200),

@@ -58,12 +58,15 @@ CREATE PROCEDURE pSaveCancelFlightQueue(IN EnquiryNo VARCHAR(50), IN PNR VARCHAR
   INSERT INTO CancelFlightQueue (EnquiryNo, PNR, Sector, PaxIds) VALUES (EnquiryNo, PNR, Sector, PaxIds)//
 
 -- The enquiry's PNRs holding a journey of @Sectors (comma-joined; all when NULL) with their supplier login, supplier, passenger
--- count and booking amount; then those journeys' legs.
+-- count and the payment that settles their cancel: the refund recorded for the PNR not yet paid back to the agency account
+-- (the login's negative agency payments), as a negative payment; then those journeys' legs.
 CREATE PROCEDURE pGetPaymentDetailsForPartialCancellation(IN EnquiryNo VARCHAR(50), IN Sectors VARCHAR(1000))
 BEGIN
   SELECT b.UID AS ProviderUsername, MIN(b.Provider) AS Provider, b.RecordLocator,
     (SELECT COUNT(*) FROM FlightPassenger p WHERE p.EnquiryNo = EnquiryNo) AS PaxCount,
-    (SELECT MAX(d.BookingAmount) FROM BookingDetails d WHERE d.EnquiryNo = EnquiryNo AND d.Airlinepnr = b.RecordLocator) AS Amount
+    -(SELECT IFNULL(SUM(c.Amount), 0) FROM CancelRefund c WHERE c.EnquiryNo = EnquiryNo AND c.PNR = b.RecordLocator)
+      - (SELECT IFNULL(SUM(p.QuotedAmount), 0) FROM BookingPayment p WHERE p.EnquiryNo = EnquiryNo AND p.AccountNumber = b.UID
+        AND p.QuotedAmount < 0) AS Amount
   FROM BookedFlight b WHERE b.EnquiryNo = EnquiryNo AND (Sectors IS NULL OR FIND_IN_SET(b.Sector, Sectors))
   GROUP BY b.RecordLocator, b.UID ORDER BY MIN(b.SectorIndex);
   SELECT b.ORGNJourneyKey, b.Sector, b.ArrivalLocation AS ArrAirportCode, b.Arrival_Date, b.Departure_Date,

@@ -1,8 +1,9 @@
 // The SpiceJet and IndiGo booking operations. The passenger, SSR, seat and contact steps answer the booking's amounts; a
 // payment is held by the session until the commit; the commit books under a PNR derived from the enquiry and records
-// the booking as the service does (LORLELIA.InsertBookingCommitResponse, SavePNR_IDG_SG); GetBooking answers the stored
-// booking. Booking() builds a supplier's booking from the stored passengers, the priced segments and their charges, and
-// the passengers' seats, SSRs and baggage; the Air India Express, Akasa and fixed-departure commits use it too.
+// the booking as the service does (LORLELIA.InsertBookingCommitResponse, SavePNR_IDG_SG), once: a later commit (a
+// cancel's settlement) books nothing again; GetBooking answers the stored booking, Cancelled once all its legs are.
+// Booking() builds a supplier's booking from the stored passengers, the priced segments and their charges, and the
+// passengers' seats, SSRs and baggage; the Air India Express, Akasa and fixed-departure commits use it too.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -47,6 +48,8 @@ namespace AirlineServices
         {
             B.Booking booking = Booking(allinfo.EnquiryNo, type, allinfo.SessionId, true);
             var response = new BookingCommitResponse { EnquiryNo = allinfo.EnquiryNo, BookingUpdateResponseData = Answer(booking) };
+            if (Booked(allinfo.EnquiryNo, booking.RecordLocator))
+                return response;
             var dao = new LORLELIA();
             dao.InsertBookingCommitResponse(response, UID);
             dao.SavePNR_IDG_SG(booking, allinfo.EnquiryNo, UID, type, booking.RecordLocator);
@@ -55,11 +58,14 @@ namespace AirlineServices
 
         public B.Booking GetBooking(string EnquiryNo, string BookingId, string SessionId, string type, string UID)
         {
-            DataTable stored = Program.Query("SELECT b.BookingAmount, b.BalanceDue FROM BookingDetails b WHERE b.EnquiryNo = @p0 AND b.Airlinepnr = @p1 LIMIT 1", EnquiryNo, BookingId);
+            DataTable stored = Program.Query("SELECT b.BookingAmount, b.BalanceDue, (SELECT MIN(IFNULL(c.Bookingstatus, '') = 'Cancelled') FROM BookingDetails c " +
+                "WHERE c.EnquiryNo = b.EnquiryNo AND c.Airlinepnr = b.Airlinepnr) AS Cancelled FROM BookingDetails b WHERE b.EnquiryNo = @p0 AND b.Airlinepnr = @p1 LIMIT 1", EnquiryNo, BookingId);
             B.Booking booking = Booking(EnquiryNo, type, SessionId, true);
             if (stored.Rows.Count == 0 || booking.RecordLocator != BookingId)
                 return new B.Booking();
             Sum(booking, Convert.ToDouble(stored.Rows[0]["BookingAmount"]), Convert.ToDouble(stored.Rows[0]["BalanceDue"]));
+            if (Convert.ToInt32(stored.Rows[0]["Cancelled"]) == 1)
+                booking.BookingInfo.BookingStatus = "Cancelled";
             return booking;
         }
 
@@ -85,6 +91,9 @@ namespace AirlineServices
         static string SessionType(string sessionId) =>
             Program.Query("SELECT s.Type FROM SessionMaster s WHERE s.Signature = @p0", sessionId).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
 
+        static bool Booked(string EnquiryNo, string pnr) =>
+            Program.Query("SELECT 1 FROM BookingRecordLocator b WHERE b.EnquiryNo = @p0 AND b.RecordLocator = @p1", EnquiryNo, pnr).Rows.Count > 0;
+
         internal static string Pnr(string EnquiryNo, string provider) => Program.Hash(provider + "|" + EnquiryNo).Substring(0, 6);
 
         // The supplier's (sell keys whose provider ends with `provider`) booking of the enquiry: its PNR once booked (or
@@ -100,7 +109,7 @@ namespace AirlineServices
             DataRow[] adults = pax.Select("PaxType <> 'INF'"), infants = pax.Select("PaxType = 'INF'");
             var booking = new B.Booking
             {
-                RecordLocator = booked || Program.Query("SELECT 1 FROM BookingRecordLocator b WHERE b.EnquiryNo = @p0 AND b.RecordLocator = @p1", EnquiryNo, pnr).Rows.Count > 0 ? pnr : null,
+                RecordLocator = booked || Booked(EnquiryNo, pnr) ? pnr : null,
                 BookingID = Convert.ToInt64(Program.Hash(pnr).Substring(0, 8), 16).ToString(),
                 CurrencyCode = "INR", SystemCode = provider, GroupName = "",
                 BookingInfo = new BookingInfo { BookingDate = DateTime.Now, PriceStatus = "Valid", ProfileStatus = "Default", ModifiedAgentID = provider, OwningCarrierCode = provider },

@@ -1,10 +1,10 @@
 // SpiceJet / IndiGo cancel and refund; Refund() serves Air India Express and Akasa too. A cancelled journey of a booked PNR
 // (BookedFlight) is refunded its share of the booking amount (BookingDetails.BookingAmount, shared by the fare charges
-// recorded for its legs' sectors in BookingDetailsFare, evenly without them) less a cancellation fee of 10 %; the service
-// keeps the journeys it cancelled, so a journey is refunded once. SG / IN record the refund as the balance due after the
-// cancel through LORLELIA.InsertCancelResponse, which answers it with the agent's commission.
+// recorded for its legs' sectors in BookingDetailsFare, evenly without them) less a cancellation fee of 10 %; its legs are
+// recorded cancelled (LORLELIA.InsertBookingDetails, status Cancelled), so a journey is refunded once. SG / IN record the
+// refund as the balance due after the cancel through LORLELIA.InsertCancelResponse, which answers it with the agent's
+// commission.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -22,8 +22,6 @@ namespace AirlineServices
 
     public partial class InsurerServices
     {
-        static readonly ConcurrentDictionary<string, bool> cancelled = new ConcurrentDictionary<string, bool>();
-
         // The site sends no session and no UID here: the booking is found from the journeys.
         public AirIndiaEx.UIRefundResponse CancelBooking(LocalCancelRequest enq, string SessionId, string UID)
         {
@@ -47,7 +45,9 @@ namespace AirlineServices
         // names (its record locator, the login that booked it or one of its journeys' keys); they are cancelled.
         internal static Refunded Refund(string EnquiryNo, string booking, ICollection<string> keys)
         {
-            List<DataRow> journeys = Program.Query("SELECT b.RecordLocator, b.UID, b.ORGNJourneyKey, MIN(b.AirLineCode) AS AirLineCode, " +
+            List<DataRow> journeys = Program.Query("SELECT b.RecordLocator, b.UID, b.ORGNJourneyKey, MIN(b.AirLineCode) AS AirLineCode, MIN(b.Sector) AS Sector, " +
+                "GROUP_CONCAT(DISTINCT b.FlightIdentification) AS Flights, MAX(EXISTS (SELECT 1 FROM BookingDetails d WHERE d.EnquiryNo = b.EnquiryNo " +
+                "AND d.Airlinepnr = b.RecordLocator AND d.Flgno = b.FlightIdentification AND d.Bookingstatus = 'Cancelled')) AS Cancelled, " +
                 "MIN(b.DepFullDT) AS Departure, IFNULL(SUM(x.Amount), 0) AS Fare, (SELECT MAX(d.BookingAmount) FROM BookingDetails d " +
                 "WHERE d.EnquiryNo = b.EnquiryNo AND d.Airlinepnr = b.RecordLocator) AS Amount FROM BookedFlight b " +
                 "LEFT JOIN BookingDetailsFare x ON x.EnquiryNo = b.EnquiryNo AND x.Sector = CONCAT(b.DepartureLocation, '-', b.ArrivalLocation) " +
@@ -55,9 +55,14 @@ namespace AirlineServices
                 "AND @p1 IN (c.RecordLocator, c.UID, c.ORGNJourneyKey)) GROUP BY b.RecordLocator, b.UID, b.ORGNJourneyKey ORDER BY MIN(b.SectorIndex)",
                 EnquiryNo, booking).Rows.Cast<DataRow>().ToList();
             decimal fares = journeys.Sum(j => (decimal)j["Fare"]);
-            decimal gross = Math.Round(journeys
-                .Where(j => (keys == null || keys.Contains((string)j["ORGNJourneyKey"])) && cancelled.TryAdd(EnquiryNo + "|" + j["RecordLocator"] + "|" + j["ORGNJourneyKey"], true))
-                .ToList().Sum(j => ((j["Amount"] as decimal?) ?? 0) * (fares == 0 ? 1m / journeys.Count : (decimal)j["Fare"] / fares)), 2);
+            List<DataRow> cancelled = journeys.Where(j => (keys == null || keys.Contains((string)j["ORGNJourneyKey"])) && Convert.ToInt32(j["Cancelled"]) == 0).ToList();
+            foreach (DataRow j in cancelled)
+                foreach (string flight in j["Flights"].ToString().Split(','))
+                    new LORLELIA().InsertBookingDetails(EnquiryNo, j["AirLineCode"] as string, j["Sector"] as string, (string)j["RecordLocator"], (string)j["UID"], null, null, null,
+                        null, null, null, null, null, null, null, null, null, flight, null, false, false, false, false, false, false, null, null, null, false,
+                        (string)j["ORGNJourneyKey"], "Cancelled", null, null, "INR", null, null, false, null, null, null, null, false, null, null, null, null, null,
+                        null, null, null, null, null, false, null, null, null, "Cancelled", null, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            decimal gross = Math.Round(cancelled.Sum(j => ((j["Amount"] as decimal?) ?? 0) * (fares == 0 ? 1m / journeys.Count : (decimal)j["Fare"] / fares)), 2);
             DataRow first = journeys.FirstOrDefault();
             return new Refunded
             {
