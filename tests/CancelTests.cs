@@ -191,6 +191,22 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "Cancelled", "Cancelled" }, Get("api/TravelAPI/GetBookingDetails?Enquiryno=" + enq)["Table"].Select(r => (string)r["Bookingstatus"]));
             Assert.Equal("Cancelled", (string)Get("api/TravelAPI/GetBookingDetails1?Enquiryno=" + enq)["BookingStatus"]);
         }
+
+        // T06 loads the old booking into a new SpiceJet session and cancels it there.
+        [Fact]
+        public void RebookFlightCancelsTheOldBooking()
+        {
+            string enq = SpiceJetBooking("CNRB"), pnr = (string)Trip.Pnrs(enq).Rows[0][0];
+            string rebooked = (string)Post("api/TravelAPI/RebookFlight", new JObject
+            {
+                ["EnquiryNo"] = enq, ["ServiceCode"] = "SG", ["UserId"] = "user" + enq, ["DepartureStation"] = "DEL", ["ArrivalStation"] = "BOM",
+                ["BeginDate"] = "2030-03-10", ["PaxAdultCount"] = "2", ["PaxChildCount"] = "0", ["PaxInfantCount"] = "0", ["CarrierCodes"] = new JArray("SG"),
+                ["FareTypes"] = new JArray("Regular"), ["ProductClasses"] = new JArray(), ["FareClasses"] = new JArray()
+            });
+            Assert.NotEqual(enq, rebooked);
+            Assert.Equal(new[] { pnr + " 16920.00 Cancel" }, Refunds(enq));
+            Assert.Equal(new[] { pnr + " 101 Cancelled", pnr + " 103 Cancelled" }, Legs(enq));
+        }
     }
 
     [CollectionDefinition("Cancel", DisableParallelization = true)]

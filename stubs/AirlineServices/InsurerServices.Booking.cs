@@ -1,9 +1,10 @@
 // The SpiceJet and IndiGo booking operations. The passenger, SSR, seat and contact steps answer the booking's amounts; a
 // payment is held by the session until the commit; the commit books under a PNR derived from the enquiry and records
 // the booking as the service does (LORLELIA.InsertBookingCommitResponse, SavePNR_IDG_SG), once: a later commit (a
-// cancel's settlement) books nothing again; GetBooking answers the stored booking, Cancelled once all its legs are.
-// Booking() builds a supplier's booking from the stored passengers, the priced segments and their charges, and the
-// passengers' seats, SSRs and baggage; the Air India Express, Akasa and fixed-departure commits use it too.
+// cancel's settlement) books nothing again; GetBooking answers the stored booking, Cancelled once all its legs are, and
+// loads it into the session. Booking() builds a supplier's booking from the stored passengers, the priced segments and
+// their charges, and the passengers' seats, SSRs and baggage; the Air India Express, Akasa and fixed-departure commits
+// use it too.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -66,6 +67,8 @@ namespace AirlineServices
             Sum(booking, Convert.ToDouble(stored.Rows[0]["BookingAmount"]), Convert.ToDouble(stored.Rows[0]["BalanceDue"]));
             if (Convert.ToInt32(stored.Rows[0]["Cancelled"]) == 1)
                 booking.BookingInfo.BookingStatus = "Cancelled";
+            if (!string.IsNullOrEmpty(SessionId))
+                loaded[SessionId] = BookingId;
             return booking;
         }
 

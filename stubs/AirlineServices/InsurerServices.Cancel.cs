@@ -3,8 +3,9 @@
 // recorded for its legs' sectors in BookingDetailsFare, evenly without them) less a cancellation fee of 10 %; its legs are
 // recorded cancelled (LORLELIA.InsertBookingDetails, status Cancelled), so a journey is refunded once. SG / IN record the
 // refund as the balance due after the cancel through LORLELIA.InsertCancelResponse, which answers it with the agent's
-// commission.
+// commission. CancelAll cancels the booking loaded into the session (GetBooking), else the one booked by the login.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -22,6 +23,9 @@ namespace AirlineServices
 
     public partial class InsurerServices
     {
+        // The booking (record locator) GetBooking loaded into each session.
+        static readonly ConcurrentDictionary<string, string> loaded = new ConcurrentDictionary<string, string>();
+
         // The site sends no session and no UID here: the booking is found from the journeys.
         public AirIndiaEx.UIRefundResponse CancelBooking(LocalCancelRequest enq, string SessionId, string UID)
         {
@@ -30,7 +34,7 @@ namespace AirlineServices
         }
 
         public AirIndiaEx.UIRefundResponse CancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID) =>
-            Answer(EnquiryNo, Refund(EnquiryNo, UID, null));
+            Answer(EnquiryNo, Refund(EnquiryNo, loaded.TryGetValue(SessionId ?? "", out string pnr) ? pnr : UID, null));
 
         static AirIndiaEx.UIRefundResponse Answer(string EnquiryNo, Refunded r) => new LORLELIA().InsertCancelResponse(new CancelResponse
         {
