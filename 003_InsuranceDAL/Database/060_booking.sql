@@ -93,7 +93,8 @@ CREATE TABLE BookingCommitRequest (
 -- pInsertBookingCommitResponse, pFixedDepartureBookingCommit: the supplier login that booked the PNR.
 ALTER TABLE BookingRecordLocator ADD UID VARCHAR(100);
 
--- InsertBookingDetails: one row per leg; AirlineCode the carrier, Flgno the flight number, amounts the booking's.
+-- InsertBookingDetails: one row per leg; AirlineCode the carrier, Flgno the flight number, amounts the booking's; Bookingstatus
+-- 'Cancelled' once the supplier cancelled the leg's journey.
 CREATE TABLE BookingDetails (
   Id INT AUTO_INCREMENT PRIMARY KEY,
   EnquiryNo VARCHAR(50),
@@ -324,12 +325,22 @@ CREATE PROCEDURE InsertBookingDetails(IN EnquiryNo VARCHAR(50), IN Createdon DAT
   IN productclass VARCHAR(20), IN departureTimeUtc VARCHAR(30), IN arrivalTimeUtc VARCHAR(30), IN capacity VARCHAR(10),
   IN changeOfDirection VARCHAR(10), IN codeShareIndicator VARCHAR(50), IN prbccode VARCHAR(20), IN sold VARCHAR(10),
   IN legstatus VARCHAR(20), IN govtapproval VARCHAR(10), IN bookdate VARCHAR(30), IN bookdatetime VARCHAR(50))
-  INSERT INTO BookingDetails (EnquiryNo, Createdon, AirlineCode, Sector, Airlinepnr, BookingKey, BalanceDue, BookingAmount, EmailID,
-    Phone, CompanyName, DepDate, ArrDate, DepTime, ArrTime, Stops, Flgno, Eqipno, DepTerminal, ArrTerminal, ClassOfService,
-    ProductClass, Bookingstatus, Paidstatus, Currency, BookDateTime)
-  VALUES (EnquiryNo, Createdon, AirlineCode, Sector, Airlinepnr, BookingKey, BalanceDue, BookingAmount, EmailID, Phone, CompanyName,
-    DepDate, ArrDate, DepTime, ArrTime, Stops, Flgno, Eqipno, DepTerminal, arrivalteminal, clsofserv, productclass, Bookingstatus,
-    paidstatus, Currency, bookdatetime)//
+BEGIN
+  -- A leg recorded again as cancelled (a supplier's cancel records its journeys' legs so): the PNR's row of that flight
+  -- takes the status.
+  IF Bookingstatus = 'Cancelled' AND EXISTS (SELECT 1 FROM BookingDetails b WHERE b.EnquiryNo = EnquiryNo AND b.Airlinepnr = Airlinepnr
+      AND b.Flgno = Flgno) THEN
+    UPDATE BookingDetails b SET b.Bookingstatus = Bookingstatus
+    WHERE b.EnquiryNo = EnquiryNo AND b.Airlinepnr = Airlinepnr AND b.Flgno = Flgno;
+  ELSE
+    INSERT INTO BookingDetails (EnquiryNo, Createdon, AirlineCode, Sector, Airlinepnr, BookingKey, BalanceDue, BookingAmount, EmailID,
+      Phone, CompanyName, DepDate, ArrDate, DepTime, ArrTime, Stops, Flgno, Eqipno, DepTerminal, ArrTerminal, ClassOfService,
+      ProductClass, Bookingstatus, Paidstatus, Currency, BookDateTime)
+    VALUES (EnquiryNo, Createdon, AirlineCode, Sector, Airlinepnr, BookingKey, BalanceDue, BookingAmount, EmailID, Phone, CompanyName,
+      DepDate, ArrDate, DepTime, ArrTime, Stops, Flgno, Eqipno, DepTerminal, arrivalteminal, clsofserv, productclass, Bookingstatus,
+      paidstatus, Currency, bookdatetime);
+  END IF;
+END//
 
 CREATE PROCEDURE InsertBookingDetailsPax(IN EnquiryNo VARCHAR(50), IN Createdon DATETIME, IN Fname VARCHAR(100),
   IN Lname VARCHAR(200), IN Title VARCHAR(20), IN Dob VARCHAR(30), IN Paxtypecode VARCHAR(10), IN Paxkey VARCHAR(200),
@@ -366,8 +377,10 @@ BEGIN
   SELECT p.Title, p.Fname, p.Lname, p.Paxtypecode, p.Dob FROM BookingDetailsPax p WHERE p.EnquiryNo = Enquiryno ORDER BY p.Id;
 END//
 
--- The e-ticket: segments, passengers (paxnumber: the key their seats and add-ons carry), fare charges, seats, SSRs per
--- sector, fees, the fares' sectors, and the SSR amounts chosen per sector.
+-- The e-ticket: segments, passengers (paxnumber: the key their seats and add-ons carry), fare charges of all passengers,
+-- seats, SSRs per sector, fees, the fares' sectors, and the SSR amounts chosen per sector. A booking records a sector's
+-- charges once a passenger type, its types in the order ADT, CHD, INF: the n-th charge of a code and name on a sector is
+-- the n-th type's of the enquiry's passengers, times that type's passengers.
 CREATE PROCEDURE GetBookingDetails1(IN Enquiryno VARCHAR(50))
 BEGIN
   SELECT b.BookDateTime AS BookingDateTime, b.Bookingstatus AS BookingStatus, b.Sector, b.Airlinepnr AS AirlinePnr, b.AirlineCode,
@@ -380,7 +393,12 @@ BEGIN
   WHERE b.EnquiryNo = Enquiryno ORDER BY b.Id;
   SELECT p.Fname, p.Lname, p.Paxtypecode, p.Title AS title, IFNULL(p.PaxNumber, p.Paxkey) AS paxnumber
   FROM BookingDetailsPax p WHERE p.EnquiryNo = Enquiryno ORDER BY p.Id;
-  SELECT f.Sector, f.ChargeCode, f.Amount FROM BookingDetailsFare f WHERE f.EnquiryNo = Enquiryno ORDER BY f.Id;
+  SELECT f.Sector, f.ChargeCode, f.Amount * IFNULL(t.Pax, 1) AS Amount
+  FROM (SELECT x.*, ROW_NUMBER() OVER (PARTITION BY x.Sector, x.ChargeCode, x.ChargeName ORDER BY x.Id) AS n
+    FROM BookingDetailsFare x WHERE x.EnquiryNo = Enquiryno) f
+  LEFT JOIN (SELECT COUNT(*) AS Pax, ROW_NUMBER() OVER (ORDER BY FIELD(p.PaxType, 'ADT', 'CHD', 'INF')) AS n
+    FROM FlightPassenger p WHERE p.EnquiryNo = Enquiryno GROUP BY p.PaxType) t ON t.n = f.n
+  ORDER BY f.Id;
   SELECT s.PaxKey AS paxnumber, s.Seatno, s.Sector FROM BookingDetailsSeats s WHERE s.EnquiryNo = Enquiryno;
   SELECT s.Sector, s.PaxKey AS paxkey, s.AddonCode, s.AddonDetail FROM BookingDetailsAddonSelected s WHERE s.EnquiryNo = Enquiryno;
   SELECT d.PaxKey, d.AddonCode, d.AddonDetail, d.Amount FROM BookingDetailsAddons d WHERE d.EnquiryNo = Enquiryno;
