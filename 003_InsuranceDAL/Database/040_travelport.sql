@@ -1,7 +1,7 @@
 -- Travelport (DbConn): TravelPortDAO.GetPriceSegments' procedures record the sell keys of a price or booking request and
 -- answer the flights of the journeys they pick (FlightEnquiryDetail) and the enquiry's passengers (EnquiryRequest); the
--- Travelport stand-in records its price through TravelPortDAO.SaveAirPriceResponse in the Galileo price tables and reads
--- a multicity enquiry through pGetEnquiryRequestDetails.
+-- Travelport stand-in records its price through TravelPortDAO.SaveAirPriceResponse in the Galileo price tables (and its
+-- fares where the site's pricing keeps them) and reads a multicity enquiry through pGetEnquiryRequestDetails.
 
 -- The sell keys of the enquiry's last price or booking request.
 CREATE TABLE GalileoAirPriceRequest (
@@ -10,6 +10,11 @@ CREATE TABLE GalileoAirPriceRequest (
   ORGNLFareKey VARCHAR(1000),
   KEY (EnquiryNo)
 );
+
+-- The journeys those sell keys pick: by a flight's key, or by journey number as the itinerary price routes send it.
+CREATE VIEW GalileoPriceJourney AS
+  SELECT DISTINCT r.EnquiryNo, d.JourneyNo FROM GalileoAirPriceRequest r
+  JOIN FlightEnquiryDetail d ON d.EnquiryNo = r.EnquiryNo AND r.ORGNLFlightKey IN (d.ORGNLFlightKey, CAST(d.JourneyNo AS CHAR));
 
 -- The passenger types and counts of an enquiry, from its first request row (a multicity enquiry has one per leg).
 CREATE VIEW GalileoPaxType AS
@@ -112,16 +117,15 @@ BEGIN
   END WHILE;
 END//
 
--- AirPrice: the segments of the journeys picked (by a flight's key, or by journey number as the itinerary price routes send it),
--- the passenger types and counts, the passenger count, one row a passenger.
+-- AirPrice: the segments of the journeys picked (GalileoPriceJourney), the passenger types and counts, the passenger count,
+-- one row a passenger.
 CREATE PROCEDURE pGalileoInsertAirPriceRequest(IN EnquiryNo VARCHAR(50), IN XMLSellKeys LONGTEXT)
 BEGIN
   CALL pSaveGalileoSellKeys(EnquiryNo, XMLSellKeys);
   SELECT e.ORGNLFlightKey, e.MarriageGrp, e.OperatingCarrier, e.FlightIdentification, e.DepartureLocation, e.ArrivalLocation,
     e.Departure_Date, e.DepartureTime, e.Arrival_Date, e.ArrivalTime, e.EQ
   FROM FlightEnquiryDetail e
-  WHERE e.JourneyNo IN (SELECT d.JourneyNo FROM FlightEnquiryDetail d JOIN GalileoAirPriceRequest r ON r.ORGNLFlightKey IN (d.ORGNLFlightKey, CAST(d.JourneyNo AS CHAR))
-    WHERE d.EnquiryNo = EnquiryNo AND r.EnquiryNo = EnquiryNo)
+  WHERE e.JourneyNo IN (SELECT j.JourneyNo FROM GalileoPriceJourney j WHERE j.EnquiryNo = EnquiryNo)
   ORDER BY e.Id;
   SELECT p.PaxType, p.PaxCount FROM GalileoPaxType p WHERE p.EnquiryNo = EnquiryNo AND p.PaxCount > 0 ORDER BY p.PaxType;
   SELECT SUM(p.PaxCount) AS PaxCount FROM GalileoPaxType p WHERE p.EnquiryNo = EnquiryNo;
@@ -149,15 +153,27 @@ BEGIN
   INSERT INTO GalileoAirPriceInfoXML (EnquiryNo, FareBasis, XmlString) VALUES (EnquiryNo, FareBasis, XmlString);
 END//
 
+-- A fare priced, per passenger; it is also kept as the site's pricing keeps a supplier's price (ItineraryPriceCharge,
+-- 030_pricing.sql, which the itinerary price routes answer): under the priced segment leaving from the fare's origin, a
+-- child (CNN) as CHD, replacing that segment's earlier charges for the passenger type.
 CREATE PROCEDURE pSaveAirPriceResponse(IN EnquiryNo VARCHAR(50), IN FareBasis VARCHAR(500), IN FareBasisCode VARCHAR(50),
   IN PaxType VARCHAR(10), IN Origin VARCHAR(10), IN Destination VARCHAR(10), IN Currency VARCHAR(10), IN Fare DECIMAL(18,2),
   IN Tax DECIMAL(18,2), IN CommAmount DECIMAL(18,2), IN Discount DECIMAL(18,2), IN GSTOnCom DECIMAL(18,2), IN TDS DECIMAL(18,2),
   IN ServiceCharge DECIMAL(18,2), IN ServiceChargeGST DECIMAL(18,2))
 BEGIN
+  DECLARE segment VARCHAR(1000) DEFAULT (SELECT e.ORGNLFlightKey FROM FlightEnquiryDetail e JOIN GalileoPriceJourney j
+    ON j.JourneyNo = e.JourneyNo WHERE j.EnquiryNo = EnquiryNo AND e.DepartureLocation = Origin ORDER BY e.Id LIMIT 1);
+  DECLARE pax VARCHAR(10) DEFAULT IF(PaxType = 'CNN', 'CHD', PaxType);
   INSERT INTO GalileoAirPriceResponse (EnquiryNo, FareBasis, FareBasisCode, PaxType, Origin, Destination, Currency, Fare, Tax,
     CommAmount, Discount, GSTOnCom, TDS, ServiceCharge, ServiceChargeGST)
   VALUES (EnquiryNo, FareBasis, FareBasisCode, PaxType, Origin, Destination, Currency, Fare, Tax,
     IFNULL(CommAmount, 0), IFNULL(Discount, 0), GSTOnCom, TDS, ServiceCharge, ServiceChargeGST);
+  DELETE c FROM ItineraryPriceCharge c WHERE c.EnquiryNo = EnquiryNo AND c.SegmentKey = segment AND c.PaxType = pax;
+  INSERT INTO ItineraryPriceCharge (EnquiryNo, SegmentKey, FareKey, PaxType, ChargeType, ChargeCode, Amount, CurrencyCode)
+  SELECT EnquiryNo, segment, FareBasisCode, pax, t.ChargeType, '', t.Amount, Currency
+  FROM (SELECT 'FarePrice' AS ChargeType, Fare AS Amount UNION ALL SELECT 'Tax', Tax UNION ALL SELECT 'CommAmount', IFNULL(CommAmount, 0)
+    UNION ALL SELECT 'Discount', IFNULL(Discount, 0) UNION ALL SELECT 'GSTOnCom', GSTOnCom UNION ALL SELECT 'TDS', TDS
+    UNION ALL SELECT 'ServiceCharge', ServiceCharge UNION ALL SELECT 'ServiceChargeGST', ServiceChargeGST) t;
 END//
 
 CREATE PROCEDURE pSaveAirPriceSegments(IN EnquiryNo VARCHAR(50), IN `Key` VARCHAR(100), IN `Group` INT, IN Carrier VARCHAR(10),

@@ -13,8 +13,7 @@ BEGIN
     '' AS PolledAvailabilityOption, p.ClassOfService, p.TravelTime, FALSE AS OptionalServicesIndicator, '' AS AvailabilitySource,
     p.AvailabilityDisplayType
   FROM GalileoAirPriceSegment p JOIN FlightEnquiryDetail e ON e.EnquiryNo = p.EnquiryNo AND e.ORGNLFlightKey = p.`Key`
-  WHERE p.EnquiryNo = EnquiryNo AND e.JourneyNo IN (SELECT d.JourneyNo FROM FlightEnquiryDetail d JOIN GalileoAirPriceRequest r
-    ON r.ORGNLFlightKey IN (d.ORGNLFlightKey, CAST(d.JourneyNo AS CHAR)) WHERE d.EnquiryNo = EnquiryNo AND r.EnquiryNo = EnquiryNo)
+  WHERE p.EnquiryNo = EnquiryNo AND e.JourneyNo IN (SELECT j.JourneyNo FROM GalileoPriceJourney j WHERE j.EnquiryNo = EnquiryNo)
   GROUP BY p.`Key` ORDER BY MIN(e.Id);
   SELECT s.`Key`, '' AS Value FROM GalileoAirPricingSolution s WHERE s.EnquiryNo = EnquiryNo ORDER BY s.Id DESC LIMIT 1;
 END//

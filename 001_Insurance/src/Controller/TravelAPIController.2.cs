@@ -254,6 +254,8 @@ namespace Insurance.Controller
                     {
                         LocalItineraryPriceRequest localItineraryPriceRequestLCCin = new LocalItineraryPriceRequest();
                         LocalItineraryPriceRequest localItineraryPriceRequestLCCsg = new LocalItineraryPriceRequest();
+                        LocalItineraryPriceRequest localItineraryPriceRequestTP = new LocalItineraryPriceRequest();
+                        List<ItineraryPriceSellKey> ITkeys = new List<ItineraryPriceSellKey>();
 
                         // For onward and return journeys, keys of the same LCC provider are merged
                         // into one request. The first key's request becomes the base, detected by
@@ -285,9 +287,9 @@ namespace Insurance.Controller
                             else if (itinerarysellkey.Provider.ToUpper() == "TP")
                             {
                                 ItineraryPriceSellKey itinerarysellkey1 = itinerarysellkey;
-                                List<ItineraryPriceSellKey> ITkeys = new List<ItineraryPriceSellKey>();
                                 ITkeys.Add(itinerarysellkey1);
                                 localItineraryPriceRequest.SellKeys = ITkeys;
+                                localItineraryPriceRequestTP = localItineraryPriceRequest;
                                 mysifkeycreate++;
                             }
                         }
@@ -299,7 +301,7 @@ namespace Insurance.Controller
                         if (localItineraryPriceRequestLCCsg.SellKeys != null)
                             priceResponse = client.GetItineraryPrice(localItineraryPriceRequestLCCsg, "SG", "1");
                         if (mysifkeycreate > 0)
-                            AirPrice(localItineraryPriceRequest);
+                            AirPrice(localItineraryPriceRequestTP);
                     }
                 }
                 // The response comes from stored price data for the enquiry, so the fresh path and
