@@ -48,11 +48,14 @@ namespace Insurance.Tests
 
         static object SellKeys(params string[] flights) => flights.Select(f => new { ORGNLFlightKey = f, Provider = "TP" }).ToArray();
 
+        // A01/A02: the site's airports; one the operator adds is listed and found by its city, in any case.
         [Fact]
-        public void AirportsAreTheSuppliersListFilteredByCity()
+        public void AirportsAreTheSitesAirportsFoundByTheirCity()
         {
-            Assert.Equal("Delhi", (string)JObject.Parse(Get("api/Air/GetAirports"))["DEL"]);
-            Assert.Equal(new[] { "LGW", "LHR" }, JObject.Parse(Get("api/Air/GetAirports?City=lon")).Properties().Select(p => p.Name).OrderBy(c => c));
+            string code = "Q" + Db.Tag, city = "Qcity" + Db.Tag;
+            Db.Execute("INSERT INTO Airport (Code, City, Name) VALUES (@p0, @p1, @p1)", code, city);
+            Assert.Equal(city, (string)JObject.Parse(Get("api/Air/GetAirports"))[code]);
+            Assert.Equal(new[] { code }, JObject.Parse(Get("api/Air/GetAirports?City=" + city.ToLower())).Properties().Select(p => p.Name));
         }
 
         [Fact]

@@ -18,18 +18,13 @@ namespace AirlineServices
 {
     public partial class TravelportService : Insurance.Reference.Travel.ITravelportService
     {
-        // The airports the supplier knows: code and city.
-        static readonly Dictionary<string, string> Airports = new Dictionary<string, string>
-        {
-            { "DEL", "Delhi" }, { "BOM", "Mumbai" }, { "BLR", "Bengaluru" }, { "MAA", "Chennai" }, { "CCU", "Kolkata" },
-            { "HYD", "Hyderabad" }, { "DXB", "Dubai" }, { "LHR", "London" }, { "LGW", "London" },
-        };
-
-        public Dictionary<string, string> GetAirports() => new Dictionary<string, string>(Airports);
+        // The airports the supplier knows, code and city: the site's Airport table; by city, those whose city begins so.
+        public Dictionary<string, string> GetAirports() => GetAirportsByCity("");
         public System.IAsyncResult BeginGetAirports(System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public Dictionary<string, string> EndGetAirports(System.IAsyncResult result) => throw new NotSupportedException();
         public Dictionary<string, string> GetAirportsByCity(string City) =>
-            Airports.Where(a => a.Value.StartsWith(City ?? "", StringComparison.OrdinalIgnoreCase)).ToDictionary(a => a.Key, a => a.Value);
+            Program.Query("SELECT a.Code, MIN(a.City) FROM Airport a WHERE a.City LIKE CONCAT(@p0, '%') GROUP BY a.Code ORDER BY a.Code", City ?? "")
+                .Rows.Cast<System.Data.DataRow>().ToDictionary(r => Convert.ToString(r[0]), r => Convert.ToString(r[1]));
         public System.IAsyncResult BeginGetAirportsByCity(string City, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public Dictionary<string, string> EndGetAirportsByCity(System.IAsyncResult result) => throw new NotSupportedException();
 
