@@ -45,5 +45,41 @@ namespace Insurance.Tests
             Assert.Equal($"AI DEL-BOM {result["PNR"]} Confirmed {total}.00",
                 string.Join(" ", Db.Query("SELECT AirlineCode, Sector, Airlinepnr, Bookingstatus, BookingAmount FROM BookingDetails WHERE EnquiryNo = @p0", enq).Rows.Cast<DataRow>().Single().ItemArray));
         }
+
+        // T14 on a Travelport round trip for two adults and a child (searched through T04): both legs priced in one Travelport
+        // price, each with its fares for the passenger counts, the total Travelport's; T43, paid, books both segments under one
+        // PNR, and T19 retrieves them with the travellers and refuses a locator never booked.
+        [Fact]
+        public void ATravelportRoundTripIsPricedBookedWithBothSegmentsAndRetrieved()
+        {
+            var search = new JObject
+            {
+                ["UserId"] = "tp@" + Db.Tag, ["DepartureStation"] = "NAG", ["ArrivalStation"] = "IXB", ["BeginDate"] = "2027-03-10", ["EndDate"] = "2027-03-14",
+                ["PaxAdultCount"] = "2", ["PaxChildCount"] = "1", ["PaxInfantCount"] = "0", ["CarrierCodes"] = new JArray("AI"),
+                ["FareTypes"] = new JArray(), ["ProductClasses"] = new JArray(), ["FareClasses"] = new JArray(),
+            };
+            string enq = (string)Trip.Post("api/TravelAPI/LowFarePricePoint?UID=TP" + Db.Tag, search.ToString());
+            var keys = new JObject { ["EnquiryNo"] = enq, ["SellKeys"] = new JArray(Db.Query("SELECT j.JourneyNo, MIN(j.FareId) FROM FlightJourneyFare j WHERE j.EnquiryNo = @p0 " +
+                "GROUP BY j.JourneyNo ORDER BY j.JourneyNo", enq).Rows.Cast<DataRow>().Select(r => new JObject { ["ORGNLFlightKey"] = r[0].ToString(), ["ORGNLFareKey"] = r[1].ToString() })) };
+            JToken price = Trip.Post("api/TravelAPI/GetItineraryPrice", keys.ToString());
+
+            string Fares(string sql) => string.Join(", ", Db.Query(sql, enq).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).OrderBy(f => f));
+            Assert.Equal(Fares("SELECT Origin, IF(PaxType = 'CNN', 'CHD', PaxType), IF(PaxType = 'ADT', 2, 1), Fare, Tax FROM GalileoAirPriceResponse WHERE EnquiryNo = @p0"),
+                string.Join(", ", price["flights"]["flightDetails"]["flights"].SelectMany(f => f["fares"].Select(x => string.Join(" ", f["Origin"], x["PaxType"], x["PaxCount"], x["BaseFare"], x["Tax"]))).OrderBy(f => f)));
+            Assert.Equal(new[] { "NAG-IXB", "IXB-NAG" }, price["flights"]["flightDetails"]["flights"].Select(f => f["Origin"] + "-" + f["Destination"]));
+            string total = ((string)Db.Query("SELECT TotalPrice FROM GalileoAirPricingSolution WHERE EnquiryNo = @p0", enq).Rows.Cast<DataRow>().Single()[0]).Substring(3);
+            Assert.Equal(total, (string)price["taxes"].Single(t => (string)t["faretype"] == "Total Fare")["farevalue"]);
+
+            Assert.Equal("\"Saved\"", Trip.Post("api/TravelAPI/SavePaxDetail", Trip.Passengers(enq, new string[0])).ToString(Newtonsoft.Json.Formatting.None));
+            Trip.Transaction(enq, "success", decimal.Parse(total));
+            string pnr = (string)Trip.Post("api/TravelAPI/Payment", "{\"EnquiryNo\":\"" + enq + "\"}")["PNR"];
+            Assert.Equal(new[] { "AI NAG-IXB " + pnr, "AI IXB-NAG " + pnr }, Db.Query("SELECT AirlineCode, Sector, Airlinepnr FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq)
+                .Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+
+            JToken record = Trip.Post("api/TravelAPI/GetAirBooking", new JObject { ["EnquiryNo"] = enq, ["PNR"] = pnr, ["ServiceCode"] = "TP" }.ToString())["UniversalRecord"];
+            Assert.Equal(new[] { "AI NAG-IXB", "AI IXB-NAG" }, record["AirReservation"][0]["AirSegment"].Select(x => x["Carrier"] + " " + x["Origin"] + "-" + x["Destination"]));
+            Assert.Equal(new[] { "Asha Rao", "Ravi Kumar" }, record["BookingTraveler"].Select(t => t["BookingTravelerName"]["First"] + " " + t["BookingTravelerName"]["Last"]));
+            Assert.False(Site.InProcess.PostJson("api/TravelAPI/GetAirBooking", new JObject { ["EnquiryNo"] = enq, ["PNR"] = "Z" + Db.Tag.Substring(1), ["ServiceCode"] = "TP" }.ToString()).IsSuccessStatusCode);
+        }
     }
 }

@@ -196,16 +196,24 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "12-A", "12-C", "12-D", "12-F" }, map["Rows"][0]["Row"][11]["Facility"].Select(f => (string)f["SeatCode"]));
         }
 
+        // A11 on the flight T14 priced: its SSRs priced from its adult fare (Details.cs: a veg meal 4 %, 5 kg of bags 15 %),
+        // recorded where the details' meal and baggage readers read them (T21 asks and shows them); a segment of no flight is
+        // refused.
         [Fact]
-        public void SsrAvailabilityOffersAMealAndABagPerSegmentAndTraveller()
+        public void SsrAvailabilityOffersThePricedFlightsSsrsPricedFromItsFare()
         {
-            var offer = JObject.Parse(Post("api/Air/SSRAvailability?EnquiryNo=S" + Db.Tag, new
-            {
-                seats = new[] { new { Key = "K1" }, new { Key = "K2" } },
-                pax = new[] { new { BookingTravelerRef = "ADT1" } },
-            }));
-            Assert.Equal(new[] { "K1ADT1M VGML", "K1ADT1B XBAG", "K2ADT1M VGML", "K2ADT1B XBAG" },
-                offer["OptionalServices"]["OptionalService"].Select(o => o["Key"] + " " + o["SSRCode"]));
+            string enquiryNo = Search();
+            DataRow flight = Rows("SELECT f.JourneyNo, MIN(j.FareId), f.FlightIdentification, (SELECT MIN(r.FarePrice) FROM FlightEnquiryFare r WHERE r.FlightEnquiryDetailId = f.Id AND r.PaxType = 'ADT') " +
+                "FROM FlightEnquiryDetail f JOIN FlightJourneyFare j ON j.JourneyNo = f.JourneyNo WHERE f.EnquiryNo = @p0 AND f.AirLineCode = 'AI' GROUP BY f.Id", enquiryNo)[0];
+            Db.Execute("INSERT INTO SSRTypes (Type, Code, Provider, AirlineCode) VALUES ('Meals', 'VGML', 'TP', 'AI'), ('Baggage', 'XB05', 'TP', 'AI')");
+            var keys = new { EnquiryNo = enquiryNo, SellKeys = new[] { new { ORGNLFlightKey = flight[0].ToString(), ORGNLFareKey = flight[1].ToString() } } };
+            Post("api/TravelAPI/GetItineraryPrice", keys);
+            var details = JArray.Parse(Post("api/TravelAPI/GetItineraryDetailsClosed", keys)).Single();
+            decimal fare = (decimal)flight[3];
+            Assert.Equal(new[] { $"VGML {flight[2]} {Math.Round(fare * 4 / 100):0.00}" }, details["meals"].Select(m => m["Code"] + " " + m["FlightNo"] + " " + m["Price"]));
+            Assert.Equal(new[] { $"XB05 5 kg {Math.Round(fare * 15 / 100):0.00}" }, details["Baggage"].Select(b => b["SSRCode"] + " " + b["Weight"] + " " + b["Value"]));
+            Assert.False(Site.InProcess.PostJson("api/Air/SSRAvailability?EnquiryNo=" + enquiryNo,
+                JsonConvert.SerializeObject(new { seats = new[] { new { Key = "K0", FlightNumber = "0", Origin = "DEL" } } })).IsSuccessStatusCode);
         }
     }
 }

@@ -12,8 +12,7 @@ BEGIN
     p.Destination AS ArrAirportCode, p.DepartureTime, p.ArrivalTime, p.Equipment AS EQ, p.ClassOfService, p.TravelTime,
     p.AvailabilityDisplayType
   FROM GalileoAirPriceSegment p JOIN FlightEnquiryDetail e ON e.EnquiryNo = p.EnquiryNo AND e.ORGNLFlightKey = p.`Key`
-  WHERE p.EnquiryNo = EnquiryNo AND e.JourneyNo IN (SELECT d.JourneyNo FROM FlightEnquiryDetail d JOIN GalileoAirPriceRequest r
-    ON r.ORGNLFlightKey = d.ORGNLFlightKey WHERE d.EnquiryNo = EnquiryNo AND r.EnquiryNo = EnquiryNo)
+  WHERE p.EnquiryNo = EnquiryNo AND e.JourneyNo IN (SELECT j.JourneyNo FROM GalileoPriceJourney j WHERE j.EnquiryNo = EnquiryNo)
   GROUP BY p.`Key` ORDER BY MIN(e.Id);
   SELECT '' AS `Key`, '' AS Value FROM DUAL WHERE FALSE;
   SELECT f.Title, f.FirstName, f.LastName, f.passengerKey AS PassengerKey, f.PaxType

@@ -55,8 +55,8 @@ namespace AirlineServices
         public System.IAsyncResult BeginLowFareShopMulticity(string EnquiryNo, bool solutionResult, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndLowFareShopMulticity(System.IAsyncResult result) => throw new NotSupportedException();
 
-        // Prices the segments for the passenger types and counts sent, and records the price as the supplier does.
-        public PriceResponse AirPrice(GetPrice enq)
+        // The price of the segments for the passenger types and counts sent: one pricing info a type.
+        static AirPricingSolution Price(GetPrice enq)
         {
             var infos = new List<AirPricingInfo>();
             foreach (PaxPriceType p in enq.PaxPriceTypes)
@@ -67,13 +67,19 @@ namespace AirlineServices
             }
             int total = infos.Sum(i => i.PassengerType.Length * i.FareInfo.Sum(f => Amount(f.Amount) + Amount(f.TaxAmount)));
             int taxes = infos.Sum(i => i.PassengerType.Length * i.FareInfo.Sum(f => Amount(f.TaxAmount)));
-            var solution = new AirPricingSolution
+            return new AirPricingSolution
             {
                 Key = "P" + Program.Hash(enq.EnquiryNo + string.Join(",", enq.pricingSegments.Select(s => s.Key))).Substring(0, 12),
                 TotalPrice = "INR" + total, BasePrice = "INR" + (total - taxes), ApproximateTotalPrice = "INR" + total, ApproximateBasePrice = "INR" + (total - taxes),
                 Taxes = "INR" + taxes, Fees = "INR0", ApproximateTaxes = "INR" + taxes, QuoteDate = DateTime.Today,
                 AirSegmentRef = enq.pricingSegments.Select(s => new AirSegmentRef { Key = s.Key }).ToArray(), AirPricingInfo = infos.ToArray(),
             };
+        }
+
+        // Prices the segments for the passenger types and counts sent, and records the price as the supplier does.
+        public PriceResponse AirPrice(GetPrice enq)
+        {
+            AirPricingSolution solution = Price(enq);
             foreach (typeBaseAirSegment s in enq.pricingSegments)
             {
                 s.CodeshareInfo = new CodeshareInfo { OperatingCarrier = s.Carrier, OperatingFlightNumber = s.FlightNumber };
@@ -90,14 +96,9 @@ namespace AirlineServices
         public System.IAsyncResult BeginAirPrice(GetPrice enq, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public PriceResponse EndAirPrice(System.IAsyncResult result) => throw new NotSupportedException();
 
-        // The record locator: six characters derived from the enquiry, its segments and the names booked.
-        public string AirBook(GetPrice enq) => Program.Hash(enq.EnquiryNo + "|" + string.Join(",", enq.pricingSegments.Select(s => s.Key))
-            + "|" + string.Join(",", (enq.Names ?? new List<PaxDetail>()).Select(n => n.FirstName + " " + n.LastName))).Substring(0, 6);
         public System.IAsyncResult BeginAirBook(GetPrice enq, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndAirBook(System.IAsyncResult result) => throw new NotSupportedException();
 
-        public InsuranceDataContract.UniversalService.UniversalRecordRetrieveRsp GetBooking(GetBooking.GetBookingRequest obj) =>
-            new InsuranceDataContract.UniversalService.UniversalRecordRetrieveRsp { UniversalRecord = new InsuranceDataContract.UniversalService.UniversalRecord { LocatorCode = obj.PNR } };
         public System.IAsyncResult BeginGetBooking(GetBooking.GetBookingRequest obj, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.UniversalService.UniversalRecordRetrieveRsp EndGetBooking(System.IAsyncResult result) => throw new NotSupportedException();
 

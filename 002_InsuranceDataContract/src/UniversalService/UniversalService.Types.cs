@@ -223,7 +223,7 @@ namespace InsuranceDataContract.UniversalService {
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class AirPricingModifiers { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AirPricingPayment { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v52_0")] public partial class AirPricingTicketingModifiers { }
-    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class AirReservation { }
+    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class AirReservation { public string LocatorCode { get; set; } public typeBaseAirSegment[] AirSegment { get; set; } }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class AirSeatAssignment { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class AirSegmentPricingModifiers { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class AirSegmentRef { }
@@ -626,7 +626,7 @@ namespace InsuranceDataContract.UniversalService {
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeVoucherInformation { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class typeWeight { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UnassociatedRemark { }
-    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UniversalRecord { public string LocatorCode { get; set; } }
+    [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UniversalRecord { public string LocatorCode { get; set; } public BookingTraveler[] BookingTraveler { get; set; } public AirReservation[] AirReservation { get; set; } }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UniversalRecordRetrieveRsp { public UniversalRecord UniversalRecord { get; set; } }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class UpsellBrand { }
     [XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v52_0")] public partial class URLInfo { }
