@@ -165,23 +165,23 @@ namespace Insurance.Tests
             Assert.Equal(3 + 6, Rows("SELECT 1 FROM GalileoAirPriceResponse WHERE EnquiryNo = @p0", enquiryNo).Length);
         }
 
+        // A08/T18 books the flights picked for the names sent under a record locator derived from them, which A09 retrieves; a
+        // reservation of no flight (for AirBook a journey number is no flight's key) is refused.
         [Fact]
-        public void AirBookAnswersARecordLocatorOfTheFlightsAndNamesBooked()
+        public void AirBookBooksTheFlightsAndNamesUnderARecordLocatorThatGetBookingRetrieves()
         {
             string enquiryNo = Search();
-            object Booking(string name) => new { EnquiryNo = enquiryNo, SellKeys = SellKeys(Flights(enquiryNo)[0]), Names = new[] { new { FirstName = name, LastName = "Rao", PaxType = "ADT" } } };
-            string pnr = JsonConvert.DeserializeObject<string>(Post("api/TravelAPI/AirBook", Booking("Asha")));
+            string[] flights = Flights(enquiryNo);
+            object Booking(string name, string flight) => new { EnquiryNo = enquiryNo, SellKeys = SellKeys(flight), Names = new[] { new { FirstName = name, LastName = "Rao", PaxType = "ADT" } } };
+            string pnr = JsonConvert.DeserializeObject<string>(Post("api/TravelAPI/AirBook", Booking("Asha", flights[0])));
             Assert.Matches("^[0-9A-F]{6}$", pnr);
-            Assert.Equal(pnr, JsonConvert.DeserializeObject<string>(Post("api/Air/AirBook", Booking("Asha"))));
-            Assert.NotEqual(pnr, JsonConvert.DeserializeObject<string>(Post("api/Air/AirBook", Booking("Ravi"))));
-        }
-
-        [Fact]
-        public void GetBookingRetrievesTheRecordOfThePnrAsked()
-        {
-            string request = JsonConvert.SerializeObject(new { EnquiryNo = "B" + Db.Tag, PNR = "P" + Db.Tag.Substring(0, 5), ServiceCode = "TP" });
-            Assert.Equal("P" + Db.Tag.Substring(0, 5), (string)JObject.Parse(Answer(Site.InProcess.PostJson("api/TravelAPI/GetAirBooking", request)))["UniversalRecord"]["LocatorCode"]);
-            Assert.Equal("P" + Db.Tag.Substring(0, 5), (string)JObject.Parse(Get("api/Air/GetBooking", request))["UniversalRecord"]["LocatorCode"]);
+            Assert.Equal(pnr, JsonConvert.DeserializeObject<string>(Post("api/Air/AirBook", Booking("Asha", flights[0]))));
+            string other = JsonConvert.DeserializeObject<string>(Post("api/Air/AirBook", Booking("Ravi", flights[1])));
+            Assert.NotEqual(pnr, other);
+            var record = JObject.Parse(Get("api/Air/GetBooking", JsonConvert.SerializeObject(new { EnquiryNo = enquiryNo, PNR = other })))["UniversalRecord"];
+            Assert.Equal(new[] { "Ravi Rao" }, record["BookingTraveler"].Select(t => t["BookingTravelerName"]["First"] + " " + t["BookingTravelerName"]["Last"]));
+            Assert.Equal(new[] { "UK DEL-BOM" }, record["AirReservation"][0]["AirSegment"].Select(s => s["Carrier"] + " " + s["Origin"] + "-" + s["Destination"]));
+            Assert.False(Site.InProcess.PostJson("api/Air/AirBook", JsonConvert.SerializeObject(Booking("Asha", "1"))).IsSuccessStatusCode);
         }
 
         [Fact]
@@ -210,8 +210,8 @@ namespace Insurance.Tests
             Post("api/TravelAPI/GetItineraryPrice", keys);
             var details = JArray.Parse(Post("api/TravelAPI/GetItineraryDetailsClosed", keys)).Single();
             decimal fare = (decimal)flight[3];
-            Assert.Equal(new[] { $"VGML {flight[2]} {Math.Round(fare * 4 / 100):0.00}" }, details["meals"].Select(m => m["Code"] + " " + m["FlightNo"] + " " + m["Price"]));
-            Assert.Equal(new[] { $"XB05 5 kg {Math.Round(fare * 15 / 100):0.00}" }, details["Baggage"].Select(b => b["SSRCode"] + " " + b["Weight"] + " " + b["Value"]));
+            Assert.Equal($"{flight[2]} {Math.Round(fare * 4 / 100):0.00}", details["meals"].Where(m => (string)m["Code"] == "VGML").Select(m => m["FlightNo"] + " " + m["Price"]).Single());
+            Assert.Equal($"5 kg {Math.Round(fare * 15 / 100):0.00}", details["Baggage"].Where(b => (string)b["SSRCode"] == "XB05").Select(b => b["Weight"] + " " + b["Value"]).Single());
             Assert.False(Site.InProcess.PostJson("api/Air/SSRAvailability?EnquiryNo=" + enquiryNo,
                 JsonConvert.SerializeObject(new { seats = new[] { new { Key = "K0", FlightNumber = "0", Origin = "DEL" } } })).IsSuccessStatusCode);
         }

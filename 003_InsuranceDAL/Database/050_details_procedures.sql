@@ -276,11 +276,14 @@ END//
 
 -- ---------------------------------------------------------------- SSR offer
 
--- One SSR segment of an SSR availability answer: @XMLSSR rows (SSRCode, SSRName, AvailableCount, Amount).
+-- One SSR segment of an SSR availability answer: @XMLSSR rows (SSRCode, SSRName, AvailableCount, Amount); it replaces the
+-- flight's earlier offer.
 CREATE PROCEDURE pSaveSSRAvailabilityResponse(IN EnquiryNo VARCHAR(50), IN Sector VARCHAR(20), IN AirlineCode VARCHAR(10),
   IN FlightNo VARCHAR(20), IN XMLSSR LONGTEXT)
 BEGIN
   DECLARE i INT DEFAULT 1;
+  DELETE a FROM SSRAvailability a WHERE a.EnquiryNo = EnquiryNo AND a.Sector = Sector AND a.AirlineCode = AirlineCode
+    AND a.FlightNo = TRIM(FlightNo);
   WHILE i <= ExtractValue(XMLSSR, 'count(/*/*)') DO
     INSERT INTO SSRAvailability (EnquiryNo, Sector, AirlineCode, FlightNo, SSRCode, SSRName, AvailableCount, Amount)
     VALUES (EnquiryNo, Sector, AirlineCode, TRIM(FlightNo), fXml(XMLSSR, i, 'SSRCode'), fXml(XMLSSR, i, 'SSRName'),

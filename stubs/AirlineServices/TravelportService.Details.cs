@@ -1,5 +1,6 @@
-// Travelport itinerary details: the seat maps and SSR offers of the segments asked, recorded through the supplier's
-// writers in TravelPortDAO (see Details.cs for what a flight offers).
+// Travelport itinerary details: the seat maps of the segments asked, recorded through the supplier's writer in
+// TravelPortDAO, and their SSR offers, recorded as Details.cs records them (see there for what a flight offers); a segment
+// that is no flight of the enquiry is refused.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,10 +55,28 @@ namespace AirlineServices
             return rsp;
         }
 
-        static AirMerchandisingOfferAvailabilityRsp Recorded(AirMerchandisingOfferAvailabilityRsp rsp, string EnquiryNo)
+        // The SSRs each segment's flight offers (Details.cs: priced from its fare and recorded as the SG/6E service records them,
+        // where the details routes read SSR offers), one optional service per SSR and traveller with a tenth of its price in tax.
+        public AirMerchandisingOfferAvailabilityRsp SSRAvailability(GalileoSSR enq, string EnquiryNo)
         {
-            new TravelPortDAO().SaveSSRAvailabilityResponse(rsp, EnquiryNo);
-            return rsp;
+            List<SSRSegment> offers = Offer.SaveSsrs(EnquiryNo, enq.seats.Select(s => new LegKey { CarrierCode = s.Carrier, FlightNumber = s.FlightNumber,
+                DepartureStation = s.Origin, ArrivalStation = s.Destination })).SSRAvailabilityForBookingResponse.SSRSegmentList;
+            return new AirMerchandisingOfferAvailabilityRsp
+            {
+                OptionalServices = new OptionalServices
+                {
+                    OptionalService = (from x in enq.seats.Zip(offers, (s, o) => new { s, o })
+                                       from p in enq.pax ?? new List<SearchTraveler>()
+                                       from a in x.o.AvailablePaxSSRList
+                                       let c = a.PaxSSRPriceList[0].PaxFee.ServiceCharges[0]
+                                       select new OptionalService
+                                       {
+                                           Key = x.s.Key + p.BookingTravelerRef + a.SSRCode, SSRCode = a.SSRCode, BasePrice = c.CurrencyCode + c.Amount,
+                                           Taxes = c.CurrencyCode + Math.Round(c.Amount / 10),
+                                           Type = a.SSRCode.EndsWith("ML") ? "MealOrBeverage" : a.SSRCode.StartsWith("XB") ? "Baggage" : "Other",
+                                       }).ToArray(),
+                },
+            };
         }
     }
 }

@@ -105,18 +105,6 @@ namespace AirlineServices
         public System.IAsyncResult BeginSeatMap(GalileoSeat enq, string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public SeatMapRsp EndSeatMap(System.IAsyncResult result) => throw new NotSupportedException();
 
-        // A meal and a bag on each segment asked, for each traveller sent (recorded, see TravelportService.Details.cs).
-        public AirMerchandisingOfferAvailabilityRsp SSRAvailability(GalileoSSR enq, string EnquiryNo) => Recorded(new AirMerchandisingOfferAvailabilityRsp
-        {
-            OptionalServices = new OptionalServices
-            {
-                OptionalService = enq.seats.SelectMany(s => (enq.pax ?? new List<SearchTraveler>()).SelectMany(p => new[]
-                {
-                    new OptionalService { Key = s.Key + p.BookingTravelerRef + "M", Type = "MealOrBeverage", SSRCode = "VGML", BasePrice = "INR350", Taxes = "INR18" },
-                    new OptionalService { Key = s.Key + p.BookingTravelerRef + "B", Type = "Baggage", SSRCode = "XBAG", BasePrice = "INR1500", Taxes = "INR75" },
-                })).ToArray(),
-            },
-        }, EnquiryNo);
         public System.IAsyncResult BeginSSRAvailability(GalileoSSR enq, string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirMerchandisingOfferAvailabilityRsp EndSSRAvailability(System.IAsyncResult result) => throw new NotSupportedException();
 
