@@ -66,7 +66,8 @@ namespace Insurance.Tests
             string Fares(string sql) => string.Join(", ", Db.Query(sql, enq).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).OrderBy(f => f));
             Assert.Equal(Fares("SELECT Origin, IF(PaxType = 'CNN', 'CHD', PaxType), IF(PaxType = 'ADT', 2, 1), Fare, Tax FROM GalileoAirPriceResponse WHERE EnquiryNo = @p0"),
                 string.Join(", ", price["flights"]["flightDetails"]["flights"].SelectMany(f => f["fares"].Select(x => string.Join(" ", f["Origin"], x["PaxType"], x["PaxCount"], x["BaseFare"], x["Tax"]))).OrderBy(f => f)));
-            Assert.Equal(new[] { "NAG-IXB", "IXB-NAG" }, price["flights"]["flightDetails"]["flights"].Select(f => f["Origin"] + "-" + f["Destination"]));
+            Assert.Equal(new[] { "NAG-IXB ADT 2 CHD 1", "IXB-NAG ADT 2 CHD 1" }, price["flights"]["flightDetails"]["flights"].Select(f => f["Origin"] + "-" + f["Destination"] + " " +
+                string.Join(" ", f["fares"].Select(x => x["PaxType"] + " " + x["PaxCount"]).OrderBy(x => x))));
             string total = ((string)Db.Query("SELECT TotalPrice FROM GalileoAirPricingSolution WHERE EnquiryNo = @p0", enq).Rows.Cast<DataRow>().Single()[0]).Substring(3);
             Assert.Equal(total, (string)price["taxes"].Single(t => (string)t["faretype"] == "Total Fare")["farevalue"]);
 
