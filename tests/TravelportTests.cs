@@ -48,11 +48,14 @@ namespace Insurance.Tests
 
         static object SellKeys(params string[] flights) => flights.Select(f => new { ORGNLFlightKey = f, Provider = "TP" }).ToArray();
 
+        // A01/A02: the site's airports; one the operator adds is listed and found by its city, in any case.
         [Fact]
-        public void AirportsAreTheSuppliersListFilteredByCity()
+        public void AirportsAreTheSitesAirportsFoundByTheirCity()
         {
-            Assert.Equal("Delhi", (string)JObject.Parse(Get("api/Air/GetAirports"))["DEL"]);
-            Assert.Equal(new[] { "LGW", "LHR" }, JObject.Parse(Get("api/Air/GetAirports?City=lon")).Properties().Select(p => p.Name).OrderBy(c => c));
+            string code = "Q" + Db.Tag, city = "Qcity" + Db.Tag;
+            Db.Execute("INSERT INTO Airport (Code, City, Name) VALUES (@p0, @p1, @p1)", code, city);
+            Assert.Equal(city, (string)JObject.Parse(Get("api/Air/GetAirports"))[code]);
+            Assert.Equal(new[] { code }, JObject.Parse(Get("api/Air/GetAirports?City=" + city.ToLower())).Properties().Select(p => p.Name));
         }
 
         [Fact]
@@ -162,23 +165,23 @@ namespace Insurance.Tests
             Assert.Equal(3 + 6, Rows("SELECT 1 FROM GalileoAirPriceResponse WHERE EnquiryNo = @p0", enquiryNo).Length);
         }
 
+        // A08/T18 books the flights picked for the names sent under a record locator derived from them, which A09 retrieves; a
+        // reservation of no flight (for AirBook a journey number is no flight's key) is refused.
         [Fact]
-        public void AirBookAnswersARecordLocatorOfTheFlightsAndNamesBooked()
+        public void AirBookBooksTheFlightsAndNamesUnderARecordLocatorThatGetBookingRetrieves()
         {
             string enquiryNo = Search();
-            object Booking(string name) => new { EnquiryNo = enquiryNo, SellKeys = SellKeys(Flights(enquiryNo)[0]), Names = new[] { new { FirstName = name, LastName = "Rao", PaxType = "ADT" } } };
-            string pnr = JsonConvert.DeserializeObject<string>(Post("api/TravelAPI/AirBook", Booking("Asha")));
+            string[] flights = Flights(enquiryNo);
+            object Booking(string name, string flight) => new { EnquiryNo = enquiryNo, SellKeys = SellKeys(flight), Names = new[] { new { FirstName = name, LastName = "Rao", PaxType = "ADT" } } };
+            string pnr = JsonConvert.DeserializeObject<string>(Post("api/TravelAPI/AirBook", Booking("Asha", flights[0])));
             Assert.Matches("^[0-9A-F]{6}$", pnr);
-            Assert.Equal(pnr, JsonConvert.DeserializeObject<string>(Post("api/Air/AirBook", Booking("Asha"))));
-            Assert.NotEqual(pnr, JsonConvert.DeserializeObject<string>(Post("api/Air/AirBook", Booking("Ravi"))));
-        }
-
-        [Fact]
-        public void GetBookingRetrievesTheRecordOfThePnrAsked()
-        {
-            string request = JsonConvert.SerializeObject(new { EnquiryNo = "B" + Db.Tag, PNR = "P" + Db.Tag.Substring(0, 5), ServiceCode = "TP" });
-            Assert.Equal("P" + Db.Tag.Substring(0, 5), (string)JObject.Parse(Answer(Site.InProcess.PostJson("api/TravelAPI/GetAirBooking", request)))["UniversalRecord"]["LocatorCode"]);
-            Assert.Equal("P" + Db.Tag.Substring(0, 5), (string)JObject.Parse(Get("api/Air/GetBooking", request))["UniversalRecord"]["LocatorCode"]);
+            Assert.Equal(pnr, JsonConvert.DeserializeObject<string>(Post("api/Air/AirBook", Booking("Asha", flights[0]))));
+            string other = JsonConvert.DeserializeObject<string>(Post("api/Air/AirBook", Booking("Ravi", flights[1])));
+            Assert.NotEqual(pnr, other);
+            var record = JObject.Parse(Get("api/Air/GetBooking", JsonConvert.SerializeObject(new { EnquiryNo = enquiryNo, PNR = other })))["UniversalRecord"];
+            Assert.Equal(new[] { "Ravi Rao" }, record["BookingTraveler"].Select(t => t["BookingTravelerName"]["First"] + " " + t["BookingTravelerName"]["Last"]));
+            Assert.Equal(new[] { "UK DEL-BOM" }, record["AirReservation"][0]["AirSegment"].Select(s => s["Carrier"] + " " + s["Origin"] + "-" + s["Destination"]));
+            Assert.False(Site.InProcess.PostJson("api/Air/AirBook", JsonConvert.SerializeObject(Booking("Asha", "1"))).IsSuccessStatusCode);
         }
 
         [Fact]
@@ -193,16 +196,24 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "12-A", "12-C", "12-D", "12-F" }, map["Rows"][0]["Row"][11]["Facility"].Select(f => (string)f["SeatCode"]));
         }
 
+        // A11 on the flight T14 priced: its SSRs priced from its adult fare (Details.cs: a veg meal 4 %, 5 kg of bags 15 %),
+        // recorded where the details' meal and baggage readers read them (T21 asks and shows them); a segment of no flight is
+        // refused.
         [Fact]
-        public void SsrAvailabilityOffersAMealAndABagPerSegmentAndTraveller()
+        public void SsrAvailabilityOffersThePricedFlightsSsrsPricedFromItsFare()
         {
-            var offer = JObject.Parse(Post("api/Air/SSRAvailability?EnquiryNo=S" + Db.Tag, new
-            {
-                seats = new[] { new { Key = "K1" }, new { Key = "K2" } },
-                pax = new[] { new { BookingTravelerRef = "ADT1" } },
-            }));
-            Assert.Equal(new[] { "K1ADT1M VGML", "K1ADT1B XBAG", "K2ADT1M VGML", "K2ADT1B XBAG" },
-                offer["OptionalServices"]["OptionalService"].Select(o => o["Key"] + " " + o["SSRCode"]));
+            string enquiryNo = Search();
+            DataRow flight = Rows("SELECT f.JourneyNo, MIN(j.FareId), f.FlightIdentification, (SELECT MIN(r.FarePrice) FROM FlightEnquiryFare r WHERE r.FlightEnquiryDetailId = f.Id AND r.PaxType = 'ADT') " +
+                "FROM FlightEnquiryDetail f JOIN FlightJourneyFare j ON j.JourneyNo = f.JourneyNo WHERE f.EnquiryNo = @p0 AND f.AirLineCode = 'AI' GROUP BY f.Id", enquiryNo)[0];
+            Db.Execute("INSERT INTO SSRTypes (Type, Code, Provider, AirlineCode) VALUES ('Meals', 'VGML', 'TP', 'AI'), ('Baggage', 'XB05', 'TP', 'AI')");
+            var keys = new { EnquiryNo = enquiryNo, SellKeys = new[] { new { ORGNLFlightKey = flight[0].ToString(), ORGNLFareKey = flight[1].ToString() } } };
+            Post("api/TravelAPI/GetItineraryPrice", keys);
+            var details = JArray.Parse(Post("api/TravelAPI/GetItineraryDetailsClosed", keys)).Single();
+            decimal fare = (decimal)flight[3];
+            Assert.Equal($"{flight[2]} {Math.Round(fare * 4 / 100):0.00}", details["meals"].Where(m => (string)m["Code"] == "VGML").Select(m => m["FlightNo"] + " " + m["Price"]).Single());
+            Assert.Equal($"5 kg {Math.Round(fare * 15 / 100):0.00}", details["Baggage"].Where(b => (string)b["SSRCode"] == "XB05").Select(b => b["Weight"] + " " + b["Value"]).Single());
+            Assert.False(Site.InProcess.PostJson("api/Air/SSRAvailability?EnquiryNo=" + enquiryNo,
+                JsonConvert.SerializeObject(new { seats = new[] { new { Key = "K0", FlightNumber = "0", Origin = "DEL" } } })).IsSuccessStatusCode);
         }
     }
 }

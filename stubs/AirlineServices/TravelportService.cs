@@ -18,18 +18,13 @@ namespace AirlineServices
 {
     public partial class TravelportService : Insurance.Reference.Travel.ITravelportService
     {
-        // The airports the supplier knows: code and city.
-        static readonly Dictionary<string, string> Airports = new Dictionary<string, string>
-        {
-            { "DEL", "Delhi" }, { "BOM", "Mumbai" }, { "BLR", "Bengaluru" }, { "MAA", "Chennai" }, { "CCU", "Kolkata" },
-            { "HYD", "Hyderabad" }, { "DXB", "Dubai" }, { "LHR", "London" }, { "LGW", "London" },
-        };
-
-        public Dictionary<string, string> GetAirports() => new Dictionary<string, string>(Airports);
+        // The airports the supplier knows, code and city: the site's Airport table; by city, those whose city begins so.
+        public Dictionary<string, string> GetAirports() => GetAirportsByCity("");
         public System.IAsyncResult BeginGetAirports(System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public Dictionary<string, string> EndGetAirports(System.IAsyncResult result) => throw new NotSupportedException();
         public Dictionary<string, string> GetAirportsByCity(string City) =>
-            Airports.Where(a => a.Value.StartsWith(City ?? "", StringComparison.OrdinalIgnoreCase)).ToDictionary(a => a.Key, a => a.Value);
+            Program.Query("SELECT a.Code, MIN(a.City) FROM Airport a WHERE a.City LIKE CONCAT(@p0, '%') GROUP BY a.Code ORDER BY a.Code", City ?? "")
+                .Rows.Cast<System.Data.DataRow>().ToDictionary(r => Convert.ToString(r[0]), r => Convert.ToString(r[1]));
         public System.IAsyncResult BeginGetAirportsByCity(string City, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public Dictionary<string, string> EndGetAirportsByCity(System.IAsyncResult result) => throw new NotSupportedException();
 
@@ -60,8 +55,8 @@ namespace AirlineServices
         public System.IAsyncResult BeginLowFareShopMulticity(string EnquiryNo, bool solutionResult, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndLowFareShopMulticity(System.IAsyncResult result) => throw new NotSupportedException();
 
-        // Prices the segments for the passenger types and counts sent, and records the price as the supplier does.
-        public PriceResponse AirPrice(GetPrice enq)
+        // The price of the segments for the passenger types and counts sent: one pricing info a type.
+        static AirPricingSolution Price(GetPrice enq)
         {
             var infos = new List<AirPricingInfo>();
             foreach (PaxPriceType p in enq.PaxPriceTypes)
@@ -72,13 +67,19 @@ namespace AirlineServices
             }
             int total = infos.Sum(i => i.PassengerType.Length * i.FareInfo.Sum(f => Amount(f.Amount) + Amount(f.TaxAmount)));
             int taxes = infos.Sum(i => i.PassengerType.Length * i.FareInfo.Sum(f => Amount(f.TaxAmount)));
-            var solution = new AirPricingSolution
+            return new AirPricingSolution
             {
                 Key = "P" + Program.Hash(enq.EnquiryNo + string.Join(",", enq.pricingSegments.Select(s => s.Key))).Substring(0, 12),
                 TotalPrice = "INR" + total, BasePrice = "INR" + (total - taxes), ApproximateTotalPrice = "INR" + total, ApproximateBasePrice = "INR" + (total - taxes),
                 Taxes = "INR" + taxes, Fees = "INR0", ApproximateTaxes = "INR" + taxes, QuoteDate = DateTime.Today,
                 AirSegmentRef = enq.pricingSegments.Select(s => new AirSegmentRef { Key = s.Key }).ToArray(), AirPricingInfo = infos.ToArray(),
             };
+        }
+
+        // Prices the segments for the passenger types and counts sent, and records the price as the supplier does.
+        public PriceResponse AirPrice(GetPrice enq)
+        {
+            AirPricingSolution solution = Price(enq);
             foreach (typeBaseAirSegment s in enq.pricingSegments)
             {
                 s.CodeshareInfo = new CodeshareInfo { OperatingCarrier = s.Carrier, OperatingFlightNumber = s.FlightNumber };
@@ -95,32 +96,15 @@ namespace AirlineServices
         public System.IAsyncResult BeginAirPrice(GetPrice enq, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public PriceResponse EndAirPrice(System.IAsyncResult result) => throw new NotSupportedException();
 
-        // The record locator: six characters derived from the enquiry, its segments and the names booked.
-        public string AirBook(GetPrice enq) => Program.Hash(enq.EnquiryNo + "|" + string.Join(",", enq.pricingSegments.Select(s => s.Key))
-            + "|" + string.Join(",", (enq.Names ?? new List<PaxDetail>()).Select(n => n.FirstName + " " + n.LastName))).Substring(0, 6);
         public System.IAsyncResult BeginAirBook(GetPrice enq, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public string EndAirBook(System.IAsyncResult result) => throw new NotSupportedException();
 
-        public InsuranceDataContract.UniversalService.UniversalRecordRetrieveRsp GetBooking(GetBooking.GetBookingRequest obj) =>
-            new InsuranceDataContract.UniversalService.UniversalRecordRetrieveRsp { UniversalRecord = new InsuranceDataContract.UniversalService.UniversalRecord { LocatorCode = obj.PNR } };
         public System.IAsyncResult BeginGetBooking(GetBooking.GetBookingRequest obj, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public InsuranceDataContract.UniversalService.UniversalRecordRetrieveRsp EndGetBooking(System.IAsyncResult result) => throw new NotSupportedException();
 
         public System.IAsyncResult BeginSeatMap(GalileoSeat enq, string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public SeatMapRsp EndSeatMap(System.IAsyncResult result) => throw new NotSupportedException();
 
-        // A meal and a bag on each segment asked, for each traveller sent (recorded, see TravelportService.Details.cs).
-        public AirMerchandisingOfferAvailabilityRsp SSRAvailability(GalileoSSR enq, string EnquiryNo) => Recorded(new AirMerchandisingOfferAvailabilityRsp
-        {
-            OptionalServices = new OptionalServices
-            {
-                OptionalService = enq.seats.SelectMany(s => (enq.pax ?? new List<SearchTraveler>()).SelectMany(p => new[]
-                {
-                    new OptionalService { Key = s.Key + p.BookingTravelerRef + "M", Type = "MealOrBeverage", SSRCode = "VGML", BasePrice = "INR350", Taxes = "INR18" },
-                    new OptionalService { Key = s.Key + p.BookingTravelerRef + "B", Type = "Baggage", SSRCode = "XBAG", BasePrice = "INR1500", Taxes = "INR75" },
-                })).ToArray(),
-            },
-        }, EnquiryNo);
         public System.IAsyncResult BeginSSRAvailability(GalileoSSR enq, string EnquiryNo, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AirMerchandisingOfferAvailabilityRsp EndSSRAvailability(System.IAsyncResult result) => throw new NotSupportedException();
 
