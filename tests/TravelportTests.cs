@@ -125,6 +125,8 @@ namespace Insurance.Tests
             for (int i = 0; i < 600 && (list == null || (bool)list["RetryHit"]); i++, Thread.Sleep(100))
                 list = JObject.Parse(Get("api/TravelAPI/GetFlightsWithRT1/" + enquiryNo));
             Assert.False((bool)list["RetryHit"]);
+            // T08 reads the flights before the pending searches: the answer after the one that found none pending has them all.
+            list = JObject.Parse(Get("api/TravelAPI/GetFlightsWithRT1/" + enquiryNo));
             Assert.Equal(new[] { "AI DEL-BOM", "UK DEL-BOM" }, list.SelectTokens("$.oneway..availabilities[*].journey")
                 .Select(j => j["flights"][0]["AirLineCode"] + " " + j["Sector"]).OrderBy(j => j));
         }
