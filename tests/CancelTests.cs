@@ -159,10 +159,10 @@ namespace Insurance.Tests
             Assert.Equal("0.00", (string)Post("api/TravelAPI/Cancel", Request(enq, "DEL-BOM:1"))["RefundAmount"]);
         }
 
-        // A SpiceJet booking of two journeys (DEL-BOM, BOM-DEL) for two adults, booked through Payment once paid: 18800.
-        static string SpiceJetBooking(string name)
+        // A SpiceJet (or IndiGo) booking of two journeys (DEL-BOM, BOM-DEL) for two adults, booked through Payment once paid: 18800.
+        static string SpiceJetBooking(string name, string supplier = "LCCSG SG SGAGENT")
         {
-            string enq = Trip.Priced(name, "LCCSG SG SGAGENT 101 DEL BOM 1", "LCCSG SG SGAGENT 103 BOM DEL 2");
+            string enq = Trip.Priced(name, supplier + " 101 DEL BOM 1", supplier + " 103 BOM DEL 2");
             Trip.Transaction(enq, "success", 18800);
             Trip.Post("api/TravelAPI/Payment", "{\"EnquiryNo\":\"" + enq + "\"}");
             return enq;
@@ -192,15 +192,17 @@ namespace Insurance.Tests
             Assert.Equal("Cancelled", (string)Get("api/TravelAPI/GetBookingDetails1?Enquiryno=" + enq)["BookingStatus"]);
         }
 
-        // T06 loads the old booking into a new SpiceJet session and cancels it there.
-        [Fact]
-        public void RebookFlightCancelsTheOldBooking()
+        // T06 loads the old booking into a new session of its supplier (IndiGo's named 6E too) and cancels it there.
+        [Theory]
+        [InlineData("LCCSG SG SGAGENT", "SG")]
+        [InlineData("LCCIN 6E INAGENT", "6E")]
+        public void RebookFlightCancelsTheOldBooking(string supplier, string serviceCode)
         {
-            string enq = SpiceJetBooking("CNRB"), pnr = (string)Trip.Pnrs(enq).Rows[0][0];
+            string enq = SpiceJetBooking("CNRB" + serviceCode, supplier), pnr = (string)Trip.Pnrs(enq).Rows[0][0];
             string rebooked = (string)Post("api/TravelAPI/RebookFlight", new JObject
             {
-                ["EnquiryNo"] = enq, ["ServiceCode"] = "SG", ["UserId"] = "user" + enq, ["DepartureStation"] = "DEL", ["ArrivalStation"] = "BOM",
-                ["BeginDate"] = "2030-03-10", ["PaxAdultCount"] = "2", ["PaxChildCount"] = "0", ["PaxInfantCount"] = "0", ["CarrierCodes"] = new JArray("SG"),
+                ["EnquiryNo"] = enq, ["ServiceCode"] = serviceCode, ["UserId"] = "user" + enq, ["DepartureStation"] = "DEL", ["ArrivalStation"] = "BOM",
+                ["BeginDate"] = "2030-03-10", ["PaxAdultCount"] = "2", ["PaxChildCount"] = "0", ["PaxInfantCount"] = "0", ["CarrierCodes"] = new JArray(serviceCode),
                 ["FareTypes"] = new JArray("Regular"), ["ProductClasses"] = new JArray(), ["FareClasses"] = new JArray()
             });
             Assert.NotEqual(enq, rebooked);

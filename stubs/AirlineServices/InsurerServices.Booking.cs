@@ -99,13 +99,13 @@ namespace AirlineServices
 
         internal static string Pnr(string EnquiryNo, string provider) => Program.Hash(provider + "|" + EnquiryNo).Substring(0, 6);
 
-        // The supplier's (sell keys whose provider ends with `provider`) booking of the enquiry: its PNR once booked (or
-        // when `booked`), the passengers (infants with the adults), a journey per priced segment with its legs, fares, the
-        // passengers' seats, SSRs and baggage, and the amounts: the priced charges per passenger and the SSRs, less what
-        // the session paid.
+        // The supplier's (sell keys whose provider ends with `provider`; IndiGo's named IN or 6E) booking of the enquiry: its
+        // PNR once booked (or when `booked`), the passengers (infants with the adults), a journey per priced segment with
+        // its legs, fares, the passengers' seats, SSRs and baggage, and the amounts: the priced charges per passenger and
+        // the SSRs, less what the session paid.
         internal static B.Booking Booking(string EnquiryNo, string provider, string sessionId, bool booked)
         {
-            provider = (provider ?? "").ToUpper();
+            provider = (provider ?? "").ToUpper().Replace("6E", "IN");
             string pnr = Pnr(EnquiryNo, provider);
             DataTable pax = Program.Query("SELECT p.PassengerID, p.PaxType, p.passengerKey, p.Title, p.FirstName, p.MiddleName, p.LastName, p.DOB FROM FlightPassenger p WHERE p.EnquiryNo = @p0 ORDER BY p.PaxType = 'INF', p.PassengerID", EnquiryNo);
             DataTable ssrs = Program.Query("SELECT s.PassengerID, s.FlightNo, s.SectorName, s.SSRCode, s.Name, s.SSRAmount, (SELECT MIN(t.Type) FROM SSRTypes t WHERE t.Code = s.SSRCode AND t.AirlineCode = s.CarrierCode) AS Type FROM FlightPaxSSR s WHERE s.EnquiryNo = @p0", EnquiryNo);
