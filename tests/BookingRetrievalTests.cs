@@ -18,20 +18,10 @@ namespace Insurance.Tests
     {
         static readonly Lazy<string> booked = new Lazy<string>(() =>
         {
-            string enq = Trip.Priced("TKT", "LCCSG SG SGAGENT 101 DEL BOM 1", "LCCSG SG SGAGENT 103 BOM GOI 1");
-            Trip.Transaction(enq, "success", 18800);
-            Trip.Post("api/TravelAPI/Payment", "{\"EnquiryNo\":\"" + enq + "\"}");
-            return enq;
+            return Trip.Booked("TKT", "LCCSG SG SGAGENT 101 DEL BOM 1", "LCCSG SG SGAGENT 103 BOM GOI 1");
         });
 
         static string Pnr => (string)Trip.Pnrs(booked.Value).Rows[0]["RecordLocator"];
-
-        static JToken Get(string path)
-        {
-            var response = Site.InProcess.GetAsync(path).Result;
-            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-            return JToken.Parse(response.Content.ReadAsStringAsync().Result);
-        }
 
         [Fact]
         public void GetBookingAnswersThePassengersWithTheirOwnSeatsAndBaggage()
@@ -46,16 +36,16 @@ namespace Insurance.Tests
         [Fact]
         public void GetBookingDetailsAnswersTheBookingsRowsAndNoneForAnUnknownEnquiry()
         {
-            var details = Get("api/TravelAPI/GetBookingDetails?Enquiryno=" + booked.Value);
+            var details = Trip.Get("api/TravelAPI/GetBookingDetails?Enquiryno=" + booked.Value);
             Assert.Equal(new[] { $"{Pnr} 101 DEL-BOM", $"{Pnr} 103 BOM-GOI" }, details["Table"].Select(r => $"{r["Airlinepnr"]} {r["Flgno"]} {r["Sector"]}"));
             Assert.Equal(new[] { "Asha Rao", "Ravi Kumar" }, details["Table1"].Select(r => $"{r["Fname"]} {r["Lname"]}"));
-            Assert.Equal(JToken.Parse("{\"Table\":[],\"Table1\":[]}").ToString(), Get("api/TravelAPI/GetBookingDetails?Enquiryno=NONE" + Db.Tag).ToString());
+            Assert.Equal(JToken.Parse("{\"Table\":[],\"Table1\":[]}").ToString(), Trip.Get("api/TravelAPI/GetBookingDetails?Enquiryno=NONE" + Db.Tag).ToString());
         }
 
         [Fact]
         public void TheETicketsQrCodesDecodeToTheBookingsText()
         {
-            var ticket = Get("api/TravelAPI/GetBookingDetails1?Enquiryno=" + booked.Value);
+            var ticket = Trip.Get("api/TravelAPI/GetBookingDetails1?Enquiryno=" + booked.Value);
             string text = "Pax :Asha Rao,Sector:DEL-BOM,Seatno:12A,Sector:BOM-GOI,Seatno:13A" + "Pax :Ravi Kumar,Sector:DEL-BOM,Seatno:12B,Sector:BOM-GOI,Seatno:13B"
                 + $",PNR:{Pnr},Airline:SG,flgno:101,PNR:{Pnr},Airline:SG,flgno:103";
             // The second is a QR code of one pixel a module (ZXing, 300 x 100), read as a pure code.
@@ -65,7 +55,7 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "DEL-BOM 101 2:0", "BOM-GOI 103 2:0" }, ticket["sectors"].Select(s => $"{s["SectorName"]} {s["flights"][0]["Flightno"]} {s["flights"][0]["FlightDuration"]}"));
             // Each sector's fares are both passengers' (2 x (3000 + 500 YQ)) with their SSRs: together the 18800 they paid.
             Assert.Equal(new[] { "6000.00 1000.00 0 0 2400.00 9400.00", "6000.00 1000.00 0 0 2400.00 9400.00" }, ticket["FlightFare"].Select(f => string.Join(" ", f["farebreakups"].Select(b => (string)b["Farevalue"]))));
-            Assert.Equal("Details Error Please Contact to Support", (string)Get("api/TravelAPI/GetBookingDetails1?Enquiryno=NONE" + Db.Tag)["ErrorMessage"]);
+            Assert.Equal("Details Error Please Contact to Support", (string)Trip.Get("api/TravelAPI/GetBookingDetails1?Enquiryno=NONE" + Db.Tag)["ErrorMessage"]);
         }
     }
 }

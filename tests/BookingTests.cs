@@ -72,6 +72,15 @@ namespace Insurance.Tests
         public static void Transaction(string enq, string status, decimal amount) =>
             Db.Execute("INSERT INTO PaymentTransaction (TransactionId, PaymentStatus, Refno, Amount, PaymentType) VALUES (@p0, @p1, @p2, @p3, 'UPI')", enq, status, "R" + enq, amount);
 
+        // A trip of these legs for two adults, paid (9400 a leg) and booked through Payment.
+        public static string Booked(string name, params string[] legs)
+        {
+            string enq = Priced(name, legs);
+            Transaction(enq, "success", 9400 * legs.Length);
+            Post("api/TravelAPI/Payment", "{\"EnquiryNo\":\"" + enq + "\"}");
+            return enq;
+        }
+
         public static DataTable Pnrs(string enq) => Db.Query("SELECT RecordLocator, UID FROM BookingRecordLocator WHERE EnquiryNo = @p0 ORDER BY Id", enq);
 
         public static JToken Post(string path, string json)
@@ -80,6 +89,13 @@ namespace Insurance.Tests
             string body = response.Content.ReadAsStringAsync().Result;
             Assert.True(response.StatusCode == HttpStatusCode.OK, body);
             return JToken.Parse(body);
+        }
+
+        public static JToken Get(string path)
+        {
+            var response = Site.InProcess.GetAsync(path).Result;
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return JToken.Parse(response.Content.ReadAsStringAsync().Result);
         }
     }
 

@@ -161,17 +161,10 @@ namespace Insurance.Tests
 
         // A SpiceJet (or IndiGo) booking of two journeys (DEL-BOM, BOM-DEL) for two adults, booked through Payment once paid: 18800.
         static string SpiceJetBooking(string name, string supplier = "LCCSG SG SGAGENT")
-        {
-            string enq = Trip.Priced(name, supplier + " 101 DEL BOM 1", supplier + " 103 BOM DEL 2");
-            Trip.Transaction(enq, "success", 18800);
-            Trip.Post("api/TravelAPI/Payment", "{\"EnquiryNo\":\"" + enq + "\"}");
-            return enq;
-        }
+            => Trip.Booked(name, supplier + " 101 DEL BOM 1", supplier + " 103 BOM DEL 2");
 
         static IEnumerable<string> Legs(string enq) =>
             Db.Query("SELECT Airlinepnr, Flgno, Bookingstatus FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]);
-
-        static JToken Get(string path) => JToken.Parse(Site.InProcess.GetAsync(path).Result.Content.ReadAsStringAsync().Result);
 
         // T53 cancels the booking at SpiceJet and records the refund (90 % of 18800); T54 settles it in the booking's session:
         // the refund paid back to the agency once (a second T54 pays nothing), the booking not booked again. T59, T60 and
@@ -188,8 +181,8 @@ namespace Insurance.Tests
             Assert.Equal(new[] { pnr + " 101 Cancelled", pnr + " 103 Cancelled" }, Legs(enq));
             Assert.Single(Trip.Pnrs(enq).Rows);
             Assert.Equal("Cancelled", (string)Trip.Post("api/TravelAPI/GetBooking", "{\"EnquiryNo\":\"" + enq + "\",\"ServiceCode\":\"SG\",\"UID\":\"SGAGENT\"}")["BookingStatus"]);
-            Assert.Equal(new[] { "Cancelled", "Cancelled" }, Get("api/TravelAPI/GetBookingDetails?Enquiryno=" + enq)["Table"].Select(r => (string)r["Bookingstatus"]));
-            Assert.Equal("Cancelled", (string)Get("api/TravelAPI/GetBookingDetails1?Enquiryno=" + enq)["BookingStatus"]);
+            Assert.Equal(new[] { "Cancelled", "Cancelled" }, Trip.Get("api/TravelAPI/GetBookingDetails?Enquiryno=" + enq)["Table"].Select(r => (string)r["Bookingstatus"]));
+            Assert.Equal("Cancelled", (string)Trip.Get("api/TravelAPI/GetBookingDetails1?Enquiryno=" + enq)["BookingStatus"]);
         }
 
         // T06 loads the old booking into a new session of its supplier (IndiGo's named 6E too) and cancels it there.
