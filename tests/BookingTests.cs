@@ -204,7 +204,23 @@ namespace Insurance.Tests
             var indigo = Trip.Pnrs(enq).Select("UID = 'INAGENT'");
             Assert.Single(indigo);
             Assert.NotEqual(ix, indigo[0]["RecordLocator"]);
-            Assert.Equal(new[] { "IXAGENT" }, Trip.Pnrs(enq).Select("RecordLocator = '" + ix + "'").Select(r => r["UID"]).Distinct());
+            Assert.Equal(new[] { "IXAGENT" }, Trip.Pnrs(enq).Select("RecordLocator = '" + ix + "'").Select(r => r["UID"]));
+            Assert.Single(Db.Query("SELECT 1 FROM BookingDetails WHERE EnquiryNo = @p0 AND Airlinepnr = @p1", enq, ix).Rows);
+            Assert.Equal(new[] { "13A", "13B" }, Db.Query("SELECT Seatno FROM BookingDetailsSeats WHERE EnquiryNo = @p0 AND Sector = 'BOM-DEL' ORDER BY Seatno", enq).Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        // Another carrier flies the priced flight's number on the other sector, and on this sector unpriced: the passengers'
+        // SSRs and seats go to the priced flight, sold in its journey.
+        [Fact]
+        public void SsrsGoToThePricedFlightOfTheirNumberAndSector()
+        {
+            foreach (string[] other in new[] { new[] { "QP", "RPR", "IDR" }, new[] { "IX", "IDR", "RPR" } })
+                Db.Execute("INSERT INTO FlightEnquiryDetail (EnquiryNo, FlightIdentification, AirLineCode, OrgDestFrom, OrgDestTo, DepartureLocation, ArrivalLocation, ORGNJourneyKey) " +
+                    "VALUES (@p0, '350', @p1, @p2, @p3, @p2, @p3, 'other')", "SHARED" + Db.Tag, other[0], other[1], other[2]);
+            string leg = "LCCIN 6E INAGENT 350 IDR RPR 1", enq = Trip.Priced("SHARED", leg);
+            Assert.Equal("Saved", (string)Trip.Post("api/TravelAPI/SavePaxSSR", Trip.Passengers(enq, new[] { leg })));
+            Assert.Equal(new[] { "6E" }, Db.Query("SELECT DISTINCT CarrierCode FROM FlightPaxSSR WHERE EnquiryNo = @p0", enq).Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new[] { "J~1~" + enq, "J~1~" + enq }, Db.Query("CALL pGetSeatsSellDetails(@p0, '6E')", enq).Rows.Cast<DataRow>().Select(r => r["JourneyKey"]));
         }
 
         [Fact]

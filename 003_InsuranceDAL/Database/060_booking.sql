@@ -208,8 +208,10 @@ CREATE PROCEDURE pSavePassengerSSRNew(IN passengerKey VARCHAR(200), IN Passenger
   IN SSRKey VARCHAR(1000))
 BEGIN
   REPLACE INTO FlightPaxSSR (EnquiryNo, passengerKey, PassengerID, SectorName, FlightNo, CarrierCode, Name, SSRCode, SSRAmount, SSRKey)
-  VALUES (EnquiryNo, passengerKey, PassengerID, SectorName, FlightNo, (SELECT f.AirLineCode FROM FlightEnquiryDetail f
-    WHERE f.EnquiryNo = EnquiryNo AND f.FlightIdentification = FlightNo LIMIT 1), Name, SSRCode, SSRAmount, SSRKey);
+  VALUES (EnquiryNo, passengerKey, PassengerID, SectorName, FlightNo, (SELECT f.AirLineCode FROM FlightsPriceRequest r
+    JOIN FlightEnquiryDetail f ON f.JourneyNo = r.JourneyNo WHERE r.EnquiryNo = EnquiryNo AND f.FlightIdentification = FlightNo
+    AND SectorName IN (CONCAT(f.DepartureLocation, '-', f.ArrivalLocation), CONCAT(f.OrgDestFrom, '-', f.OrgDestTo)) LIMIT 1),
+    Name, SSRCode, SSRAmount, SSRKey);
 END//
 
 CREATE PROCEDURE pSavePassengerSSR(IN passengerKey VARCHAR(200), IN PassengerID INT, IN SectorName VARCHAR(20),
@@ -238,8 +240,10 @@ CREATE PROCEDURE pGetLocalBookingCommitRequest(IN EnquiryNo VARCHAR(50))
 -- The seats chosen on the supplier's flights (on the Air India Express and Akasa ones, which sell by unit key, when
 -- @Provider is NULL): the leg's journey key, the passenger's key and the seat's unit key.
 CREATE PROCEDURE pGetSeatsSellDetails(IN EnquiryNo VARCHAR(50), IN Provider VARCHAR(50))
-  SELECT (SELECT f.ORGNJourneyKey FROM FlightEnquiryDetail f WHERE f.EnquiryNo = s.EnquiryNo AND f.FlightIdentification = s.FlightNo
-      AND CONCAT(f.OrgDestFrom, '-', f.OrgDestTo) = s.SectorName LIMIT 1) AS JourneyKey, s.passengerKey, s.SSRKey AS unitKey
+  SELECT (SELECT f.ORGNJourneyKey FROM FlightsPriceRequest r JOIN FlightEnquiryDetail f ON f.JourneyNo = r.JourneyNo
+      WHERE r.EnquiryNo = s.EnquiryNo AND f.FlightIdentification = s.FlightNo
+      AND s.SectorName IN (CONCAT(f.DepartureLocation, '-', f.ArrivalLocation), CONCAT(f.OrgDestFrom, '-', f.OrgDestTo)) LIMIT 1)
+    AS JourneyKey, s.passengerKey, s.SSRKey AS unitKey
   FROM FlightPaxSSR s WHERE s.EnquiryNo = EnquiryNo AND s.SSRCode = 'seat'
     AND (s.CarrierCode = Provider OR Provider IS NULL AND s.CarrierCode IN ('IX', 'QP'))
   ORDER BY s.Id//

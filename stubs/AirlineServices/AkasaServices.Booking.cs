@@ -1,7 +1,7 @@
 // The Akasa booking operations (the Air India Express service shares them): the passenger, SSR and seat steps are taken
 // as sent; a payment is held by the session until the commit; the commit books under a PNR derived from the enquiry and
 // records it as the service does (AkasaDAO.InsertBookingCommitResponse) with the booking in the supplier's own JSON
-// (AkasaDAO.SavePNR); GetBookingPNR opens a session on the booking of a PNR booked under the login.
+// (AkasaDAO.SavePNR), once, as the SpiceJet commit does; GetBookingPNR opens a session on the booking of a PNR booked under the login.
 using System;
 using System.Data;
 using System.Globalization;
@@ -83,10 +83,13 @@ namespace AirlineServices
                     ["passengers"] = new JObject(passengers.Select(p => new JProperty(p["passengerKey"].ToString(), p)))
                 }
             };
+            var result = new ResultClass { Status = "success", PNR = b.RecordLocator, TotalCost = total, BalanceDue = due };
+            if (InsurerServices.Booked(EnquiryNo, b.RecordLocator))
+                return result;
             var dao = new AkasaDAO();
             dao.InsertBookingCommitResponse(b.RecordLocator, EnquiryNo, UID);
             dao.SavePNR(json.ToString(), EnquiryNo);
-            return new ResultClass { Status = "success", PNR = b.RecordLocator, TotalCost = total, BalanceDue = due };
+            return result;
         }
     }
 }

@@ -94,7 +94,7 @@ namespace AirlineServices
         static string SessionType(string sessionId) =>
             Program.Query("SELECT s.Type FROM SessionMaster s WHERE s.Signature = @p0", sessionId).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
 
-        static bool Booked(string EnquiryNo, string pnr) =>
+        internal static bool Booked(string EnquiryNo, string pnr) =>
             Program.Query("SELECT 1 FROM BookingRecordLocator b WHERE b.EnquiryNo = @p0 AND b.RecordLocator = @p1", EnquiryNo, pnr).Rows.Count > 0;
 
         internal static string Pnr(string EnquiryNo, string provider) => Program.Hash(provider + "|" + EnquiryNo).Substring(0, 6);
