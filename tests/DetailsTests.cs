@@ -302,9 +302,9 @@ namespace Insurance.Tests
         public void ItineraryDetailsOfATravelportKeyGiveItsSegmentTheSeatMapTravelportAnswered()
         {
             string enq = Enquiry("Oneway", "AI");
-            Send(HttpMethod.Get, "api/Air/LowFarePricePoint?UID=T" + enq, new JObject { ["EnquiryNo"] = enq, ["DepartureStation"] = "DEL",
+            Send(HttpMethod.Get, "api/Air/LowFarePricePoint?UID=T" + enq + "&" + Site.Query(new JObject { ["EnquiryNo"] = enq, ["DepartureStation"] = "DEL",
                 ["ArrivalStation"] = "BOM", ["BeginDate"] = "2030-01-15", ["PaxAdultCount"] = "1", ["PaxChildCount"] = "0", ["PaxInfantCount"] = "0",
-                ["CarrierCodes"] = new JArray("AI") }.ToString());
+                ["CarrierCodes"] = new JArray("AI") }));
             string[] key = Db.Query("SELECT f.JourneyNo, j.FareId, f.FlightIdentification, r.FarePrice FROM FlightEnquiryDetail f JOIN FlightJourneyFare j " +
                 "ON j.JourneyNo = f.JourneyNo JOIN FlightEnquiryFare r ON r.FlightEnquiryDetailId = f.Id WHERE f.EnquiryNo = @p0", enq).Rows[0].ItemArray.Select(Convert.ToString).ToArray();
             Send(HttpMethod.Post, "api/TravelAPI/GetItineraryPrice", Keys(enq, key));

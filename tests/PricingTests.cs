@@ -164,8 +164,7 @@ namespace Insurance.Tests
             string[] onward = Flight(enq, "LCCSG", "DEL", "BOM", "S-" + enq);
             var search = new JObject { ["EnquiryNo"] = enq, ["DepartureStation"] = "BOM", ["ArrivalStation"] = "DEL", ["BeginDate"] = "2030-01-15",
                 ["PaxAdultCount"] = "2", ["PaxChildCount"] = "1", ["PaxInfantCount"] = "1", ["CarrierCodes"] = new JArray("AI") };
-            Assert.Equal(HttpStatusCode.NoContent, Site.InProcess.SendAsync(new HttpRequestMessage(HttpMethod.Get, "api/Air/LowFarePricePoint?UID=T" + enq)
-                { Content = new StringContent(search.ToString(), Encoding.UTF8, "application/json") }).Result.StatusCode);
+            Assert.Equal(HttpStatusCode.NoContent, Site.InProcess.GetAsync("api/Air/LowFarePricePoint?UID=T" + enq + "&" + Site.Query(search)).Result.StatusCode);
             string[] back = Db.Query("SELECT f.JourneyNo, j.FareId FROM FlightEnquiryDetail f JOIN FlightJourneyFare j ON j.JourneyNo = f.JourneyNo " +
                 "AND j.PaxType = 'ADT' WHERE f.EnquiryNo = @p0 AND f.Provider = 'TP'", enq).Rows[0].ItemArray.Select(v => v.ToString()).ToArray();
             JToken prices = Price("GetItineraryPriceOld", enq, onward, back);

@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Web.Http;
 using Insurance;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 // Mono's WCF clients, made on parallel threads, sometimes fail to read their configuration: one test at a time.
@@ -36,5 +38,9 @@ namespace Insurance.Tests
         {
             return client.PostAsync(path, new StringContent(json, Encoding.UTF8, "application/json")).Result;
         }
+
+        // An object as a query string, as [FromUri] reads it: each property set, a list's items each under its name.
+        public static string Query(object value) => string.Join("&", JObject.FromObject(value).Properties().SelectMany(p =>
+            (p.Value as JArray ?? new JArray(p.Value)).Where(v => v.Type != JTokenType.Null).Select(v => p.Name + "=" + Uri.EscapeDataString((string)v))));
     }
 }

@@ -23,7 +23,7 @@ namespace Insurance.Tests
             return body;
         }
 
-        // A complex parameter of a GET route is read from the body.
+        // A complex parameter of a GET route without [FromUri] is read from the body.
         static string Get(string path, string json = null) => Answer(Site.InProcess.SendAsync(new HttpRequestMessage(HttpMethod.Get, path)
         {
             Content = json == null ? null : new StringContent(json, Encoding.UTF8, "application/json"),
@@ -64,7 +64,7 @@ namespace Insurance.Tests
             var oneWay = JObject.Parse(Post("api/TravelAPI/GetFlights", Enquiry(null, null, 1, 0, 1, "AI", "UK")));
             Assert.Equal(new[] { "AI DEL-BOM 2027-03-10", "UK DEL-BOM 2027-03-10" }, oneWay["AirSegmentList"]
                 .Select(s => s["Carrier"] + " " + s["Origin"] + "-" + s["Destination"] + " " + ((DateTime)s["DepartureTime"]).ToString("yyyy-MM-dd")));
-            var roundTrip = JObject.Parse(Get("api/Air/Availability", JsonConvert.SerializeObject(Enquiry("A" + Db.Tag, "2027-03-12", 1, 0, 0))));
+            var roundTrip = JObject.Parse(Get("api/Air/Availability?" + Site.Query(Enquiry("A" + Db.Tag, "2027-03-12", 1, 0, 0))));
             Assert.Equal(new[] { "AI DEL-BOM 0", "AI BOM-DEL 1" }, roundTrip["AirSegmentList"].Select(s => s["Carrier"] + " " + s["Origin"] + "-" + s["Destination"] + " " + s["Group"]));
             Assert.Equal(roundTrip["AirSegmentList"].Select(s => (string)s["FlightDetailsRef"][0]["Key"]), roundTrip["FlightDetailsList"].Select(d => (string)d["Key"]));
         }
@@ -90,7 +90,7 @@ namespace Insurance.Tests
             Assert.Equal(new[] { 2, 1, 1 }, Rows("SELECT PaxCount FROM FlightJourneyFare WHERE EnquiryNo = @p0 AND FareOption = '1' ORDER BY FareId LIMIT 3", enquiryNo).Select(r => Convert.ToInt32(r[0])));
 
             // A04: the same search for the enquiry and UID given, a round trip.
-            Get("api/Air/LowFarePricePoint?UID=A" + Db.Tag, JsonConvert.SerializeObject(Enquiry("A04-" + Db.Tag, "2027-03-12", 1, 0, 0, "UK")));
+            Get("api/Air/LowFarePricePoint?UID=A" + Db.Tag + "&" + Site.Query(Enquiry("A04-" + Db.Tag, "2027-03-12", 1, 0, 0, "UK")));
             Assert.Equal(new[] { "DEL:BOM 0", "BOM:DEL 1" }, Rows("SELECT Sector, MarriageGrp FROM FlightEnquiryDetail WHERE EnquiryNo = @p0 AND ProviderUsername = @p1 ORDER BY Id", "A04-" + Db.Tag, "A" + Db.Tag)
                 .Select(r => r[0] + " " + r[1]));
         }

@@ -30,7 +30,7 @@ namespace Insurance.Controller
         }
 
         [HttpGet]
-        public AvailabilitySearchRsp Availability(LocalAPIRequest enq)
+        public AvailabilitySearchRsp Availability([FromUri] LocalAPIRequest enq)
         {
             Reference.Travel.TravelportServiceClient c = new Reference.Travel.TravelportServiceClient();
             AvailabilitySearchRsp res = c.Availability(enq);
@@ -38,7 +38,7 @@ namespace Insurance.Controller
         }
 
         [HttpGet]
-        public void LowFarePricePoint(LocalAPIRequest enq,string UID)
+        public void LowFarePricePoint([FromUri] LocalAPIRequest enq,string UID)
         {
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
             Reference.Travel.TravelportServiceClient c = new Reference.Travel.TravelportServiceClient();
