@@ -5,6 +5,8 @@ using RestSharp;
 using InsuranceDAL;
 using InsuranceDataContract;
 using System.ServiceModel;
+using System.Threading;
+using System.Threading.Tasks;
 using Insurance.Reference.Mystifly;
 using MystiflyDataContract;
 
@@ -23,22 +25,48 @@ namespace Insurance.Controller
         {
 
             MystiflyServicesClient mystiflyservice = new MystiflyServicesClient();
-            // One session is opened per enquiry number and shared by the onward and return
-            // searches.
-            string sessionid = mystiflyservice.CreateSession(enq.EnquiryNo, UID);
-
-            // Both searches start without callbacks, so they may overlap and the action returns
-            // immediately.
-            mystiflyservice.BeginGetOnwardAvailableFlights(enq, user, UID, sessionid, null, null);
-
-            // Without an EndDate only the onward search runs.
-            if (!string.IsNullOrEmpty(enq.EndDate))
+            int pending = string.IsNullOrEmpty(enq.EndDate) ? 1 : 2;
+            try
             {
-                LORLELIA objQuery = new LORLELIA();
-                mystiflyservice.BeginGetReturnAvailableFlights(enq, user, UID, sessionid, null, null);
+                // One session is opened per enquiry number and shared by the onward and return
+                // searches.
+                string sessionid = mystiflyservice.CreateSession(enq.EnquiryNo, UID);
+
+                // Both searches may overlap and the action returns immediately; the client is
+                // closed once every started search has completed. Mono marks a call complete only
+                // after its callback returns, so each call is ended apart from its callback.
+                mystiflyservice.BeginGetOnwardAvailableFlights(enq, user, UID, sessionid, ar => Task.Run(() =>
+                {
+                    try { mystiflyservice.EndGetOnwardAvailableFlights(ar); }
+                    catch (Exception) { }
+                    if (Interlocked.Decrement(ref pending) == 0) CloseClient(mystiflyservice);
+                }), null);
+
+                // Without an EndDate only the onward search runs.
+                if (!string.IsNullOrEmpty(enq.EndDate))
+                {
+                    LORLELIA objQuery = new LORLELIA();
+                    mystiflyservice.BeginGetReturnAvailableFlights(enq, user, UID, sessionid, ar => Task.Run(() =>
+                    {
+                        try { mystiflyservice.EndGetReturnAvailableFlights(ar); }
+                        catch (Exception) { }
+                        if (Interlocked.Decrement(ref pending) == 0) CloseClient(mystiflyservice);
+                    }), null);
+                }
+            }
+            catch
+            {
+                mystiflyservice.Abort();
+                throw;
             }
 
         }
+        private static void CloseClient(MystiflyServicesClient client)
+        {
+            try { client.Close(); }
+            catch (Exception) { client.Abort(); }
+        }
+
         public void GetItineraryPrice(MystiflyItineraryPriceRequest enq)
         {
             MystiflyServicesClient mystiflyservice = new MystiflyServicesClient();
