@@ -99,6 +99,7 @@ namespace Insurance.Tests
             string enq = Enquiry("Return", "SG");
             string[] onward = Journey(enq, "LCCSG", "SG", 4000, "8169 DEL BOM 737"), back = Journey(enq, "LCCSG", "SG", 5000, "8170 BOM DEL 737");
             Send(HttpMethod.Post, "api/TravelAPI/GetItineraryDetails", Keys(enq, onward, back));
+            Assert.Equal(1L, Db.Query("SELECT COUNT(*) FROM SellResponse WHERE EnquiryNo = @p0", enq).Rows[0][0]);
             UntilSeats(enq, 236);
             JToken details = Send(HttpMethod.Post, "api/TravelAPI/GetItineraryDetails", Keys(enq, onward, back));
 

@@ -360,7 +360,7 @@ namespace Insurance.Controller
                 OtherDetails otherdetails = new OtherDetails();
                 string sessionId = string.Empty;
                 string provider = "";
-                int jdatecheckiex = 0, jdatecheckqp = 0, jdatechecksg = 0, jdatecheckin = 0, ssrspicejet = 0;
+                int jdatecheckiex = 0, jdatecheckqp = 0, jdatechecksg = 0, jdatecheckin = 0, ssrspicejet = 0, lccsell = 0;
                 foreach (ItineraryPriceSellKey item in localItineraryPrice.SellKeys)
                 {
                     itineraryDetail = new ItineraryDetails();
@@ -372,17 +372,18 @@ namespace Insurance.Controller
                     liseatmaps = new List<SeatMapResponse>();
                     itineraryPrice = quoteDAO.GetItineraryDetails(enq.EnquiryNo, sessionId, item.ORGNLFlightKey, item.ORGNLFareKey);
                     
-                    if (item.Provider.ToUpper() == "LCCSG" || item.Provider.ToUpper() == "LCCIN")
+                    if ((item.Provider.ToUpper() == "LCCSG" || item.Provider.ToUpper() == "LCCIN") && lccsell == 0)
                     {
                         itineraryDetail = new ItineraryDetails();
 
                         int j = 0;
                         int k = 0;
+                        lccsell++;
                         if (localItineraryPrice.JourneyType.ToLower() == "oneway")
                         {
                             // This loop walks every sell key, not only item, and it sits inside
-                            // the outer sell-key loop. It therefore runs once for each LCC sell
-                            // key, so with two LCC keys every sell request is sent twice.
+                            // the outer sell-key loop. It runs only for the first LCC sell key,
+                            // so each sell request is sent once per call.
                             foreach (ItineraryPriceSellKey lspice in localItineraryPrice.SellKeys)
                             {
                                 sessionId = lspice.sessionId;
