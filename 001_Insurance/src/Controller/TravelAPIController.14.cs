@@ -256,13 +256,15 @@ namespace Insurance.Controller
                         }
 
 
-                        QRCodeGenerator qrGenerator = new QRCodeGenerator();
-                        QRCodeData qrCodeData = qrGenerator.CreateQrCode(qr, QRCodeGenerator.ECCLevel.Q);
-                        QRCode qrCode = new QRCode(qrCodeData);
-                        Bitmap qrCodeImage = qrCode.GetGraphic(20);
-                        byte[] ba = ImageToByteArray(qrCodeImage);
-                        string BinaryDatauploadFile_1 = Convert.ToBase64String(ba);
-                        response.QrCode = BinaryDatauploadFile_1;
+                        using (QRCodeGenerator qrGenerator = new QRCodeGenerator())
+                        using (QRCodeData qrCodeData = qrGenerator.CreateQrCode(qr, QRCodeGenerator.ECCLevel.Q))
+                        using (QRCode qrCode = new QRCode(qrCodeData))
+                        using (Bitmap qrCodeImage = qrCode.GetGraphic(20))
+                        {
+                            byte[] ba = ImageToByteArray(qrCodeImage);
+                            string BinaryDatauploadFile_1 = Convert.ToBase64String(ba);
+                            response.QrCode = BinaryDatauploadFile_1;
+                        }
 
                         var writer = new BarcodeWriter
                         {
@@ -318,7 +320,12 @@ namespace Insurance.Controller
             }
             catch (Exception)
             {
-                return null;
+                TicketImageResponse errorResponse = new TicketImageResponse();
+                errorResponse.ErrorMessage = "Error Occured";
+                var errorMsg = Request.CreateResponse(HttpStatusCode.OK);
+                string errorData = JsonConvert.SerializeObject(errorResponse, Newtonsoft.Json.Formatting.Indented);
+                errorMsg.Content = new StringContent(errorData, System.Text.Encoding.UTF8, "application/json");
+                return errorMsg;
             }
         }
 
