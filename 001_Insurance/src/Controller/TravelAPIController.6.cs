@@ -210,10 +210,7 @@ namespace Insurance.Controller
                             #endregion
 
                             #region Fares
-                            // The two branches below are near copies. One difference: for provider
-                            // "TP", only this multi-leg branch turns an amount of exactly "0.00"
-                            // into the percentage column. The single-leg branch always shows the
-                            // raw amount.
+                            // The two branches below are near copies.
                             if (Convert.ToInt32(item.Leg) > 1)
                             {
                                 if (dsQuote.Tables[12].Rows.Count > 0)
@@ -450,7 +447,10 @@ namespace Insurance.Controller
                                                                 if (drPCBenefit["FareKey"].ToString() == fd.ORGNLFareKey)
                                                                 {
                                                                     UICancellation objCan = new UICancellation();
-                                                                    objCan.Amount = drPCBenefit["amount"].ToString();
+                                                                    if (drPCBenefit["amount"].ToString() == "0.00")
+                                                                        objCan.Amount = drPCBenefit["percentage"].ToString() + "%";
+                                                                    else
+                                                                        objCan.Amount = drPCBenefit["amount"].ToString();
                                                                     objCan.Maxhours = "";
                                                                     objCan.Minhours = "";
                                                                     objCan.Description = drPCBenefit["penaltyApplies"].ToString();
@@ -462,7 +462,10 @@ namespace Insurance.Controller
                                                                 if (drPCBenefit["FareKey"].ToString() == fd.ORGNLFareKey)
                                                                 {
                                                                     UIDateChange objDate = new UIDateChange();
-                                                                    objDate.Amount = drPCBenefit["amount"].ToString();
+                                                                    if (drPCBenefit["amount"].ToString() == "0.00")
+                                                                        objDate.Amount = drPCBenefit["percentage"].ToString() + "%";
+                                                                    else
+                                                                        objDate.Amount = drPCBenefit["amount"].ToString();
                                                                     objDate.Maxhours = "";
                                                                     objDate.Minhours = "";
                                                                     objDate.Description = drPCBenefit["penaltyApplies"].ToString();
