@@ -114,8 +114,8 @@ namespace Insurance.Controller
 
             flightdata.Journeys = new List<FlightDataJourney>();
 
-            // If anything inside this block throws, Journeys keeps only the journeys already
-            // added, and the fare descriptions built above are still returned.
+            // If anything inside this block throws, the exception leaves the action and no
+            // partial result is returned.
             try
             {
                 dataSet1 = new DataSet();
@@ -559,6 +559,7 @@ namespace Insurance.Controller
             }
             catch (Exception)
             {
+                throw;
             }
 
             return flightdata;
