@@ -155,7 +155,7 @@ namespace Insurance.Tests
         }
 
         // T16 on a round trip of two suppliers: the way back a Travelport flight (recorded by its low fare search, A04), priced and
-        // recorded by Travelport, its answer not the SpiceJet price of the way out again.
+        // recorded by Travelport, which adds no answer to the list: the SpiceJet price of the way out is the only one.
         [Fact]
         public void ItineraryPriceOldPricesATravelportKeyThroughTravelport()
         {
@@ -168,9 +168,7 @@ namespace Insurance.Tests
             string[] back = Db.Query("SELECT f.JourneyNo, j.FareId FROM FlightEnquiryDetail f JOIN FlightJourneyFare j ON j.JourneyNo = f.JourneyNo " +
                 "AND j.PaxType = 'ADT' WHERE f.EnquiryNo = @p0 AND f.Provider = 'TP'", enq).Rows[0].ItemArray.Select(v => v.ToString()).ToArray();
             JToken prices = Price("GetItineraryPriceOld", enq, onward, back);
-            Assert.Equal(2, prices.Count());
-            Assert.Equal("S~" + onward[0], (string)prices[0]["flightDetails"]["flights"][0]["FareBasis"]);
-            Assert.Equal(JTokenType.Null, prices[1]["flightDetails"].Type);
+            Assert.Equal("S~" + onward[0], (string)prices.Single()["flightDetails"]["flights"][0]["FareBasis"]);
             Assert.Equal(new[] { "ADT BOM-DEL", "CNN BOM-DEL", "INF BOM-DEL" }, Db.Query("SELECT CONCAT(PaxType, ' ', Origin, '-', Destination) FROM GalileoAirPriceResponse " +
                 "WHERE EnquiryNo = @p0 ORDER BY PaxType", enq).Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
         }

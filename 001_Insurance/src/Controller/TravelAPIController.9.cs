@@ -205,6 +205,7 @@ namespace Insurance.Controller
                 string sessionId = sels.sessionId;
                 request = quoteDAO.InsertItineraryPriceRequest(enq.EnquiryNo, sessionId, sels.ORGNLFlightKey, sels.ORGNLFareKey);
                 request.UID = sels.UID;
+                response = null;
                 // Substring(3, 2) takes the airline code from the provider, for example "LCCSG"
                 // gives "SG" and "LCCIN" gives "IN".
                 if (sels.Provider.ToUpper() == "LCCSG" || sels.Provider.ToUpper() == "LCCIN")
@@ -453,7 +454,7 @@ namespace Insurance.Controller
                             if (sels.Provider.ToUpper() == "LCCSG" || sels.Provider.ToUpper() == "LCCIN")
                             {
                                 List<LocalItineraryDetail> _ProvDetails = new List<LocalItineraryDetail>();
-                                _ProvDetails = quoteDAO.GetItineraryDetails(enq.EnquiryNo, sessionId, sels.ORGNLFlightKey, sels.ORGNLFareKey);
+                                _ProvDetails = quoteDAO.GetItineraryDetails(enq.EnquiryNo, sels.sessionId, sels.ORGNLFlightKey, sels.ORGNLFareKey);
                                 sgprocessed = 0;
                                 inprocessed = 0;
                                 SeatAvailability _sa = new SeatAvailability();
