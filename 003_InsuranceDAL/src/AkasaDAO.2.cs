@@ -33,9 +33,9 @@ namespace InsuranceDAL
                 string AirlineCode = Convert.ToString(_policyDb.ExecuteScalar(cmdairlinode));
 
 
-                // The OR lets the fixed user id qualify as well. Without ORDER BY, TOP 1 returns
-                // whichever qualifying row the server reads first.
-                string EmailId = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent@company.example' ";
+                // The OR lets the fixed user id qualify as well. The ORDER BY puts the fixed user
+                // id last, so TOP 1 prefers the provider's own user when one exists.
+                string EmailId = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent@company.example' order by case when userid='agent@company.example' then 1 else 0 end ";
 
 
                 DbCommand cmd4 = _policyDb.GetSqlStringCommand(EmailId);
@@ -422,12 +422,12 @@ namespace InsuranceDAL
 
                                                                                                                     if (_sc_basic == 0)
                                                                                                                     {
-                                                                                                                        _sc_basic = Convert.ToSingle(fareobj.classOfService + "_" + dr4["basic"]?.ToString());
+                                                                                                                        float.TryParse(fareobj.classOfService + "_" + dr4["basic"]?.ToString(), out _sc_basic);
                                                                                                                     }
 
                                                                                                                     if (_sc_yq == 0)
                                                                                                                     {
-                                                                                                                        _sc_yq = Convert.ToSingle(fareobj.classOfService + "_" + dr4["yq"]?.ToString());
+                                                                                                                        float.TryParse(fareobj.classOfService + "_" + dr4["yq"]?.ToString(), out _sc_yq);
                                                                                                                     }
 
                                                                                                                     _sc_basic = ftp * _sc_basic / 100;
@@ -448,7 +448,7 @@ namespace InsuranceDAL
 
                                                                                                                     if (_sc_basic == 0)
                                                                                                                     {
-                                                                                                                        _sc_basic = Convert.ToSingle(fareobj.classOfService + "_" + dr4["basic"]?.ToString());
+                                                                                                                        float.TryParse(fareobj.classOfService + "_" + dr4["basic"]?.ToString(), out _sc_basic);
                                                                                                                     }
 
                                                                                                                     _sc_basic = ftp * _sc_basic / 100;
