@@ -27,9 +27,9 @@ namespace InsuranceDAL
         {
 
 
-            // The second condition matches a fixed user whatever @UID is. TOP 1 has no ORDER BY,
-            // so when several rows match, which one comes back is not fixed.
-            string Userid = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@travel.example' ";
+            // The second condition matches a fixed user whatever @UID is. The ORDER BY puts that
+            // user last, so TOP 1 prefers the caller's own row when one exists.
+            string Userid = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@travel.example' order by case when userid='agent.user@travel.example' then 1 else 0 end ";
             DbCommand command = _policyDb.GetSqlStringCommand(Userid);
             _policyDb.AddInParameter(command, "@UID", DbType.String, UID);
             // When the query returns no row, ExecuteScalar gives null and UserId becomes an empty
@@ -248,6 +248,7 @@ namespace InsuranceDAL
                                                                             varpersGST_base = 0;
                                                                             varpersTDS = 0;
                                                                             varamttax = 0;
+                                                                            varamtdis = 0;
                                                                             // The five apply flags are only refreshed when the
                                                                             // second settings table has a row. Otherwise they
                                                                             // keep the value from the previous row or fare, and
@@ -307,11 +308,11 @@ namespace InsuranceDAL
                                                                                     varpersST_yq = Convert.ToSingle(dt["yq"]);
                                                                                     if (varpersST_basic == 0)
                                                                                     {
-                                                                                        varpersST_basic = Convert.ToSingle(fareBasis + "_" + dt["basic"].ToString());
+                                                                                        float.TryParse(fareBasis + "_" + dt["basic"].ToString(), out varpersST_basic);
                                                                                     }
                                                                                     if (varpersST_yq == 0)
                                                                                     {
-                                                                                        varpersST_yq = Convert.ToSingle(fareBasis + "_" + dt["yq"].ToString());
+                                                                                        float.TryParse(fareBasis + "_" + dt["yq"].ToString(), out varpersST_yq);
                                                                                     }
 
                                                                                     varpersST_basic = ((vartempamount) * varpersST_basic) / 100;
@@ -328,7 +329,7 @@ namespace InsuranceDAL
                                                                                     varpersST_basic = Convert.ToSingle(dt["basic"]);
                                                                                     if (varpersST_basic == 0)
                                                                                     {
-                                                                                        varpersST_basic = Convert.ToSingle(fareBasis + "_" + dt["basic"].ToString());
+                                                                                        float.TryParse(fareBasis + "_" + dt["basic"].ToString(), out varpersST_basic);
                                                                                     }
 
                                                                                     varpersST_basic = ((vartempamount) * varpersST_basic) / 100;
