@@ -132,6 +132,7 @@ namespace InsuranceDAL
                     string XMLCharges = sReader.ReadToEnd();
 
 
+                    dbCommand.Parameters.Clear();
                     _policyDb.AddInParameter(dbCommand, "@XMLCharges", DbType.Xml, XMLCharges);
                     _policyDb.AddInParameter(dbCommand, "@EnquiryNo", DbType.String, EnquiryNo);
                     _policyDb.ExecuteNonQuery(dbCommand);
