@@ -283,6 +283,16 @@ namespace Insurance.Tests
             }
         }
 
+        // The Air India Express commit records a passenger without a seat, after one with a seat, with none.
+        [Fact]
+        public void APassengerWithoutASeatIsBookedWithNone()
+        {
+            string enq = Trip.Priced("NOSEAT", "IX IX IXAGENT 803 DEL COK 1");
+            Db.Execute("DELETE FROM FlightPaxSSR WHERE EnquiryNo = @p0 AND SSRCode = 'seat' AND Name = '12B'", enq);
+            Trip.Post("api/AirindiaExpress/BookingCommit?UID=IXAGENT&Provider=IX&sessionId=" + Trip.Session(enq, "IX"), "{\"EnquiryNo\":\"" + enq + "\"}");
+            Assert.Equal(new[] { "12A", "" }, Db.Query("SELECT Seatno FROM BookingDetailsSeats WHERE EnquiryNo = @p0 ORDER BY PaxKey", enq).Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
         [Fact]
         public void TheFixedDepartureCommitBooksTheAirIqFlight()
         {

@@ -621,6 +621,7 @@ namespace InsuranceDAL
                                 {
                                     var paxs = paxs1.Value;
                                     string paxkey = paxs.GetProperty("passengerKey").GetString();
+                                    Seatno = "";
                                     // Only the first seat's unitDesignator is kept; any further
                                     // seats are ignored.
                                     if(paxs.TryGetProperty("seats",out var seatsElement))
