@@ -42,7 +42,7 @@ namespace InsuranceDAL
                 list.CarrierCode = "SG";
                 list.FlightNumber = enq.FlightNo;
                 List<LegKey> ll = new List<LegKey>();
-
+                ll.Add(list);
                 grr.SegmentKeyList = ll;
                 request.SSRAvailabilityForBookingRequest = grr;
                 cmd.Dispose();
@@ -537,11 +537,12 @@ namespace InsuranceDAL
                     if (tSegmentSet.Tables[0].Rows.Count > 0)
                     {
                         // Infants are kept out of the passenger list and attached to other rows by
-                        // position. The i-th non-infant row gets the i-th infant row, but only if
-                        // its PaxType is ADT. With two adults and two infants, adult 0 carries
+                        // position. The i-th row whose PaxType is ADT gets the i-th infant row,
+                        // whatever other rows come before it. With two adults and two infants, adult 0 carries
                         // infant 0 and adult 1 carries infant 1.
                         System.Data.DataRow[] infants = tSegmentSet.Tables[0].Select("PaxType= 'INF'");
                         System.Data.DataRow[] Adults = tSegmentSet.Tables[0].Select("PaxType <> 'INF'");
+                        int adtIndex = 0;
                        
                         for(int i = 0;i< Adults.Length;i++)
                         {
@@ -566,10 +567,10 @@ namespace InsuranceDAL
                             {
                                 // Guards the index, so an adult with no infant at the same
                                 // position keeps Infant as null.
-                                if (infants.Length > i)
+                                if (infants.Length > adtIndex)
                                 {
 
-                                    DataRow row1 = infants[i];
+                                    DataRow row1 = infants[adtIndex++];
                                     pInfo.Infant = new InfantClass();
                                     pInfo.Infant.FirstName = Convert.ToString(row1["FirstName"]);
                                     pInfo.Infant.Title = Convert.ToString(row1["Title"]);
