@@ -140,6 +140,23 @@ namespace Insurance.Tests
                 Db.Query("SELECT s.Type FROM SessionMaster s WHERE s.EnquiryNo = @p0 ORDER BY s.Type", enq).Select().Select(r => (string)r["Type"]));
         }
 
+        // T01 on SpiceJet for a user whose markup is 2 % of the fare and 50, added to the fare, and whose commission rate is 0:
+        // each adult fare is the supplier's with that markup (its tax is 450 and a twentieth of the supplier's fare). The
+        // fixed agent's rules, also found for the user's login, give way to the user's own.
+        [Fact]
+        public void SpicejetFaresTakeTheUsersOwnMarkupOfTheFare()
+        {
+            Db.Execute("INSERT INTO UserProviders (UserId, ProviderUsername) VALUES ('agent.user@company.example', 0)");
+            Db.Execute("INSERT INTO UserAirlineCommission (UserId, airlinecode, trip, sc_type, sc_flat, markupaddin) VALUES ('agent.user@company.example', 'SG', 'D', 'Basic', 900, 'BASIC')");
+            string user = User("mk", SG);
+            Db.Execute("INSERT INTO UserAirlineCommission (UserId, airlinecode, trip, sc_type, sc_basic, sc_flat, markupaddin, commissiontype, basic) " +
+                "VALUES (@p0, 'SG', 'D', 'Basic', 2, 50, 'BASIC', 'Basic', 0)", user);
+            var fares = Db.Query("SELECT r.FarePrice, r.Tax FROM FlightEnquiryDetail f JOIN FlightEnquiryFare r ON r.FlightEnquiryDetailId = f.Id " +
+                "WHERE f.EnquiryNo = @p0 AND r.PaxType = 'ADT'", Search(Request(user, null, "1", "0", "SG"))).Select();
+            Assert.NotEmpty(fares);
+            Assert.All(fares, r => Assert.Equal(((decimal)r["Tax"] - 450) * 20 * 1.02m + 50, (decimal)r["FarePrice"]));
+        }
+
         [Theory]
         [InlineData("GetAvailableFlights", "0", "0", "No of Adults can not be zero")]
         [InlineData("GetAvailableFlights", "1", "2", "No of Infants can not be more than No of Adults.")]

@@ -25,7 +25,7 @@ namespace InsuranceDAL
         {
             #region Insert Flight Enquiry Header except Arrival Date Time and Departure Date Time
             // Fetch Agent Id
-            string strQry = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' ";
+            string strQry = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' order by case when uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID) then 0 else 1 end ";
 
             // ExecuteScalar returns null when no row matches, and Convert.ToString turns that into
             // an empty user id, which is then used to load the rules.
@@ -235,7 +235,7 @@ namespace InsuranceDAL
                                                             {
                                                                 commbasic = Convert.ToSingle(dr["sc_basic"]);
                                                                 commbasic = (bookingfare * commbasic) / 100;
-                                                                commbasic = commbasic + Convert.ToSingle(dr["sc_flat"]);
+                                                                perservicecharge = commbasic + Convert.ToSingle(dr["sc_flat"]);
 
                                                                 if (Convert.ToString(dr["markupaddin"]).ToUpper() == "BASIC")
                                                                     oFareDetail.FarePrice = Convert.ToString(Convert.ToSingle(oFareDetail.FarePrice) + perservicecharge);
@@ -253,11 +253,11 @@ namespace InsuranceDAL
                                                                 commYQ = Convert.ToSingle(dr["yq"]);
                                                                 if (commbasic == 0)
                                                                 {
-                                                                    commbasic = Convert.ToSingle(obj.Fares[oAvailableFare.FareIndex].ClassOfService + "_" + dr["basic"].ToString());
+                                                                    float.TryParse(obj.Fares[oAvailableFare.FareIndex].ClassOfService + "_" + dr["basic"].ToString(), out commbasic);
                                                                 }
                                                                 if (commYQ == 0)
                                                                 {
-                                                                    commYQ = Convert.ToSingle(obj.Fares[oAvailableFare.FareIndex].ClassOfService + "_" + dr["yq"].ToString());
+                                                                    float.TryParse(obj.Fares[oAvailableFare.FareIndex].ClassOfService + "_" + dr["yq"].ToString(), out commYQ);
                                                                 }
                                                                 // Both percentages apply to the same fare. For
                                                                 // example, fare 4170 with basic 1.5, yq 0.5 and
@@ -276,7 +276,7 @@ namespace InsuranceDAL
                                                                 commbasic = Convert.ToSingle(dr["basic"]);
                                                                 if (commbasic == 0)
                                                                 {
-                                                                    commbasic = Convert.ToSingle(obj.Fares[oAvailableFare.FareIndex].ClassOfService + "_" + dr["basic"].ToString());
+                                                                    float.TryParse(obj.Fares[oAvailableFare.FareIndex].ClassOfService + "_" + dr["basic"].ToString(), out commbasic);
                                                                 }
                                                                 commbasic = (bookingfare * commbasic) / 100;
                                                                 CommAmt = commbasic + Convert.ToSingle(dr["com_flat"]);
@@ -357,7 +357,6 @@ namespace InsuranceDAL
                                                             oFareDetail.ServiceCharge = "0";
                                                             oFareDetail.ServiceChargeGST = "0";
                                                             oFareDetail.TotalFare = "0";
-                                                            oFareDetail.PromoDiscount = "0";
                                                         }
                                                     }
                                                     // Total = fare + tax + service charge + its GST +
