@@ -22,12 +22,12 @@ namespace InsuranceDAL
                 if (string.IsNullOrEmpty(obj.Error))
                 {
                     //Get UserId against its UID
-                    string UsernameQry = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='default.user@mail.example' ";
+                    string UsernameQry = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='default.user@mail.example' order by case when uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID) then 0 else 1 end ";
                     DbCommand cmd1 = _policyDb.GetSqlStringCommand(UsernameQry);
                     _policyDb.AddInParameter(cmd1, "@UID", DbType.String, UID);
                     // The OR branch matches a fixed default user row, so the lookup can return an
-                    // ID even when UID has no credential. When both branches match, TOP 1 with no
-                    // ORDER BY leaves the choice of row to the server. If no row is found, the
+                    // ID even when UID has no credential. When both branches match, the ORDER BY
+                    // puts the UID's own row first. If no row is found, the
                     // null result becomes an empty string through Convert.ToString.
                     string userId = Convert.ToString(_policyDb.ExecuteScalar(cmd1));
 
@@ -348,11 +348,11 @@ namespace InsuranceDAL
                                                         comm_Amt = Convert.ToSingle(dsrow["yq"]);
                                                         if (total_basicvalue == 0)
                                                         {
-                                                            total_basicvalue = Convert.ToSingle(f.ClassOfService + "_" + dsrow["basic"].ToString());
+                                                            float.TryParse(f.ClassOfService + "_" + dsrow["basic"].ToString(), out total_basicvalue);
                                                         }
                                                         if (comm_Amt == 0)
                                                         {
-                                                            comm_Amt = Convert.ToSingle(f.ClassOfService + "_" + dsrow["yq"].ToString());
+                                                            float.TryParse(f.ClassOfService + "_" + dsrow["yq"].ToString(), out comm_Amt);
                                                         }
                                                         // Both percentages are applied to the same FarePrice
                                                         // amount, then the flat amount is added. Example:
@@ -371,7 +371,7 @@ namespace InsuranceDAL
                                                         total_basicvalue = Convert.ToSingle(dsrow["basic"]);
                                                         if (total_basicvalue == 0)
                                                         {
-                                                            total_basicvalue = Convert.ToSingle(f.ClassOfService + "_" + dsrow["basic"].ToString());
+                                                            float.TryParse(f.ClassOfService + "_" + dsrow["basic"].ToString(), out total_basicvalue);
                                                         }
                                                         total_basicvalue = totAmt1 * total_basicvalue / 100;
                                                         
