@@ -402,7 +402,7 @@ namespace InsuranceDAL
             {
                 InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertUpdatePassengersResponse");
             }
-            else if (!string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
+            else if (obj.BookingUpdateResponseData.Warning != null && !string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
             {
                 InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertUpdatePassengersResponse");
             }
@@ -416,17 +416,20 @@ namespace InsuranceDAL
                         _policyDb.AddInParameter(_policyDbCommand, "@EnquiryNo", DbType.String, obj.EnquiryNo);
                         _policyDb.AddInParameter(_policyDbCommand, "@RecordLocator", DbType.String, obj.BookingUpdateResponseData.Success.RecordLocator);
 
-                        // PNRAmount is not checked for null here as it is in InsertSellResponse. A
-                        // null PNRAmount throws, is logged, and nothing is stored.
-                        _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountAlternateCurrencyBalanceDue", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.AlternateCurrencyBalanceDue);
-                        _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountAlternateCurrencyCode", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.AlternateCurrencyCode);
-                        _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountAuthorizedBalanceDue", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.AuthorizedBalanceDue);
-                        _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountBalanceDue", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.BalanceDue);
-                        _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountPassiveSegmentCount", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.PassiveSegmentCount);
-                        _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountPointsBalanceDue", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.PointsBalanceDue);
-                        _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountSegmentCount", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.SegmentCount);
-                        _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountTotalCost", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.TotalCost);
-                        _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountTotalPointCost", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.TotalPointCost);
+                        // As in InsertSellResponse, without PNRAmount only the enquiry number and
+                        // record locator are passed to the procedure.
+                        if (obj.BookingUpdateResponseData.Success.PNRAmount != null)
+                        {
+                            _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountAlternateCurrencyBalanceDue", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.AlternateCurrencyBalanceDue);
+                            _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountAlternateCurrencyCode", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.AlternateCurrencyCode);
+                            _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountAuthorizedBalanceDue", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.AuthorizedBalanceDue);
+                            _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountBalanceDue", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.BalanceDue);
+                            _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountPassiveSegmentCount", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.PassiveSegmentCount);
+                            _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountPointsBalanceDue", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.PointsBalanceDue);
+                            _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountSegmentCount", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.SegmentCount);
+                            _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountTotalCost", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.TotalCost);
+                            _policyDb.AddInParameter(_policyDbCommand, "@PNRAmountTotalPointCost", DbType.String, obj.BookingUpdateResponseData.Success.PNRAmount.TotalPointCost);
+                        }
 
                         _policyDb.ExecuteNonQuery(_policyDbCommand);
                     }
