@@ -16,8 +16,8 @@ namespace InsuranceDAL
         /// <summary>
         /// Stores the sell response only when the airline returned neither an error nor a warning;
         /// either one is logged instead and nothing is written. The first two checks sit outside
-        /// the try, so BookingUpdateResponseData and its Warning must be non-null when Error is
-        /// empty.
+        /// the try, so BookingUpdateResponseData must be non-null when Error is empty; a null
+        /// Warning counts as no warning.
         /// </summary>
         public void InsertSellSSRResponse(SellResponse obj)
         {
@@ -25,7 +25,7 @@ namespace InsuranceDAL
             {
                 InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertSellSSRResponse");
             }
-            else if (!String.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
+            else if (obj.BookingUpdateResponseData.Warning != null && !String.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
             {
                 // Reached only when Error is empty, so a response carrying both is logged once,
                 // with the error text.
@@ -154,7 +154,7 @@ namespace InsuranceDAL
             // If no credential matches @UID, the fixed default user row still satisfies the OR, so
             // that id is used. If neither matches, ExecuteScalar returns null and UserId ends up
             // empty.
-            string query = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='default.agent@agencymail.example' ";
+            string query = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='default.agent@agencymail.example' order by case when userid='default.agent@agencymail.example' then 1 else 0 end ";
             DbCommand cmdgetuserId = _policyDb.GetSqlStringCommand(query);
             _policyDb.AddInParameter(cmdgetuserId, "@UID", DbType.String, UID);
             DataSet ds;
@@ -374,7 +374,7 @@ namespace InsuranceDAL
 
             // As above: the fixed default user is picked up when no credential matches, and a
             // failure here is not caught.
-            string query = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='default.agent@agencymail.example' ";
+            string query = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='default.agent@agencymail.example' order by case when userid='default.agent@agencymail.example' then 1 else 0 end ";
             DbCommand cmdgetuserId = _policyDb.GetSqlStringCommand(query);
             _policyDb.AddInParameter(cmdgetuserId, "@UID", DbType.String, UID);
             DataSet ds;
