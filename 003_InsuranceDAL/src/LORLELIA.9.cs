@@ -443,9 +443,9 @@ namespace InsuranceDAL
         {
             try
             {
-                // A null BookingUpdateResponseData or Warning throws here and ends in the outer
-                // catch, so nothing is stored.
-                if (!string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
+                // A null BookingUpdateResponseData throws here and ends in the outer catch, so
+                // nothing is stored. A null Warning counts as no warning.
+                if (obj.BookingUpdateResponseData.Warning != null && !string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
                 {
                     InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertAssignSeatsResponse");
                 }
