@@ -404,7 +404,7 @@ namespace InsuranceDAL
                                 "values(@Msgnum,@To,@CC,@BCC,@subject,@From,@htmlbody,@Maildate,@Createdon,@IsActive)";
                
 
-                string connectionString = "Data Source=203.0.113.10,9042;Initial Catalog=TravelsAPI;user id=sa;password=YOUR_DB_PASSWORD";
+                string connectionString = _policyDb.ConnectionString;
 
                 using (SqlConnection connection = new SqlConnection(connectionString))
                 {
@@ -434,9 +434,9 @@ namespace InsuranceDAL
             }
             catch(Exception ex)
             {
-                // Insert failures are dropped here and never reach InsertErrorLogs, so the caller
-                // gets no signal.
+                // Insert failures are reported through InsertErrorLogs and are not rethrown.
                 string errorMessage = ex.Message;
+                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "InsertEmails");
             }
            
         }
@@ -454,7 +454,7 @@ namespace InsuranceDAL
                                 "values(@Msgnum,@Filename,@ContentType,@OriginalFilename,@FileSize,@FilePath,@CreatedOn,@IsActive)";
 
 
-                string connectionString = "Data Source=203.0.113.10,9042;Initial Catalog=TravelsAPI;user id=sa;password=YOUR_DB_PASSWORD";
+                string connectionString = _policyDb.ConnectionString;
 
                 using (SqlConnection connection = new SqlConnection(connectionString))
                 {
@@ -481,8 +481,9 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                // Failures are dropped without logging, as in InsertEmails.
+                // Failures are reported through InsertErrorLogs, as in InsertEmails.
                 string errorMessage = ex.Message;
+                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "InsertEmailsFiles");
             }
 
 

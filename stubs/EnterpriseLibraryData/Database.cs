@@ -35,6 +35,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             this.connectionString = new MySqlConnectionStringBuilder(connectionString) { AllowUserVariables = true }.ConnectionString;
         }
 
+        public string ConnectionString { get { return connectionString; } }
+
         public DbCommand GetStoredProcCommand(string name)
         {
             return new Command { CommandType = CommandType.StoredProcedure, CommandText = name };
