@@ -150,7 +150,7 @@ namespace InsuranceDAL
         /// </summary>
         public void InsertFlightEnquiryDetails(MystiflyDataContract.MystiflyEnquiryResponse obj, string SessionId, string UID)
         {
-            string sql = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' ";
+            string sql = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' order by case when uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID) then 0 else 1 end ";
             DbCommand _cmdnn = _policyDb.GetSqlStringCommand(sql);
             _policyDb.AddInParameter(_cmdnn, "@UID", System.Data.DbType.String, UID);
             String Provider = "";
@@ -415,7 +415,7 @@ namespace InsuranceDAL
                                                                     {
                                                                         SlabBasic = Convert.ToSingle(dr_stat["sc_basic"]);
                                                                         SlabBasic = (BaseFare * SlabBasic) / 100;
-                                                                        SlabBasic = SlabBasic + Convert.ToSingle(dr_stat["sc_flat"]);
+                                                                        ServiceCharge = SlabBasic + Convert.ToSingle(dr_stat["sc_flat"]);
                                                                         if (Convert.ToString(dr_stat["markupaddin"]).ToUpper() == "BASIC")
                                                                             oFareDetail.FarePrice = Convert.ToString(Convert.ToSingle(oFareDetail.FarePrice) + ServiceCharge);
                                                                         else if (Convert.ToString(dr_stat["markupaddin"]).ToUpper() == "TAX")
@@ -684,7 +684,7 @@ namespace InsuranceDAL
 
         public void SaveItinerary(string EnquiryNo, string UID, MystiflyDataContract.MystiflyItineraryResponse Response)
         {
-            string sql = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' ";
+            string sql = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' order by case when uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID) then 0 else 1 end ";
             DbCommand _cmdnn = _policyDb.GetSqlStringCommand(sql);
             _policyDb.AddInParameter(_cmdnn, "@UID", System.Data.DbType.String, UID);
             String Loginid = Convert.ToString(_policyDb.ExecuteScalar(_cmdnn));
