@@ -21,9 +21,9 @@ namespace InsuranceDAL
             try
             {
                 // The OR also matches the default user row, so a value comes back even when UID
-                // has no credential mapping. TOP 1 without ORDER BY gives no fixed choice between
-                // several matches.
-                string query = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='default.user@travel.example' ";
+                // has no credential mapping. The ORDER BY puts the default user last, so the
+                // UID's own row comes first when both match.
+                string query = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='default.user@travel.example' order by case when userid='default.user@travel.example' then 1 else 0 end ";
                 DbCommand Getcmd = this._policyDb.GetSqlStringCommand(query);
                 this._policyDb.AddInParameter(Getcmd, "@UID", DbType.String, UID);
                 string Provider = "AirIQ";
