@@ -225,14 +225,14 @@ namespace InsuranceDAL
         /// </summary>
         public void InsertBookingCommitResponse(BookingCommitResponse obj, string UID)
         {
-            // These checks run before the try, so a null BookingUpdateResponseData or Warning
-            // throws to the caller instead of being logged.
+            // These checks run before the try, so a null BookingUpdateResponseData throws to the
+            // caller instead of being logged. A null Warning counts as no warning.
             if (!string.IsNullOrEmpty(obj.Error))
             {
                 InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertBookingCommitResponse");
                 return;
             }
-            else if (!string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
+            else if (obj.BookingUpdateResponseData.Warning != null && !string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
             {
                 InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertBookingCommitResponse");
                 return;
