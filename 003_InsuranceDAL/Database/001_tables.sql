@@ -35,7 +35,7 @@ CREATE TABLE GroupBooking (
   Email VARCHAR(200)
 );
 
--- LORLELIA.GetCancellation (given SQL)
+-- QuoteDAO.GetCancellation (given SQL)
 CREATE TABLE Cancellation (
   Sector VARCHAR(20),
   IsDomestic TINYINT(1),
@@ -46,7 +46,7 @@ CREATE TABLE Cancellation (
   Description VARCHAR(500)
 );
 
--- LORLELIA.GetBaggage (given SQL)
+-- QuoteDAO.GetBaggage (given SQL)
 CREATE TABLE Baggage (
   Sector VARCHAR(20),
   IsDomestic TINYINT(1),
@@ -56,7 +56,7 @@ CREATE TABLE Baggage (
   status TINYINT(1)
 );
 
--- LORLELIA.ProductClasses (given SQL), GetHomePageData
+-- QuoteDAO.ProductClasses (given SQL), GetHomePageData
 CREATE TABLE ProductClass (
   Id INT AUTO_INCREMENT PRIMARY KEY,
   Name VARCHAR(100),
@@ -64,7 +64,7 @@ CREATE TABLE ProductClass (
   AirlineCode VARCHAR(10)
 );
 
--- LORLELIA.SSRTypes(AirlineCode, Provider) (given SQL); Type is the SSR group ('Meals', 'Baggage', 'Seats', ...), Code an SSR code
+-- QuoteDAO.SSRTypes(AirlineCode, Provider) (given SQL); Type is the SSR group ('Meals', 'Baggage', 'Seats', ...), Code an SSR code
 CREATE TABLE SSRTypes (
   Type VARCHAR(50),
   Code VARCHAR(20),

@@ -1,4 +1,4 @@
--- Supplier sessions (DbConn): written by LORLELIA.SaveSession, read by GetSessionId, GetCancelSessionId and
+-- Supplier sessions (DbConn): written by QuoteDAO.SaveSession, read by GetSessionId, GetCancelSessionId and
 -- MystiflyDAO.GetSession. Type is the supplier: SG, IN, IX, AirIQ, MYSTIFLY.
 
 -- Signature first: MystiflyDAO.GetSession reads the first column of `select top 1 *`.

@@ -319,7 +319,7 @@ CREATE TABLE FilterType (
   Searchboxtype VARCHAR(50)
 );
 
--- LORLELIA.GetAirlineCoupons (given SQL: select * ... where IsActive='1')
+-- QuoteDAO.GetAirlineCoupons (given SQL: select * ... where IsActive='1')
 CREATE TABLE AirlineCoupon (
   Id INT AUTO_INCREMENT PRIMARY KEY,
   AirlineCode VARCHAR(10),

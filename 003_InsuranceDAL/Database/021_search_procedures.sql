@@ -139,7 +139,7 @@ BEGIN
 END//
 
 -- One leg with its FareDetail rows (@XMLFareDetail) and Travelport penalties (@XMLPenalty). The parameters are the union of
--- the LORLELIA, Akasa, Mystifly and Travelport callers; what a caller does not send is NULL.
+-- the QuoteDAO, Akasa, Mystifly and Travelport callers; what a caller does not send is NULL.
 CREATE PROCEDURE pInsertFlightEnquiryDetails(IN JourneyNo INT, IN ProviderUsername VARCHAR(100), IN XMLFareDetail LONGTEXT,
   IN EnquiryNo VARCHAR(50), IN OldEnquiryNo VARCHAR(50), IN OrgDestFrom VARCHAR(10), IN OrgDestTo VARCHAR(10),
   IN DepartureLocation VARCHAR(10), IN ArrivalLocation VARCHAR(10), IN DepartureCityName VARCHAR(100), IN DepAirportCode VARCHAR(10),

@@ -159,7 +159,7 @@ BEGIN
   END WHILE;
 END//
 
--- SG / 6E price reply (LORLELIA.InsertItineraryPriceResponse): kept are the pax fares' charges and the passengers (their
+-- SG / 6E price reply (QuoteDAO.InsertItineraryPriceResponse): kept are the pax fares' charges and the passengers (their
 -- PassengerNumber as key, their type from the PassengerTypeInfo list, in the same order); the other header fields and
 -- lists the DAL sends are not read.
 CREATE PROCEDURE pInsertItineraryPriceResponse(IN EnquiryNo VARCHAR(50), IN XMLBookingServiceCharge LONGTEXT,

@@ -214,7 +214,7 @@ BEGIN
   VALUES (EnquiryNo, AirPricingInfoId, FareRuleKeyValue, FareInfoXML);
 END//
 
--- A stored enquiry's legs (LocalAPIRequest columns) and their lists, as LORLELIA/AkasaDAO.GetMulticityEnquiryRequest read
+-- A stored enquiry's legs (LocalAPIRequest columns) and their lists, as QuoteDAO/AkasaDAO.GetMulticityEnquiryRequest read
 -- them for the suppliers' multicity searches.
 CREATE PROCEDURE pGetEnquiryRequestDetails(IN EnquiryNo VARCHAR(50))
 BEGIN

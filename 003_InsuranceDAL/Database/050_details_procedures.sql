@@ -82,7 +82,7 @@ END//
 CREATE FUNCTION fSeatXml(doc LONGTEXT, c VARCHAR(10), j INT, name VARCHAR(200)) RETURNS TEXT DETERMINISTIC
   RETURN ExtractValue(doc, CONCAT('/*/*[CompartmentInfoId="', c, '"][', j, ']/', name))//
 
--- SG/6E (LORLELIA.InsertSeatAvailabilityResponse): the map of the response's leg, a compartment per equipment entry (its
+-- SG/6E (QuoteDAO.InsertSeatAvailabilityResponse): the map of the response's leg, a compartment per equipment entry (its
 -- deck), its seats with their properties, and the seat groups' fees (the sum of each fee's charges). Legs, equipment,
 -- compartments and seats are read from @XMlLegs, @XMLInfos, @XMLCInfos and @XMLSeatInfo, fees from @XMLFees and
 -- @XMLCharges; the other lists are not kept.

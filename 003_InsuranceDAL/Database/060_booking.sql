@@ -290,7 +290,7 @@ BEGIN
   CALL pGetRecordLocator(EnquiryNo);
 END//
 
--- The supplier's PNR (LORLELIA sends the amounts too; they are kept with the booking's segments).
+-- The supplier's PNR (QuoteDAO sends the amounts too; they are kept with the booking's segments).
 CREATE PROCEDURE pInsertBookingCommitResponse(IN EnquiryNo VARCHAR(50), IN RecordLocator VARCHAR(20),
   IN PNRAmountAlternateCurrencyBalanceDue VARCHAR(20), IN PNRAmountAlternateCurrencyCode VARCHAR(10),
   IN PNRAmountAuthorizedBalanceDue VARCHAR(20), IN PNRAmountBalanceDue VARCHAR(20), IN PNRAmountPassiveSegmentCount VARCHAR(10),

@@ -677,7 +677,7 @@ namespace InsuranceDAL
             {
                 // The request is still returned after a failure, possibly without FareSourceCode
                 // or ConversationId.
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message, _request.EnquiryNo, "InsertItineraryPriceRequestJ");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message, _request.EnquiryNo, "InsertItineraryPriceRequestJ");
             }
             return _request;
         }

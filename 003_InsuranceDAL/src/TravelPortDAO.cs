@@ -91,7 +91,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "GetMultiFareStatus");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "GetMultiFareStatus");
                 mlist = false;
             }
             return mlist;

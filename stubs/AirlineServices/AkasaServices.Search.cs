@@ -76,7 +76,7 @@ namespace AirlineServices
             }
             string json = new JObject { ["data"] = new JObject { ["results"] = new JArray(new JObject { ["trips"] = trips }), ["faresAvailable"] = faresAvailable } }.ToString(Formatting.Indented);
             new AkasaDAO().SaveFlightEnquiry(q.EnquiryNo, json, session, UID);
-            new LORLELIA().UpdateAirlineRetryHits(q.EnquiryNo, carrier, UID);
+            new QuoteDAO().UpdateAirlineRetryHits(q.EnquiryNo, carrier, UID);
         }
     }
 }

@@ -116,7 +116,7 @@ namespace AirlineServices
                 EnquiryNo = enquiryNo,
                 SSRAvailabilityForBookingResponse = new SSRAvailabilityForBookingResponse { SSRSegmentList = segments, OtherServiceInfoList = new List<OtherServiceInformation>() },
             };
-            new LORLELIA().InsertSSRAvailabilityResponse(response);
+            new QuoteDAO().InsertSSRAvailabilityResponse(response);
             return response;
         }
 
@@ -158,7 +158,7 @@ namespace AirlineServices
                 },
                 AssignedSeatInfo = new AssignedSeatInfo { JourneyList = new List<AssignedSeatJourney> { new AssignedSeatJourney { Segments = segments } } },
             };
-            new LORLELIA().InsertAssignSeatsResponse(response);
+            new QuoteDAO().InsertAssignSeatsResponse(response);
             return response;
         }
 

@@ -22,7 +22,7 @@ namespace AirlineServices
                         infant_price = fares.Where(p => p.Item1 == "INF").Select(p => p.Item2.ToString()).FirstOrDefault() ?? "0" };
                 }).ToList() };
             new FixedDepartureDAO().SaveFlightEnquiry(allinfo.EnquiryNo, response, Program.Session("AirIQ", allinfo.EnquiryNo, UID), UID);
-            new LORLELIA().UpdateAirlineRetryHits(allinfo.EnquiryNo, "AirIQ", UID);
+            new QuoteDAO().UpdateAirlineRetryHits(allinfo.EnquiryNo, "AirIQ", UID);
         }
     }
 }

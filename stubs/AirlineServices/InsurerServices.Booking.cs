@@ -1,6 +1,6 @@
 // The SpiceJet and IndiGo booking operations. The passenger, SSR, seat and contact steps answer the booking's amounts; a
 // payment is held by the session until the commit; the commit books under a PNR derived from the enquiry and records
-// the booking as the service does (LORLELIA.InsertBookingCommitResponse, SavePNR_IDG_SG), once: a later commit (a
+// the booking as the service does (QuoteDAO.InsertBookingCommitResponse, SavePNR_IDG_SG), once: a later commit (a
 // cancel's settlement) books nothing again; GetBooking answers the stored booking, Cancelled once all its legs are, and
 // loads it into the session. Booking() builds a supplier's booking from the stored passengers, the priced segments and
 // their charges, and the passengers' seats, SSRs and baggage; the Air India Express, Akasa and fixed-departure commits
@@ -51,7 +51,7 @@ namespace AirlineServices
             var response = new BookingCommitResponse { EnquiryNo = allinfo.EnquiryNo, BookingUpdateResponseData = Answer(booking) };
             if (Booked(allinfo.EnquiryNo, booking.RecordLocator))
                 return response;
-            var dao = new LORLELIA();
+            var dao = new QuoteDAO();
             dao.InsertBookingCommitResponse(response, UID);
             dao.SavePNR_IDG_SG(booking, allinfo.EnquiryNo, UID, type, booking.RecordLocator);
             return response;
@@ -130,7 +130,7 @@ namespace AirlineServices
                 BookingComments = new List<BookingComment>(), BookingContacts = new List<BookingContact>(), Payments = new List<Payment>()
             };
             double total = 0;
-            foreach (ItineraryPriceSellKey key in new LORLELIA().GetPriceEnquiryDetails(EnquiryNo).SellKeys.Where(k => k.Provider.ToUpper().EndsWith(provider)))
+            foreach (ItineraryPriceSellKey key in new QuoteDAO().GetPriceEnquiryDetails(EnquiryNo).SellKeys.Where(k => k.Provider.ToUpper().EndsWith(provider)))
             {
                 DataTable legs = Program.Query("SELECT f.DepartureLocation, f.ArrivalLocation, f.DepFullDT, f.ArrFullDT, f.FlightIdentification, f.AirLineCode, f.EQ, f.DepartureTerminal, f.ArrivalTerminal, f.ORGNJourneyKey FROM FlightEnquiryDetail f WHERE f.EnquiryNo = @p0 AND f.ORGNLFlightKey = @p1 GROUP BY f.FlightIdentification, f.DepFullDT ORDER BY MIN(f.Id)", EnquiryNo, key.ORGNLFlightKey);
                 DataTable fare = Program.Query("SELECT fr.ClassOfService, fr.FareBasisCode, fr.ProductClass FROM FlightEnquiryFare fr WHERE fr.EnquiryNo = @p0 AND fr.ORGNLFareKey = @p1 LIMIT 1", EnquiryNo, key.ORGNLFareKey);

@@ -1,8 +1,8 @@
 // SpiceJet / IndiGo cancel and refund; Refund() serves Air India Express and Akasa too. A cancelled journey of a booked PNR
 // (BookedFlight) is refunded its share of the booking amount (BookingDetails.BookingAmount, shared by the fare charges
 // recorded for its legs' sectors in BookingDetailsFare, evenly without them) less a cancellation fee of 10 %; its legs are
-// recorded cancelled (LORLELIA.InsertBookingDetails, status Cancelled), so a journey is refunded once. SG / IN record the
-// refund as the balance due after the cancel through LORLELIA.InsertCancelResponse, which answers it with the agent's
+// recorded cancelled (QuoteDAO.InsertBookingDetails, status Cancelled), so a journey is refunded once. SG / IN record the
+// refund as the balance due after the cancel through QuoteDAO.InsertCancelResponse, which answers it with the agent's
 // commission. CancelAll cancels the booking loaded into the session (GetBooking), else the one booked by the login.
 using System;
 using System.Collections.Concurrent;
@@ -36,7 +36,7 @@ namespace AirlineServices
         public AirIndiaEx.UIRefundResponse CancelAll(string EnquiryNo, string SessionId, string ServiceCode, string UID) =>
             Answer(EnquiryNo, Refund(EnquiryNo, loaded.TryGetValue(SessionId ?? "", out string pnr) ? pnr : UID, null));
 
-        static AirIndiaEx.UIRefundResponse Answer(string EnquiryNo, Refunded r) => new LORLELIA().InsertCancelResponse(new CancelResponse
+        static AirIndiaEx.UIRefundResponse Answer(string EnquiryNo, Refunded r) => new QuoteDAO().InsertCancelResponse(new CancelResponse
         {
             EnquiryNo = EnquiryNo,
             BookingUpdateResponseData = new BookingUpdateResponseData
@@ -62,7 +62,7 @@ namespace AirlineServices
             List<DataRow> cancelled = journeys.Where(j => (keys == null || keys.Contains((string)j["ORGNJourneyKey"])) && Convert.ToInt32(j["Cancelled"]) == 0).ToList();
             foreach (DataRow j in cancelled)
                 foreach (string flight in j["Flights"].ToString().Split(','))
-                    new LORLELIA().InsertBookingDetails(EnquiryNo, j["AirLineCode"] as string, j["Sector"] as string, (string)j["RecordLocator"], (string)j["UID"], null, null, null,
+                    new QuoteDAO().InsertBookingDetails(EnquiryNo, j["AirLineCode"] as string, j["Sector"] as string, (string)j["RecordLocator"], (string)j["UID"], null, null, null,
                         null, null, null, null, null, null, null, null, null, flight, null, false, false, false, false, false, false, null, null, null, false,
                         (string)j["ORGNJourneyKey"], "Cancelled", null, null, "INR", null, null, false, null, null, null, null, false, null, null, null, null, null,
                         null, null, null, null, null, false, null, null, null, "Cancelled", null, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));

@@ -26,7 +26,7 @@ namespace AirlineServices
                     Success = new Success { RecordLocator = "", PNRAmount = new PNRAmount { TotalCost = total, BalanceDue = total, SegmentCount = allinfo.SellKeys?.Count ?? 0 } },
                 },
             };
-            new LORLELIA().InsertSellResponse(response);
+            new QuoteDAO().InsertSellResponse(response);
             return response;
         }
 
@@ -81,7 +81,7 @@ namespace AirlineServices
                         NumericPropertyTypeCodes = new List<string>(), SSRCodes = new List<string>(), Timestamp = DateTime.Now,
                     },
                 };
-                new LORLELIA().InsertSeatAvailabilityResponse(new GetSeatAvailabilityResponse { EnquiryNo = request.EnquiryNo, SeatAvailabilityResponse = last });
+                new QuoteDAO().InsertSeatAvailabilityResponse(new GetSeatAvailabilityResponse { EnquiryNo = request.EnquiryNo, SeatAvailabilityResponse = last });
             }
             return last;
         }

@@ -1,6 +1,6 @@
 // SpiceJet / IndiGo pricing: the sell keys are priced from the stored fares (Pricing.Price) and the priced booking
 // (journeys, segments, fares with a FarePrice and a TAX charge per passenger fare, passengers numbered from 0, infants
-// not seated) is recorded through LORLELIA.InsertItineraryPriceResponse; the answer lists each segment's fares.
+// not seated) is recorded through QuoteDAO.InsertItineraryPriceResponse; the answer lists each segment's fares.
 using System.Collections.Generic;
 using System.Linq;
 using InsuranceDAL;
@@ -58,7 +58,7 @@ namespace AirlineServices
                     }).ToList()
                 }).ToList()
             };
-            new LORLELIA().InsertItineraryPriceResponse(new PriceItineraryResponse { EnquiryNo = allinfo.EnquiryNo, Booking = booking, Error = error }, allinfo.UID);
+            new QuoteDAO().InsertItineraryPriceResponse(new PriceItineraryResponse { EnquiryNo = allinfo.EnquiryNo, Booking = booking, Error = error }, allinfo.UID);
             return new PriceResponse
             {
                 EnquiryNo = allinfo.EnquiryNo,

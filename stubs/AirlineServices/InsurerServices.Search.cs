@@ -1,5 +1,5 @@
 // The SpiceJet and IndiGo searches (T01, T02, T06): the flights of the asked legs, recorded with
-// LORLELIA.InsertFlightEnquiryDetails under the session they were searched with, then the end of the search.
+// QuoteDAO.InsertFlightEnquiryDetails under the session they were searched with, then the end of the search.
 using System.Collections.Generic;
 using System.Linq;
 using InsuranceDataContract;
@@ -16,7 +16,7 @@ namespace AirlineServices
         // Multicity: the legs as stored for the enquiry; each carrier searched where a leg asks for it (or for all).
         public void GetMulticityAvailableFlights(string EnquiryNo)
         {
-            ArrayOfLocalAPIRequest enquiry = new LORLELIA().GetMulticityEnquiryRequest(EnquiryNo);
+            ArrayOfLocalAPIRequest enquiry = new QuoteDAO().GetMulticityEnquiryRequest(EnquiryNo);
             foreach (string carrier in new[] { "SG", "6E" })
             {
                 var asked = enquiry.requests.Where(r => r.CarrierCodes.Any(c => c == carrier || c.ToUpper() == "ALL")).ToList();
@@ -54,7 +54,7 @@ namespace AirlineServices
                 }
                 response.Schedules.ArrayOfJourneyDateMarketVer2.Add(market);
             }
-            var dao = new LORLELIA();
+            var dao = new QuoteDAO();
             dao.InsertFlightEnquiryDetails(response, session, UID);
             dao.UpdateAirlineRetryHits(q.EnquiryNo, carrier, UID);
         }

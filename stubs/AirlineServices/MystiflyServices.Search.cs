@@ -36,7 +36,7 @@ namespace AirlineServices
             }
             new MystiflyDAO().InsertFlightEnquiryDetails(new MystiflyEnquiryResponse { EnquiryNo = q.EnquiryNo, OldEnquiryNo = q.OldEnquiryNo, OrgDestFrom = leg[0],
                 OrgDestTo = leg[1], Data = data }, sessionId, UID);
-            new LORLELIA().UpdateAirlineRetryHits(q.EnquiryNo, "Mystifly", way == 0 ? UID : UID + "_RET");
+            new QuoteDAO().UpdateAirlineRetryHits(q.EnquiryNo, "Mystifly", way == 0 ? UID : UID + "_RET");
         }
     }
 }

@@ -83,7 +83,7 @@ namespace AirlineServices
         public static string Session(string type, string EnquiryNo, string UID)
         {
             string signature = type + "-" + Hash(type + "|" + EnquiryNo + "|" + UID);
-            new LORLELIA().SaveSession(signature, EnquiryNo, type, UID, 20);
+            new QuoteDAO().SaveSession(signature, EnquiryNo, type, UID, 20);
             return signature;
         }
     }

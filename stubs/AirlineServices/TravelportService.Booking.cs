@@ -1,7 +1,7 @@
 // The Travelport booking: AirCreateBooking (T43/T44) books the reservation that TravelPortDAO.GetAirReservation builds from
 // the enquiry's last price and its passengers, AirBook (A08/T18) the segments and names sent, each under a record locator
 // derived from them; a reservation whose segments are no flights of the enquiry is refused. The booking is recorded as
-// the other suppliers' bookings are (LORLELIA.InsertBookingCommitResponse, InsertBookingDetails a segment,
+// the other suppliers' bookings are (QuoteDAO.InsertBookingCommitResponse, InsertBookingDetails a segment,
 // InsertBookingDetailsPax a traveller, whose key is the locator and the traveller's number), under the login that
 // searched the flights. GetBooking (A09/T19) retrieves a recorded booking: its segments and travellers.
 using System;
@@ -59,7 +59,7 @@ namespace AirlineServices
         // Records the booking of those segments; travellers: title, first and last name, type.
         static string Book(string EnquiryNo, string pnr, string priceKey, string totalPrice, List<string[]> segs, IEnumerable<string[]> travellers)
         {
-            var dao = new LORLELIA();
+            var dao = new QuoteDAO();
             string uid = Convert.ToString(Program.Query("SELECT MIN(f.ProviderUsername) FROM FlightEnquiryDetail f WHERE f.EnquiryNo = @p0 AND f.Provider = 'TP' " +
                 "AND f.FlightIdentification = @p1 AND f.DepartureLocation = @p2", EnquiryNo, segs[0][1].Trim(), segs[0][2]).Rows[0][0]), total = Amount(totalPrice).ToString();
             dao.InsertBookingCommitResponse(new BookingCommitResponse

@@ -40,7 +40,7 @@ namespace AirlineServices
         public void LowFareShop(LocalAPIRequest enq, string UID, bool solutionResult)
         {
             new TravelPortDAO().SaveLowFareDetailsNew(LowFare(enq.EnquiryNo, Legs(enq), enq.CarrierCodes, enq), UID, enq.EnquiryNo);
-            new LORLELIA().UpdateAirlineRetryHits(enq.EnquiryNo, "TP", UID);
+            new QuoteDAO().UpdateAirlineRetryHits(enq.EnquiryNo, "TP", UID);
         }
         public System.IAsyncResult BeginLowFareShop(LocalAPIRequest enq, string UID, bool solutionResult, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public void EndLowFareShop(System.IAsyncResult result) => throw new NotSupportedException();
@@ -48,7 +48,7 @@ namespace AirlineServices
         // Each leg of the stored multicity enquiry is a group of its own.
         public void LowFareShopMulticity(string EnquiryNo, bool solutionResult)
         {
-            ArrayOfLocalAPIRequest all = new LORLELIA().GetMulticityEnquiryRequest(EnquiryNo);
+            ArrayOfLocalAPIRequest all = new QuoteDAO().GetMulticityEnquiryRequest(EnquiryNo);
             List<string[]> legs = all.requests.Select(r => new[] { r.DepartureStation, r.ArrivalStation, r.BeginDate }).ToList();
             new TravelPortDAO().SaveLowFareDetailsNew(LowFare(EnquiryNo, legs, all.requests[0].CarrierCodes, all.requests[0]), all.requests[0].UserId, EnquiryNo);
         }

@@ -45,7 +45,7 @@ namespace Insurance.Controller
                 // Without an EndDate only the onward search runs.
                 if (!string.IsNullOrEmpty(enq.EndDate))
                 {
-                    LORLELIA objQuery = new LORLELIA();
+                    QuoteDAO objQuery = new QuoteDAO();
                     mystiflyservice.BeginGetReturnAvailableFlights(enq, user, UID, sessionid, ar => Task.Run(() =>
                     {
                         try { mystiflyservice.EndGetReturnAvailableFlights(ar); }

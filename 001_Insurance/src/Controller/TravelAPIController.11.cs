@@ -61,7 +61,7 @@ namespace Insurance.Controller
         public ResultClass PaymentNoSSR(PaymentRequest enq)
         {
             AkasaDAO akasaDAO = new AkasaDAO();
-            LORLELIA quoteDAO = new LORLELIA();
+            QuoteDAO quoteDAO = new QuoteDAO();
             PaymentDAO paymentDAO = new PaymentDAO();
             TransactionClass trans = paymentDAO.GetEnquiryDetails(enq.EnquiryNo);
             ResultClass res = new ResultClass();
@@ -200,7 +200,7 @@ namespace Insurance.Controller
         {
             InsurerServicesClient client = new InsurerServicesClient();
             AkasaDAO akasaDAO = new AkasaDAO();
-            LORLELIA quoteDAO = new LORLELIA();
+            QuoteDAO quoteDAO = new QuoteDAO();
             PaymentDAO paymentDAO = new PaymentDAO();
             TransactionClass trans = paymentDAO.GetEnquiryDetails(enq.EnquiryNo);
             ResultClass res = new ResultClass();

@@ -14,9 +14,9 @@ namespace Insurance.Controller
     {
 
         /// <summary>
-        /// Web API creates a new controller per request, so each request gets a fresh LORLELIA.
+        /// Web API creates a new controller per request, so each request gets a fresh QuoteDAO.
         /// </summary>
-        LORLELIA quoteDAO = new LORLELIA();
+        QuoteDAO quoteDAO = new QuoteDAO();
 
         public TravelAPIController()
         {

@@ -19,13 +19,13 @@ namespace Insurance.Controller
             TravelportServiceClient travelService = new TravelportServiceClient();
             Insurance.Reference.Spicejet.InsurerServicesClient spiceService = new InsurerServicesClient();
             AkasaDAO akasaDAO = new AkasaDAO();
-            LORLELIA lorleLia = new LORLELIA();
+            QuoteDAO quoteDAO = new QuoteDAO();
             PaymentDAO paymentDAO = new PaymentDAO();
             TransactionClass transactionClass = paymentDAO.GetEnquiryDetails(enq.EnquiryNo);
             ResultClass obj = new ResultClass();
             if (transactionClass.PaymentStatus.ToLower() == "success")
             {
-                LocalItineraryPriceRequest localItineraryPriceRequest = lorleLia.GetPriceEnquiryDetails(enq.EnquiryNo);
+                LocalItineraryPriceRequest localItineraryPriceRequest = quoteDAO.GetPriceEnquiryDetails(enq.EnquiryNo);
                 int SG = 0;
                 int IX = 0;
                 int spice = 0;
@@ -138,7 +138,7 @@ namespace Insurance.Controller
                         if (indigo == 0)
                         {
                             string TotalCost = "0";
-                            LocalUpdatePassengerClass localUpdatePassengerClass = lorleLia.GetLocalUpdatePassengerClass(enq.EnquiryNo);
+                            LocalUpdatePassengerClass localUpdatePassengerClass = quoteDAO.GetLocalUpdatePassengerClass(enq.EnquiryNo);
                             localUpdatePassengerClass.ServiceCode = "IN";
                             obj = UpdatePassengers(localUpdatePassengerClass, sell.UID, sell.sessionId, sell.Provider);
                             TotalCost = Convert.ToString(obj.TotalCost);
@@ -208,7 +208,7 @@ namespace Insurance.Controller
                             localPaymentRequest.SessionId = sell.sessionId;
                             AddPaymentToBookingResponse addPaymentToBookingResponse = AddPaymentRequest(localPaymentRequest);
                             LocalBookingCommitRequest localBookingCommitRequest = new LocalBookingCommitRequest();
-                            localBookingCommitRequest = lorleLia.GetLocalBookingCommitRequest(enq.EnquiryNo);
+                            localBookingCommitRequest = quoteDAO.GetLocalBookingCommitRequest(enq.EnquiryNo);
                             localBookingCommitRequest.UID = sell.UID;
                             localBookingCommitRequest.ServiceCode = "IN";
                             localBookingCommitRequest.SessionId = sell.sessionId;
@@ -223,7 +223,7 @@ namespace Insurance.Controller
                         if (spice == 0)
                         {
                             string TotalCost = "0";
-                            LocalUpdatePassengerClass localUpdatePassengerClass = lorleLia.GetLocalUpdatePassengerClass(enq.EnquiryNo);
+                            LocalUpdatePassengerClass localUpdatePassengerClass = quoteDAO.GetLocalUpdatePassengerClass(enq.EnquiryNo);
                             localUpdatePassengerClass.ServiceCode = "SG";
                             obj = UpdatePassengers(localUpdatePassengerClass, sell.UID, sell.sessionId, sell.Provider);
                             TotalCost = Convert.ToString(obj.TotalCost);
@@ -293,7 +293,7 @@ namespace Insurance.Controller
                             localPaymentRequest.SessionId = sell.sessionId;
                             AddPaymentToBookingResponse addPaymentToBookingResponse = AddPaymentRequest(localPaymentRequest);
                             LocalBookingCommitRequest localBookingCommitRequest = new LocalBookingCommitRequest();
-                            localBookingCommitRequest = lorleLia.GetLocalBookingCommitRequest(enq.EnquiryNo);
+                            localBookingCommitRequest = quoteDAO.GetLocalBookingCommitRequest(enq.EnquiryNo);
                             localBookingCommitRequest.UID = sell.UID;
                             localBookingCommitRequest.ServiceCode = "SG";
                             localBookingCommitRequest.SessionId = sell.sessionId;

@@ -20,7 +20,7 @@ namespace Insurance.Controller
             TravelportServiceClient tpClient = new TravelportServiceClient();
             InsurerServicesClient isClient = new InsurerServicesClient();
             AkasaDAO akasaDAO = new AkasaDAO();
-            LORLELIA QuoteDAO = new LORLELIA();
+            QuoteDAO QuoteDAO = new QuoteDAO();
             PaymentDAO pDao = new PaymentDAO();
             TransactionClass tc = pDao.GetEnquiryDetails(EnquiryNo);
             ResultClass rs = new ResultClass();
@@ -282,7 +282,7 @@ namespace Insurance.Controller
             TravelportServiceClient tpClient = new TravelportServiceClient();
             InsurerServicesClient isClient = new InsurerServicesClient();
             AkasaDAO akasaDAO = new AkasaDAO();
-            LORLELIA QuoteDAO = new LORLELIA();
+            QuoteDAO QuoteDAO = new QuoteDAO();
             PaymentDAO pDao = new PaymentDAO();
             TransactionClass tc = new TransactionClass();
             tc = pDao.GetEnquiryDetails(enq.EnquiryNo);

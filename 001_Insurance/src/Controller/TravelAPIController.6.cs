@@ -1028,7 +1028,7 @@ namespace Insurance.Controller
             {
                 // The enquiry Id is written to the error log with the message, so a failed call
                 // can be traced to its enquiry. The caller only sees null.
-                quoteDAO.InsertErrorLogs(124, "LORLELIA.cs", "GetFlightsWithRT", ex.Message.ToString(), Id, "GetFlightEnquiryDetail");
+                quoteDAO.InsertErrorLogs(124, "QuoteDAO.cs", "GetFlightsWithRT", ex.Message.ToString(), Id, "GetFlightEnquiryDetail");
                 return null;
             }
         }

@@ -12,7 +12,7 @@ using System.IO;
 
 namespace InsuranceDAL
 {
-    public partial class LORLELIA : BaseDAO
+    public partial class QuoteDAO : BaseDAO
     {
         /// <summary>
         /// Persists one seat-availability response for an enquiry in a single stored-procedure
@@ -269,7 +269,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryDetails", ex.Message.ToString(), obj.EnquiryNo, "InsertSeatAvailabilityResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryDetails", ex.Message.ToString(), obj.EnquiryNo, "InsertSeatAvailabilityResponse");
             }
         }
         /// <summary>
@@ -290,7 +290,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetFlightsWithRT", ex.Message.ToString(), Enquiryno, "MinFlightFareArray");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetFlightsWithRT", ex.Message.ToString(), Enquiryno, "MinFlightFareArray");
             }
             return _dsItNoRecords;
 
@@ -345,7 +345,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), enq.EnquiryNo, "AssignSeatsRequest");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), enq.EnquiryNo, "AssignSeatsRequest");
             }
             return AssignS;
         }
@@ -411,7 +411,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), EnquiryNo, "AssignSeatsRequest");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), EnquiryNo, "AssignSeatsRequest");
             }
             return s;
         }
@@ -430,7 +430,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), EnquiryNo, "GetRecordLocator");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), EnquiryNo, "GetRecordLocator");
             }
             return result;
         }
@@ -447,7 +447,7 @@ namespace InsuranceDAL
                 // nothing is stored. A null Warning counts as no warning.
                 if (obj.BookingUpdateResponseData.Warning != null && !string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
                 {
-                    InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertAssignSeatsResponse");
+                    InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertAssignSeatsResponse");
                 }
                 else
                 {
@@ -572,13 +572,13 @@ namespace InsuranceDAL
                     }
                     catch (Exception ex)
                     {
-                        InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), obj.EnquiryNo, "InsertAssignSeatsResponse");
+                        InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), obj.EnquiryNo, "InsertAssignSeatsResponse");
                     }
                 }
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message, obj.EnquiryNo, "InsertAssignSeatsResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message, obj.EnquiryNo, "InsertAssignSeatsResponse");
             }
 
         }

@@ -14,7 +14,7 @@ using System.Globalization;
 
 namespace InsuranceDAL
 {
-    public partial class LORLELIA : BaseDAO
+    public partial class QuoteDAO : BaseDAO
     {
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace InsuranceDAL
             }
             catch (Exception e)
             {
-                base.InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", e.Message.ToString(), obj.EnquiryNo, "InsertFlightEnquiryDetails");
+                base.InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", e.Message.ToString(), obj.EnquiryNo, "InsertFlightEnquiryDetails");
             }
 
             i = 1;
@@ -556,7 +556,7 @@ namespace InsuranceDAL
             }
             catch (Exception e)
             {
-                base.InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", e.Message, obj.EnquiryNo, "InsertFlightEnquiryDetails");
+                base.InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", e.Message, obj.EnquiryNo, "InsertFlightEnquiryDetails");
             }
 
             #endregion
@@ -580,7 +580,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                base.InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message, EnquiryNo, "UpdateFlightJourneyFare");
+                base.InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message, EnquiryNo, "UpdateFlightJourneyFare");
                 DbCommand dbCommand = _policyDb.GetStoredProcCommand("pUpdateFlightJourneyFare");
                 dbCommand.CommandTimeout = 1000;
                 _policyDb.AddInParameter(dbCommand, "@EnquiryNo", DbType.String, EnquiryNo);
@@ -606,7 +606,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                base.InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message, EnquiryNo, "UpdateFlightJourneyDetails");
+                base.InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message, EnquiryNo, "UpdateFlightJourneyDetails");
             }
         }
 
@@ -627,7 +627,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                base.InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message, EnquiryNo, "ReuseSessionIndigoSpiceJet");
+                base.InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message, EnquiryNo, "ReuseSessionIndigoSpiceJet");
                 return new DataSet();
             }
 

@@ -8,7 +8,7 @@ namespace InsuranceDAL
 	/// Data access for insurance enquiries. It writes the parts of a retrieved booking into the
 	/// enquiry's detail tables through the Insert methods of this class.
 	/// </summary>
-	public partial class LORLELIA : BaseDAO
+	public partial class QuoteDAO : BaseDAO
 	{
 		#region "Public Methods"
 		/// <summary>

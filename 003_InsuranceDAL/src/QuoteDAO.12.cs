@@ -8,7 +8,7 @@ using System.Data.Common;
 
 namespace InsuranceDAL
 {
-    public partial class LORLELIA : BaseDAO
+    public partial class QuoteDAO : BaseDAO
     {
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace InsuranceDAL
             {
                 // EnquiryNo goes into the log so a failed insert can be traced back to its
                 // enquiry. The method then returns normally.
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), EnquiryNo, "InsertBookingDetailsAddons");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), EnquiryNo, "InsertBookingDetailsAddons");
                 dbcmd.Dispose();
             }
             finally
@@ -59,7 +59,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), EnquiryNo, "InsertBookingDetailsSeats");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), EnquiryNo, "InsertBookingDetailsSeats");
                 dbcmd.Dispose();
             }
             finally
@@ -96,7 +96,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), EnquiryNo, "insBookingDetailsfare");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), EnquiryNo, "insBookingDetailsfare");
                 dbcmd.Dispose();
             }
             finally
@@ -197,7 +197,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), EnquiryNo, "InsertBookingDetails");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), EnquiryNo, "InsertBookingDetails");
                 dbcmd.Dispose();
             }
             finally
@@ -228,7 +228,7 @@ namespace InsuranceDAL
             catch (Exception ex)
             {
                 // Logged under the GetAvailableFlights module, keyed by EnquiryNo.
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "GetEnquiryDetails");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "GetEnquiryDetails");
             }
 
 
@@ -293,7 +293,7 @@ namespace InsuranceDAL
             {
                 // Logged under GetItineraryPrice so fare-check failures sit with the pricing
                 // errors.
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message.ToString(), EnquiryNo, "IsJourneyFareIdOk");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message.ToString(), EnquiryNo, "IsJourneyFareIdOk");
                 result = false;
             }
 
@@ -322,7 +322,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message.ToString(), EnquiryNo, "IsFareRTSpecial");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message.ToString(), EnquiryNo, "IsFareRTSpecial");
                 result = false;
             }
 
@@ -350,7 +350,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), EnquiryNo, "FixedDepartureBookingCommit");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), EnquiryNo, "FixedDepartureBookingCommit");
 
             }
 

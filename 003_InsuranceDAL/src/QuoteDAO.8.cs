@@ -11,7 +11,7 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace InsuranceDAL
 {
-   public partial class LORLELIA:BaseDAO
+   public partial class QuoteDAO:BaseDAO
     {
         /// <summary>
         /// Stores the sell response only when the airline returned neither an error nor a warning;
@@ -23,13 +23,13 @@ namespace InsuranceDAL
         {
             if (!String.IsNullOrEmpty(obj.Error) )
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertSellSSRResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertSellSSRResponse");
             }
             else if (obj.BookingUpdateResponseData.Warning != null && !String.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
             {
                 // Reached only when Error is empty, so a response carrying both is logged once,
                 // with the error text.
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertSellSSRResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertSellSSRResponse");
             }
             else
             {
@@ -57,7 +57,7 @@ namespace InsuranceDAL
                 }
                 catch (Exception ex)
                 {
-                    InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), obj.EnquiryNo, "InsertSellSSRResponse");
+                    InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), obj.EnquiryNo, "InsertSellSSRResponse");
                 }
             }
         }
@@ -126,7 +126,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Cancel", ex.Message.ToString(), obj.EnquiryNo, "GetCancelFlightDetails");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Cancel", ex.Message.ToString(), obj.EnquiryNo, "GetCancelFlightDetails");
             }
             return Enquiry;
         }
@@ -345,7 +345,7 @@ namespace InsuranceDAL
 
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Cancel", ex.Message.ToString(),obj.EnquiryNo, "InsertCancelResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Cancel", ex.Message.ToString(),obj.EnquiryNo, "InsertCancelResponse");
 
             }
             return UIRes;
@@ -545,7 +545,7 @@ namespace InsuranceDAL
 
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Cancel", ex.Message.ToString(),obj.EnquiryNo, "InsertCancelBookingResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Cancel", ex.Message.ToString(),obj.EnquiryNo, "InsertCancelBookingResponse");
 
             }
             return UIRes;
@@ -600,7 +600,7 @@ namespace InsuranceDAL
 
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(),EnquiryNo, "GetCancelSessionId");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(),EnquiryNo, "GetCancelSessionId");
                 return null;
             }
 
@@ -634,7 +634,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryDetails", ex.Message.ToString(),enq.EnquiryNo, "GetSeatAvailabilityRequest");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryDetails", ex.Message.ToString(),enq.EnquiryNo, "GetSeatAvailabilityRequest");
             }
             return Enquiry;
         }
@@ -669,7 +669,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryDetails", ex.Message.ToString(),enq.EnquiryNo, "GetSeatAvailableRequests");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryDetails", ex.Message.ToString(),enq.EnquiryNo, "GetSeatAvailableRequests");
             }
             return EnquiryList;
 
@@ -689,7 +689,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryDetails", ex.Message.ToString(),EnquiryNo,  "DeleteSeatResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryDetails", ex.Message.ToString(),EnquiryNo,  "DeleteSeatResponse");
             }
 
         }

@@ -9,7 +9,7 @@ namespace InsuranceDAL
     using Microsoft.Practices.EnterpriseLibrary.Data;
     using System.IO;
 
-    public partial class LORLELIA : BaseDAO
+    public partial class QuoteDAO : BaseDAO
     {
         #region Pax Details
         #region Save Passenger Information
@@ -167,7 +167,7 @@ namespace InsuranceDAL
             {
                 // Only the exception message is logged, under the same code 124 used by the other
                 // lookups. The caller sees only the null return.
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), EnquiryNo, "GetSpiceIndigoSessionId");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), EnquiryNo, "GetSpiceIndigoSessionId");
                 return null;
             }
         }
@@ -211,7 +211,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), EnquiryNo, "GetSessionId");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), EnquiryNo, "GetSessionId");
                 return null;
             }
         }
@@ -251,7 +251,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message.ToString(), EnquiryNo, "GetSellRequestSession");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message.ToString(), EnquiryNo, "GetSellRequestSession");
                 return null;
             }
         }
@@ -273,7 +273,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "GetEnquiryNo");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "GetEnquiryNo");
             }
             return enquiry;
         }

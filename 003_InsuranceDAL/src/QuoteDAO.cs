@@ -15,7 +15,7 @@ namespace InsuranceDAL
     /// DataSet readers return an empty DataSet, while GetEnquiryUserStats_new, GetUserStats and
     /// GetBookingUserStats return null, so callers must check for both.
     /// </summary>
-    public partial class LORLELIA : BaseDAO
+    public partial class QuoteDAO : BaseDAO
     {
         /// <summary>
         /// Callers invoke this from inside their own catch blocks, so it must never throw. Any
@@ -101,7 +101,7 @@ namespace InsuranceDAL
             {
                 // The log entry names GetAvailableFlights as its method. The reading method
                 // appears only in the summary.
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), "Flight", "GetCredentials");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), "Flight", "GetCredentials");
             }
             return ds;
         }
@@ -169,7 +169,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), enq.EnquiryNo, "");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), enq.EnquiryNo, "");
             }
             return dataStats;
         }
@@ -221,7 +221,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), "Flight", "GetEnquiryUserStats_new");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), "Flight", "GetEnquiryUserStats_new");
                 // Null, not an empty DataSet, marks failure here.
                 return null;
             }
@@ -247,7 +247,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), "Flight", "GetUserStats");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), "Flight", "GetUserStats");
                 // Null marks failure, including a bad Date.
                 return null;
             }
@@ -268,7 +268,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), "Flight", "GetBookingUserStats");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), "Flight", "GetBookingUserStats");
                 // Null marks failure.
                 return null;
             }
@@ -286,7 +286,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "SaveApiCalllog");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "SaveApiCalllog");
             }
         }
         /// <summary>
@@ -309,7 +309,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "GetProvider");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "GetProvider");
             }
             return provider;
         }
@@ -361,7 +361,7 @@ namespace InsuranceDAL
             {
                 // On failure, keys handled before the exception are already updated, but SellKeys
                 // still points to the original list.
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message.ToString(), enq.EnquiryNo, "pGetItinerarySessions");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message.ToString(), enq.EnquiryNo, "pGetItinerarySessions");
             }
             return detail;
         }
@@ -381,7 +381,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "GetHomepagedata");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "GetHomepagedata");
             }
             return ds;
         }
@@ -436,7 +436,7 @@ namespace InsuranceDAL
             {
                 // Insert failures are reported through InsertErrorLogs and are not rethrown.
                 string errorMessage = ex.Message;
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "InsertEmails");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "InsertEmails");
             }
            
         }
@@ -483,7 +483,7 @@ namespace InsuranceDAL
             {
                 // Failures are reported through InsertErrorLogs, as in InsertEmails.
                 string errorMessage = ex.Message;
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "InsertEmailsFiles");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "InsertEmailsFiles");
             }
 
 
@@ -504,7 +504,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "GetFlightEnquiryDetail");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "GetFlightEnquiryDetail");
             }
             return ds;
         }
@@ -521,7 +521,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "GetFlights");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "GetFlights");
             }
             return ds;
         }
@@ -538,7 +538,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "GetFareGroupFlights");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "GetFareGroupFlights");
             }
             return ds;
         }
@@ -555,7 +555,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "GetRTFlights");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "GetRTFlights");
             }
             return ds;
         }
@@ -571,7 +571,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "GetSSRMaster");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "GetSSRMaster");
             }
             return ds;
         }
@@ -589,7 +589,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "GetCancellation");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "GetCancellation");
             }
             return ds;
         }
@@ -607,7 +607,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "GetBaggage");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "GetBaggage");
             }
             return ds;
         }
@@ -623,7 +623,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "ProductClasses");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "ProductClasses");
             }
             return ds;
         }
@@ -643,7 +643,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), "Flight", "SSRTypes");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), "Flight", "SSRTypes");
             }
             return ds;
         }
@@ -664,7 +664,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Flight", ex.Message.ToString(), EnquiryNo, "SSRTypes");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Flight", ex.Message.ToString(), EnquiryNo, "SSRTypes");
             }
             return ds;
         }

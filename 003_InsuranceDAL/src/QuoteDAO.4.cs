@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace InsuranceDAL
 {
-    public partial class LORLELIA : BaseDAO
+    public partial class QuoteDAO : BaseDAO
     {
         #region Multicity
         public void InsertEnquiryRequest(ArrayOfLocalAPIRequest objArray)
@@ -130,7 +130,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message, objArray.EnquiryNo, "InsertEnquiryRequest");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message, objArray.EnquiryNo, "InsertEnquiryRequest");
             }
         }
         /// <summary>
@@ -192,7 +192,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message, EnquiryNo, "GetMulticityEnquiryRequest");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message, EnquiryNo, "GetMulticityEnquiryRequest");
             }
             return arr;
         }
@@ -245,7 +245,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message, enq.EnquiryNo, "InsertItineraryPriceRequest");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message, enq.EnquiryNo, "InsertItineraryPriceRequest");
             }
             // enq is returned on success and on failure alike, so callers cannot tell a logged
             // error from a complete result by the return value.
@@ -266,7 +266,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message, EnquiryNo, "DeleteItineraryPriceRequest");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message, EnquiryNo, "DeleteItineraryPriceRequest");
                 return false;
             }
         }
@@ -311,7 +311,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message, EnquiryNo, "InsertItineraryPriceRequest");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message, EnquiryNo, "InsertItineraryPriceRequest");
                 return new LocalItineraryPriceRequest();
             }
         }
@@ -336,7 +336,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message, enq.EnquiryNo, "CheckItineraryExists");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message, enq.EnquiryNo, "CheckItineraryExists");
                 return false;
             }
         }
@@ -383,7 +383,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message, request.EnquiryNo, "InsertItineraryPriceRequestJ");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message, request.EnquiryNo, "InsertItineraryPriceRequestJ");
             }
             return request;
         }
@@ -405,7 +405,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message, EnquiryNo, "GetItineraryDetails");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message, EnquiryNo, "GetItineraryDetails");
                 // An error and an itinerary with no detail rows both produce an empty list.
                 return new List<LocalItineraryDetail>();
             }

@@ -10,7 +10,7 @@ using InsuranceDataContract;
 
 namespace InsuranceDAL
 {
-    public partial class LORLELIA: BaseDAO
+    public partial class QuoteDAO: BaseDAO
     {
         /// <summary>
         /// Writes the process-time row for one enquiry and airline. Like the other void writes in
@@ -34,7 +34,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "InsertAirlineRetryHits");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "InsertAirlineRetryHits");
                 dbCommand.Dispose();
             }
         }
@@ -56,7 +56,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "InsertAirlineRetryHits");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "InsertAirlineRetryHits");
                 dbCommand.Dispose();
             }
         }
@@ -78,7 +78,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(),EnquiryNo , "UpdateAirlineRetryHits");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(),EnquiryNo , "UpdateAirlineRetryHits");
                 dbCommand.Dispose();
             }
         }
@@ -99,7 +99,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "UpdateAirlineRetryHits");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), EnquiryNo, "UpdateAirlineRetryHits");
                 dbCommand.Dispose();
             }
         }
@@ -118,7 +118,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "GetAvailableFlights", ex.Message.ToString(), Enquiryno, "GetAirlineRetryHits");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "GetAvailableFlights", ex.Message.ToString(), Enquiryno, "GetAirlineRetryHits");
             }
             return dataSet;
         }
@@ -150,7 +150,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "SaveGroupBooking", ex.Message.ToString(), EnquiryNo, "InsertGroupBooking");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "SaveGroupBooking", ex.Message.ToString(), EnquiryNo, "InsertGroupBooking");
                 dbCommand.Dispose();
             }
         }
@@ -170,7 +170,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryDetails", ex.Message.ToString(), Enquiryno, "GetFlightOtherSSR");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryDetails", ex.Message.ToString(), Enquiryno, "GetFlightOtherSSR");
             }
             return dataSet;
         }
@@ -188,7 +188,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "GetFlightsWithRT", ex.Message.ToString(), Enquiryno, "GetAirlineCoupons");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "GetFlightsWithRT", ex.Message.ToString(), Enquiryno, "GetAirlineCoupons");
             }
             return dataSet;
         }
@@ -208,7 +208,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "GetFlightsWithRT", ex.Message.ToString(), Enquiryno, "GetAirlineFareDesc_New");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "GetFlightsWithRT", ex.Message.ToString(), Enquiryno, "GetAirlineFareDesc_New");
             }
             return dataSet;
         }
@@ -230,7 +230,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message.ToString(), EnquiryNo, "SaveFixedDepartureItinerary");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message.ToString(), EnquiryNo, "SaveFixedDepartureItinerary");
             }
         }
         /// <summary>
@@ -248,7 +248,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), EnquiryNo, "FixedDepartureBookingCommit");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), EnquiryNo, "FixedDepartureBookingCommit");
             }
         }
         public DataSet GetBookingDetails1(string Enquiryno = "")
@@ -265,7 +265,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), Enquiryno, "GetBookingDetails1");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), Enquiryno, "GetBookingDetails1");
             }
             return dataSet;
         }
@@ -304,7 +304,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "Cancel", ex.Message.ToString(), EnquiryNo, "GetBookingDetailsForCancellation");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "Cancel", ex.Message.ToString(), EnquiryNo, "GetBookingDetailsForCancellation");
             }
             return localCancelRequests;
         }
@@ -398,7 +398,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "Cancel", ex.Message.ToString(), enq.EnquiryNo, "GetBookingDetailsForPartialCancellation");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "Cancel", ex.Message.ToString(), enq.EnquiryNo, "GetBookingDetailsForPartialCancellation");
             }
             return localCancelRequests;
         }
@@ -437,7 +437,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "Cancel", ex.Message.ToString(), EnquiryNo, "GetPaymentDetailsForCancellation");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "Cancel", ex.Message.ToString(), EnquiryNo, "GetPaymentDetailsForCancellation");
             }
             return localCancelRequests;
         }
@@ -511,7 +511,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "Cancel", ex.Message.ToString(), enq.EnquiryNo, "GetPaymentDetailsForPartialCancellation");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "Cancel", ex.Message.ToString(), enq.EnquiryNo, "GetPaymentDetailsForPartialCancellation");
             }
             return localCancelRequests;
         }
@@ -561,7 +561,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "Cancel", ex.Message.ToString(), enq.EnquiryNo, "SaveCancel");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "Cancel", ex.Message.ToString(), enq.EnquiryNo, "SaveCancel");
             }
         }
         public void SaveCancelFlightQueue(LocalCancelRequest enq, string EnquiryNo, string PNR)
@@ -587,7 +587,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "Cancel", ex.Message.ToString(), enq.EnquiryNo, "SaveCancelFlightQueue");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "Cancel", ex.Message.ToString(), enq.EnquiryNo, "SaveCancelFlightQueue");
             }
         }
         /// <summary>
@@ -608,7 +608,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "Cancel", ex.Message.ToString(), EnquiryNo, "CalculateCancelRefund");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "Cancel", ex.Message.ToString(), EnquiryNo, "CalculateCancelRefund");
             }
             return Result;
         }
@@ -629,7 +629,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "SavePax", ex.Message.ToString(), EnquiryNo, "CheckSSRApply");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "SavePax", ex.Message.ToString(), EnquiryNo, "CheckSSRApply");
             }
             return Result;
         }
@@ -655,7 +655,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), EnquiryNo, "InsertBookingDetailsPax");
+                this.InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), EnquiryNo, "InsertBookingDetailsPax");
                 dbCommand.Dispose();
             }
         }

@@ -13,7 +13,7 @@ using System.IO;
 
 namespace InsuranceDAL
 {
-    public partial class LORLELIA : BaseDAO
+    public partial class QuoteDAO : BaseDAO
     {
         /// <summary>
         /// Builds a single availability request for the enquiry, session and flight from the first
@@ -50,7 +50,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryPrice", ErrorMessage: ex.Message.ToString(), OriginalTransID: enq.EnquiryNo, IPAddress: "GetSSRAvailabilityRequest");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryPrice", ErrorMessage: ex.Message.ToString(), OriginalTransID: enq.EnquiryNo, IPAddress: "GetSSRAvailabilityRequest");
             }
             return request;
         }
@@ -103,7 +103,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryPrice", ErrorMessage: ex.Message.ToString(), OriginalTransID: enq.EnquiryNo, IPAddress: "GetSSRRequestDetails");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryPrice", ErrorMessage: ex.Message.ToString(), OriginalTransID: enq.EnquiryNo, IPAddress: "GetSSRRequestDetails");
             }
             return request;
         }
@@ -177,7 +177,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryPrice", ErrorMessage: ex.Message.ToString(), OriginalTransID: obj.EnquiryNo, IPAddress: "InsertSSRAvailabilityResponse");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryPrice", ErrorMessage: ex.Message.ToString(), OriginalTransID: obj.EnquiryNo, IPAddress: "InsertSSRAvailabilityResponse");
             }
         }
 
@@ -200,7 +200,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: obj.EnquiryNo, IPAddress: "GetMeals");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: obj.EnquiryNo, IPAddress: "GetMeals");
             }
             // On failure the empty DataSet is returned, so callers cannot tell a failed call from
             // an enquiry with no meals.
@@ -221,7 +221,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetMeals");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetMeals");
             }
             return tSegmentSet;
         }
@@ -242,7 +242,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetMeals");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetMeals");
             }
             return tSegmentSet;
         }
@@ -261,7 +261,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetMeals");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetMeals");
             }
             return tSegmentSet;
         }
@@ -283,7 +283,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetFlightSSRBaggage");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetFlightSSRBaggage");
             }
             return tSegmentSet;
         }
@@ -302,7 +302,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetFlightSSRBaggage");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetFlightSSRBaggage");
             }
             return tSegmentSet;
         }
@@ -336,7 +336,7 @@ namespace InsuranceDAL
             }
             catch (Exception Ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "HoldBooking", ErrorMessage: Ex.Message.ToString(), OriginalTransID: obj.EnquiryNo, IPAddress: "InsertHoldBookingResponse");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "HoldBooking", ErrorMessage: Ex.Message.ToString(), OriginalTransID: obj.EnquiryNo, IPAddress: "InsertHoldBookingResponse");
             }
         }
 
@@ -368,7 +368,7 @@ namespace InsuranceDAL
             }
             catch (Exception Ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "UpdateContacts", ErrorMessage: Ex.Message.ToString(), OriginalTransID: obj.EnquiryNo, IPAddress: "InsertUpdateContactsResponse");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "UpdateContacts", ErrorMessage: Ex.Message.ToString(), OriginalTransID: obj.EnquiryNo, IPAddress: "InsertUpdateContactsResponse");
             }
         }
 
@@ -395,7 +395,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetFlight_SSRData");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryDetails", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetFlight_SSRData");
             }
             return datasetdata;
         }
@@ -414,7 +414,7 @@ namespace InsuranceDAL
             catch (Exception ex)
             {
                 // No enquiry number is in scope here, so the log uses a fixed transaction id.
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "Flight", ErrorMessage: ex.Message.ToString(), OriginalTransID: "Flight", IPAddress: "GetAirCredentials");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "Flight", ErrorMessage: ex.Message.ToString(), OriginalTransID: "Flight", IPAddress: "GetAirCredentials");
             }
             return tSegmentSet;
         }
@@ -432,7 +432,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "Flight", ErrorMessage: ex.Message.ToString(), OriginalTransID: "Flight", IPAddress: "InsertUIFareType");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "Flight", ErrorMessage: ex.Message.ToString(), OriginalTransID: "Flight", IPAddress: "InsertUIFareType");
                 cmd.Dispose();
             }
         }
@@ -453,7 +453,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetFlightsWithRT", ErrorMessage: ex.Message.ToString(), OriginalTransID: Product, IPAddress: "GetFilterTypes");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetFlightsWithRT", ErrorMessage: ex.Message.ToString(), OriginalTransID: Product, IPAddress: "GetFilterTypes");
             }
             return FlightSet;
 
@@ -511,7 +511,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetItineraryPrice", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetPriceEnquiryDetails");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetItineraryPrice", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetPriceEnquiryDetails");
             }
             return liko;
         }
@@ -590,7 +590,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "Payment", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetLocalUpdatePassengerClass");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "Payment", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetLocalUpdatePassengerClass");
             }
             return lup;
         }
@@ -642,7 +642,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "Payment", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetLocalBookingCommitRequest");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "Payment", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "GetLocalBookingCommitRequest");
             }
             return lbc;
         }
@@ -660,7 +660,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "Payment", ErrorMessage: ex.Message.ToString(), OriginalTransID: Enquiryno, IPAddress: "GetBookingDetails");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "Payment", ErrorMessage: ex.Message.ToString(), OriginalTransID: Enquiryno, IPAddress: "GetBookingDetails");
             }
             return tSegmentSet;
         }
@@ -687,7 +687,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetAvailableFlights", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "InsertAirlineRetryHits");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetAvailableFlights", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "InsertAirlineRetryHits");
                 cmd.Dispose();
             }
         }
@@ -710,7 +710,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                this.InsertErrorLogs(PageID: 124, PageName: "LORLELIA.cs", FunctionName: "GetAvailableFlights", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "InsertAirlineRetryHits");
+                this.InsertErrorLogs(PageID: 124, PageName: "QuoteDAO.cs", FunctionName: "GetAvailableFlights", ErrorMessage: ex.Message.ToString(), OriginalTransID: EnquiryNo, IPAddress: "InsertAirlineRetryHits");
                 cmd.Dispose();
             }
         }

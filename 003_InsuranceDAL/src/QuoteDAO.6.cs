@@ -8,7 +8,7 @@ using InsuranceCommon;
 
 namespace InsuranceDAL
 {
-    public partial class LORLELIA : BaseDAO
+    public partial class QuoteDAO : BaseDAO
     {
         /// <summary>
         /// Stores the sell keys for the enquiry, then reads back per-passenger prices, the
@@ -63,7 +63,7 @@ namespace InsuranceDAL
             }
             catch (Exception e)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", e.Message.ToString(), enq.EnquiryNo, "InsertSellRequest");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", e.Message.ToString(), enq.EnquiryNo, "InsertSellRequest");
             }
             return enq;
         }
@@ -258,7 +258,7 @@ namespace InsuranceDAL
             {
                 // The last argument names the method, since the earlier label is shared with other
                 // methods.
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", e.Message.ToString(), EnquiryNo, "GetPriceDetailsJ");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", e.Message.ToString(), EnquiryNo, "GetPriceDetailsJ");
             }
             return enq;
         }
@@ -280,7 +280,7 @@ namespace InsuranceDAL
             }
             catch (Exception e)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", e.Message.ToString(), EnquiryNo, "SaveFlightBookingDetail");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", e.Message.ToString(), EnquiryNo, "SaveFlightBookingDetail");
             }
         }
 
@@ -317,7 +317,7 @@ namespace InsuranceDAL
             {
                 // obj must not be null, since this handler reads obj.EnquiryNo and a null would
                 // throw again from inside the catch.
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", e.Message.ToString(), obj.EnquiryNo, "InsertSellResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", e.Message.ToString(), obj.EnquiryNo, "InsertSellResponse");
             }
         }
         /// <summary>
@@ -391,7 +391,7 @@ namespace InsuranceDAL
             }
             catch (Exception e)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", e.Message.ToString(), enq.EnquiryNo, "UpdatePassengers");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", e.Message.ToString(), enq.EnquiryNo, "UpdatePassengers");
             }
         }
         public void InsertUpdatePassengersResponse(InsuranceDataContract.UpdatePassengerResponse obj)
@@ -400,11 +400,11 @@ namespace InsuranceDAL
             // both are empty.
             if (!string.IsNullOrEmpty(obj.Error))
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertUpdatePassengersResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertUpdatePassengersResponse");
             }
             else if (obj.BookingUpdateResponseData.Warning != null && !string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertUpdatePassengersResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertUpdatePassengersResponse");
             }
             else
             {
@@ -436,7 +436,7 @@ namespace InsuranceDAL
                 }
                 catch (Exception e)
                 {
-                    InsertErrorLogs(124, "LORLELIA.cs", "Payment", e.Message.ToString(), obj.EnquiryNo, "InsertUpdatePassengersResponse");
+                    InsertErrorLogs(124, "QuoteDAO.cs", "Payment", e.Message.ToString(), obj.EnquiryNo, "InsertUpdatePassengersResponse");
                 }
             }
         }
@@ -468,7 +468,7 @@ namespace InsuranceDAL
             }
             catch (Exception e)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", e.Message.ToString(), enq.EnquiryNo, "SavePaymentBooking");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", e.Message.ToString(), enq.EnquiryNo, "SavePaymentBooking");
             }
         }
     }

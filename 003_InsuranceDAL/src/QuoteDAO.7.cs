@@ -12,7 +12,7 @@ using System.Xml.Serialization;
 
 namespace InsuranceDAL
 {
-    public partial class LORLELIA: BaseDAO
+    public partial class QuoteDAO: BaseDAO
     {       
         /// <summary>
         /// Stores one payment result through a stored procedure. Every field comes from
@@ -114,7 +114,7 @@ namespace InsuranceDAL
             {
                 // Failures end here: logged with the enquiry number and swallowed, so the caller
                 // can't tell whether a row was written.
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), obj.EnquiryNo, "SavePaymentResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), obj.EnquiryNo, "SavePaymentResponse");
             }
         }
 
@@ -138,7 +138,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryDetails", ex.Message.ToString(), "Flight", "GetSeatStructure");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryDetails", ex.Message.ToString(), "Flight", "GetSeatStructure");
             }
             return dsResult;
         }
@@ -165,7 +165,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryDetails", ex.Message.ToString(), EnquiryNo, "GetSeatStructureFare");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryDetails", ex.Message.ToString(), EnquiryNo, "GetSeatStructureFare");
             }
             return dsResult;
         }
@@ -211,7 +211,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), enq.EnquiryNo, "SaveBookingCommitRequest");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), enq.EnquiryNo, "SaveBookingCommitRequest");
                 // The same empty string as a missing id, so callers can't tell a failure from no
                 // value.
                 return "";
@@ -229,12 +229,12 @@ namespace InsuranceDAL
             // caller instead of being logged. A null Warning counts as no warning.
             if (!string.IsNullOrEmpty(obj.Error))
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertBookingCommitResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertBookingCommitResponse");
                 return;
             }
             else if (obj.BookingUpdateResponseData.Warning != null && !string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertBookingCommitResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertBookingCommitResponse");
                 return;
             }
             try
@@ -261,7 +261,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), obj.EnquiryNo, "InsertBookingCommitResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), obj.EnquiryNo, "InsertBookingCommitResponse");
             }
         }
         
@@ -327,7 +327,7 @@ namespace InsuranceDAL
             }
             catch (Exception ex)
             {
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), EnquiryNo, "GetPaxSellSSRDetails");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), EnquiryNo, "GetPaxSellSSRDetails");
             }
             return enq;
         }
@@ -415,7 +415,7 @@ namespace InsuranceDAL
             {
                 // On failure enq comes back with its original Flights, but FlightId may already
                 // have been set on them and on their SSRs.
-                InsertErrorLogs(124, "LORLELIA.cs", "Payment", ex.Message.ToString(), enq.EnquiryNo, "SaveSellRequestSSR");
+                InsertErrorLogs(124, "QuoteDAO.cs", "Payment", ex.Message.ToString(), enq.EnquiryNo, "SaveSellRequestSSR");
             }
             return enq;
         }

@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace InsuranceDAL
 {
-    public partial class LORLELIA : BaseDAO
+    public partial class QuoteDAO : BaseDAO
     {
 
 
@@ -837,7 +837,7 @@ namespace InsuranceDAL
                 {
                     // A response that carries an error is only logged, and no booking data is
                     // written.
-                    InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", obj.Error, obj.EnquiryNo, "InsertItineraryPriceResponse");
+                    InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", obj.Error, obj.EnquiryNo, "InsertItineraryPriceResponse");
                 }
             }
             catch (Exception ex)
@@ -845,7 +845,7 @@ namespace InsuranceDAL
                 // Any exception is logged against the enquiry number and not rethrown, including a
                 // failed number conversion in the pricing rules or an error from the procedure.
                 // The method returns normally either way.
-                InsertErrorLogs(124, "LORLELIA.cs", "GetItineraryPrice", ex.Message, obj.EnquiryNo, "InsertItineraryPriceResponse");
+                InsertErrorLogs(124, "QuoteDAO.cs", "GetItineraryPrice", ex.Message, obj.EnquiryNo, "InsertItineraryPriceResponse");
             }
         }
     }
