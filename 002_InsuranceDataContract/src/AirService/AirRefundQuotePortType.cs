@@ -1,104 +1,34 @@
-#pragma warning disable 1591
-
 namespace InsuranceDataContract.AirService {
-    /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class serviceRequest11 {
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.travelport.com/service/air_v52_0", ConfigurationName="AirService.AirRefundQuotePortType")]
+    public interface AirRefundQuotePortType {
         
-        /// <remarks/>
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.travelport.com/schema/air_v52_0", Order=0)]
-        public AirRefundQuoteReq AirRefundQuoteReq;
+        // CODEGEN: Generating message contract since the operation Service is neither RPC nor document wrapped.
+        [System.ServiceModel.OperationContractAttribute(Action="http://localhost:8080/kestrel/AirService", ReplyAction="*")]
+        [System.ServiceModel.FaultContractAttribute(typeof(ErrorInfo), Action="http://localhost:8080/kestrel/AirService", Name="ErrorInfo", Namespace="http://www.travelport.com/schema/common_v52_0")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.typeErrorInfo))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.typeRailPricingSolution))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.BaseRsp))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.typeRemark))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.typeRemarkWithTravelerRef))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.SeatAssignment))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.Location))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.typePaymentCard))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.Segment))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.BaseCoreReq))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.FareRuleCategory[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.AccountCode[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.ContractCode[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.PromoCode[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.BookingCode[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.Alliance[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.Provider[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.Carrier[]))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(InsuranceDataContract.AirService.PointOfSale[]))]
+        InsuranceDataContract.AirService.serviceResponse11 service(InsuranceDataContract.AirService.serviceRequest11 request);
         
-        /// <remarks/>
-        public serviceRequest11() {
-        }
-        
-        /// <remarks/>
-        public serviceRequest11(AirRefundQuoteReq AirRefundQuoteReq) {
-            this.AirRefundQuoteReq = AirRefundQuoteReq;
-        }
-    }
-    
-    /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
-    public partial class serviceResponse11 {
-        
-        /// <remarks/>
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.travelport.com/schema/air_v52_0", Order=0)]
-        public AirRefundQuoteRsp AirRefundQuoteRsp;
-        
-        /// <remarks/>
-        public serviceResponse11() {
-        }
-        
-        /// <remarks/>
-        public serviceResponse11(AirRefundQuoteRsp AirRefundQuoteRsp) {
-            this.AirRefundQuoteRsp = AirRefundQuoteRsp;
-        }
-    }
-    
-    /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public partial class AirRefundQuotePortTypeClient : System.ServiceModel.ClientBase<AirRefundQuotePortType>, AirRefundQuotePortType {
-        
-        /// <remarks/>
-        public AirRefundQuotePortTypeClient() {
-        }
-
-        /// <remarks/>
-        public AirRefundQuotePortTypeClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-
-        /// <remarks/>
-        public AirRefundQuotePortTypeClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-
-        /// <remarks/>
-        public AirRefundQuotePortTypeClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-
-        /// <remarks/>
-        public AirRefundQuotePortTypeClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(binding, remoteAddress) {
-        }
-
-        /// <remarks/>
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        serviceResponse11 AirRefundQuotePortType.service(serviceRequest11 request) {
-            return base.Channel.service(request);
-        }
-        
-        /// <remarks/>
-        public AirRefundQuoteRsp service(AirRefundQuoteReq AirRefundQuoteReq) {
-            serviceRequest11 inValue = new serviceRequest11();
-            inValue.AirRefundQuoteReq = AirRefundQuoteReq;
-            serviceResponse11 retVal = ((AirRefundQuotePortType)(this)).service(inValue);
-            return retVal.AirRefundQuoteRsp;
-        }
-        
-        /// <remarks/>
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<serviceResponse11> AirRefundQuotePortType.serviceAsync(serviceRequest11 request) {
-            return base.Channel.serviceAsync(request);
-        }
-        
-        /// <remarks/>
-        public System.Threading.Tasks.Task<serviceResponse11> serviceAsync(AirRefundQuoteReq AirRefundQuoteReq) {
-            serviceRequest11 inValue = new serviceRequest11();
-            inValue.AirRefundQuoteReq = AirRefundQuoteReq;
-            return ((AirRefundQuotePortType)(this)).serviceAsync(inValue);
-        }
+        [System.ServiceModel.OperationContractAttribute(Action="http://localhost:8080/kestrel/AirService", ReplyAction="*")]
+        System.Threading.Tasks.Task<InsuranceDataContract.AirService.serviceResponse11> serviceAsync(InsuranceDataContract.AirService.serviceRequest11 request);
     }
 }
-
-#pragma warning restore 1591
