@@ -11,7 +11,7 @@ stubs/mariadb/start.sh
 mono stubs/AirlineServices/bin/Debug/net48/AirlineServices.exe >run/airline.log 2>&1 &
 echo $! >run/airline.pid
 for i in $(seq 1 60); do grep -q "Listening on" run/airline.log && break; kill -0 "$(cat run/airline.pid)" 2>/dev/null && [ "$i" -lt 60 ] || { cat run/airline.log; exit 1; }; sleep 0.5; done
-mono stubs/IisHost/bin/Debug/net48/IisHost.exe "$PWD/001_Insurance" "$PORT" >run/site.log 2>&1 &
+mono stubs/IisHost/bin/Debug/net48/IisHost.exe "$PWD/Insurance" "$PORT" >run/site.log 2>&1 &
 echo $! >run/site.pid
 for i in $(seq 1 120); do
   grep -q "Listening on" run/site.log && break

@@ -1,5 +1,5 @@
 // Stands in for the airline suppliers' services: hosts one service class per WCF contract that the site's proxies
-// (001_Insurance/src/Reference) call, with basicHttpBinding at <BaseAddress><ClassName>.svc, and answers the Akasa
+// (Insurance/src/Reference) call, with basicHttpBinding at <BaseAddress><ClassName>.svc, and answers the Akasa
 // token POST (…/v2/token) at TokenAddress. Answers are derived from the request; what the supplier records goes
 // through the project's DAO writers.
 using System;

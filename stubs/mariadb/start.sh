@@ -1,6 +1,6 @@
 #!/bin/bash
 # Stand-in for the project's SQL Server: a private MariaDB (Debian's mariadbd) on 127.0.0.1:${INSURANCE_DB_PORT:-3307},
-# data and socket under run/mariadb/ at the repo root, database `insurance` rebuilt from 003_InsuranceDAL/Database/*.sql
+# data and socket under run/mariadb/ at the repo root, database `insurance` rebuilt from InsuranceDAL/Database/*.sql
 # on every start. A start while it is running does nothing. User insurance / password insurance.
 set -e
 ROOT="$(cd "$(dirname "$0")/../.." && pwd)"
@@ -28,6 +28,6 @@ done
   CREATE USER IF NOT EXISTS 'insurance'@'localhost' IDENTIFIED BY 'insurance';
   GRANT ALL ON insurance.* TO 'insurance'@'%'; GRANT ALL ON insurance.* TO 'insurance'@'localhost';"
 shopt -s nullglob
-for f in "$ROOT"/003_InsuranceDAL/Database/*.sql; do
+for f in "$ROOT"/InsuranceDAL/Database/*.sql; do
   "${SQL[@]}" insurance <"$f" || { echo "failed to load $f" >&2; exit 1; }
 done
