@@ -10,8 +10,8 @@ using ZXing;
 namespace Insurance.Tests
 {
     /// <summary>
-    /// Booking retrieval (T59), booking details (T60) and the e-ticket (T61) of a SpiceJet trip of two segments for two
-    /// passengers, booked through Payment once paid.
+    /// Booking retrieval (GetBooking), booking details (GetBookingDetails) and the e-ticket (GetBookingDetails1) of a
+    /// SpiceJet trip of two segments for two passengers, booked through Payment once paid.
     /// </summary>
     [Collection("Booking")]
     public class BookingRetrievalTests

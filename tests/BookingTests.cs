@@ -100,7 +100,7 @@ namespace Insurance.Tests
     }
 
     /// <summary>
-    /// Passengers, payment and booking (T38–T52, X05–X13, F03, AkasaController's booking members) on trips stored as
+    /// Passengers, payment and booking (TravelAPI, AirindiaExpress, FixedDeparture and Akasa routes) on trips stored as
     /// search and pricing store them; the payment gateway's transaction is the test's own row.
     /// </summary>
     // Mono's WCF clients, made on parallel threads, now and then fail reading their configuration: these tests run one at a time.
@@ -276,7 +276,8 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "12A", "12B" }, Db.Query("SELECT Seatno FROM BookingDetailsSeats WHERE EnquiryNo = @p0 ORDER BY PaxKey", enq).Rows.Cast<DataRow>().Select(r => r[0]));
             if (controller == "AirindiaExpress")
             {
-                // X13 opens a session on the booking of a PNR booked under the login; an unknown PNR is refused.
+                // GetBookingPNR opens a session on the booking of a PNR booked under the login; an unknown PNR is
+                // refused.
                 Assert.Equal(1, Db.Query("SELECT 1 FROM SessionMaster WHERE Signature = @p0 AND EnquiryNo = @p1",
                     (string)Trip.Post(api + "GetBookingPNR" + query + "&PNR=" + booked["PNR"] + "&EnquiryNo=" + enq, "{}"), enq).Rows.Count);
                 Assert.Equal(HttpStatusCode.InternalServerError, Site.InProcess.PostJson(api + "GetBookingPNR" + query + "&PNR=NONE&EnquiryNo=" + enq, "{}").StatusCode);

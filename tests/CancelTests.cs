@@ -8,18 +8,20 @@ using Xunit;
 namespace Insurance.Tests
 {
     /// <summary>
-    /// Cancel and refund (T53–T58, X14–X17, AkasaController's four) on round trips DEL-BOM-DEL the tests book for 2 adults:
-    /// the way out's fares are 4000 + 400 tax a passenger, the way back's 2000 + 200, so a PNR of both journeys costs
-    /// 13200. The suppliers refund a journey its share of the PNR's amount by its fares less a 10 % fee: 7920 out, 3960 back.
-    /// Mono's WCF clients, made on parallel threads, now and then fail reading their configuration: these tests run alone.
+    /// Cancel and refund (TravelAPI, AirindiaExpress and Akasa routes) on round trips DEL-BOM-DEL the tests book for 2
+    /// adults: the way out's fares are 4000 + 400 tax a passenger, the way back's 2000 + 200, so a PNR of both journeys
+    /// costs 13200. The suppliers refund a journey its share of the PNR's amount by its fares less a 10 % fee: 7920
+    /// out, 3960 back. Mono's WCF clients, made on parallel threads, now and then fail reading their configuration:
+    /// these tests run alone.
     /// </summary>
     [Collection("Cancel")]
     public class CancelTests
     {
         static int count;
 
-        // The journeys' providers, each PNR's (one per provider) journeys with their legs, fares and amount, and the passengers.
-        // SpiceJet's PNR is committed through T50 (its stand-in names it), the others' recorded through AkasaDAO.
+        // The journeys' providers, each PNR's (one per provider) journeys with their legs, fares and amount, and the
+        // passengers. SpiceJet's PNR is committed through BookingCommitRequest (its stand-in names it), the others'
+        // recorded through AkasaDAO.
         static string Booking(string outbound, string inbound)
         {
             string enq = "CN" + Db.Tag + System.Threading.Interlocked.Increment(ref count);
@@ -99,7 +101,8 @@ namespace Insurance.Tests
             Assert.Equal(new[] { Pnr(enq, "IX") + " 7920.00 Cancel", Pnr(enq, "IX") + " 3960.00 Cancel" }, Refunds(enq));
         }
 
-        // T53 on SpiceJet: a journey cancelled for some passengers is queued; a whole journey goes to T55, the rest to T56.
+        // Refund on SpiceJet: a journey cancelled for some passengers is queued; a whole journey goes to RefundBooking,
+        // the rest to RefundAll.
         [Fact]
         public void RefundOfASpiceJetRoundTripQueuesAPartOfAJourneyAndRefundsWholeJourneys()
         {
@@ -166,9 +169,9 @@ namespace Insurance.Tests
         static IEnumerable<string> Legs(string enq) =>
             Db.Query("SELECT Airlinepnr, Flgno, Bookingstatus FROM BookingDetails WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]);
 
-        // T53 cancels the booking at SpiceJet and records the refund (90 % of 18800); T54 settles it in the booking's session:
-        // the refund paid back to the agency once (a second T54 pays nothing), the booking not booked again. T59, T60 and
-        // T61 show it cancelled.
+        // Refund cancels the booking at SpiceJet and records the refund (90 % of 18800); Cancel settles it in the
+        // booking's session: the refund paid back to the agency once (a second Cancel pays nothing), the booking not
+        // booked again. GetBooking, GetBookingDetails and GetBookingDetails1 show it cancelled.
         [Fact]
         public void CancelOfARefundedSpiceJetBookingPaysTheRefundBackOnceAndShowsItCancelled()
         {
@@ -185,7 +188,8 @@ namespace Insurance.Tests
             Assert.Equal("Cancelled", (string)Trip.Get("api/TravelAPI/GetBookingDetails1?Enquiryno=" + enq)["BookingStatus"]);
         }
 
-        // T06 loads the old booking into a new session of its supplier (IndiGo's named 6E too) and cancels it there.
+        // RebookFlight loads the old booking into a new session of its supplier (IndiGo's named 6E too) and cancels it
+        // there.
         [Theory]
         [InlineData("LCCSG SG SGAGENT", "SG")]
         [InlineData("LCCIN 6E INAGENT", "6E")]

@@ -11,11 +11,11 @@ using Xunit;
 namespace Insurance.Tests
 {
     /// <summary>
-    /// Itinerary details, SSRs, meals, baggage and seats (T20-T37, X04, X09, X11, X12, Akasa's seat maps and SSRs) on priced
-    /// itineraries the tests store for one adult. The stand-ins offer on each flight, from its adult fare: meals VGML 4 % and
-    /// NVML 5 %, baggage XB05 15 % and XB10 28 %, priority check-in PRIO 3 %; seats on rows 1-20 (ABC DEF, row 12 the exit
-    /// row without B and E; a double-deck aircraft adds an upper deck AC DF on rows 21-25) at 10 % (exit row), 6 % (rows 1-5
-    /// and the upper deck) or 2 %.
+    /// Itinerary details, SSRs, meals, baggage and seats (the TravelAPI, AirindiaExpress and Akasa routes) on priced
+    /// itineraries the tests store for one adult. The stand-ins offer on each flight, from its adult fare: meals VGML 4
+    /// % and NVML 5 %, baggage XB05 15 % and XB10 28 %, priority check-in PRIO 3 %; seats on rows 1-20 (ABC DEF, row 12
+    /// the exit row without B and E; a double-deck aircraft adds an upper deck AC DF on rows 21-25) at 10 % (exit row),
+    /// 6 % (rows 1-5 and the upper deck) or 2 %.
     /// </summary>
     public class DetailsTests
     {
@@ -199,8 +199,9 @@ namespace Insurance.Tests
             Assert.Equal(5, Column("SELECT SSRCode FROM SSRAvailability WHERE EnquiryNo = @p0 AND FlightNo = '8169'", enq).Length);
         }
 
-        // T15 on a SpiceJet flight that AirIQ also sells (dearer, no equipment): the SSRs it asks SpiceJet for are those of
-        // SpiceJet's flight, they survive the IX/QP refresh (T24) that T15 ends with, and T22, asking again, keeps them once.
+        // GetItineraryPriceClosed on a SpiceJet flight that AirIQ also sells (dearer, no equipment): the SSRs it asks
+        // SpiceJet for are those of SpiceJet's flight, they survive the IX/QP refresh (GetItineraryDetailsAPI) that it
+        // ends with, and GetItineraryDetailsAPIGST, asking again, keeps them once.
         [Fact]
         public void SpicejetSsrsOfItsOwnFlightOutliveThePriceAndTheDetailsRefresh()
         {
@@ -297,8 +298,9 @@ namespace Insurance.Tests
                 Column("SELECT CONCAT_WS(' ', Sector, ChargeCode, Amount) FROM InfantQuoteCharge WHERE EnquiryNo = @p0 ORDER BY 1", enq));
         }
 
-        // T20 on a Travelport flight its low fare search recorded (A04) and T14 priced: the segment's seat map is the one
-        // Travelport answered for the priced segment, each seat group's fee with a tenth of it in tax.
+        // GetItineraryDetails on a Travelport flight its low fare search recorded and GetItineraryPrice priced: the
+        // segment's seat map is the one Travelport answered for the priced segment, each seat group's fee with a tenth
+        // of it in tax.
         [Fact]
         public void ItineraryDetailsOfATravelportKeyGiveItsSegmentTheSeatMapTravelportAnswered()
         {

@@ -11,7 +11,7 @@ using ZXing;
 namespace Insurance.Tests
 {
     /// <summary>
-    /// Master data and misc routes (T28, T35, T36, T62–T68) on rows each test inserts.
+    /// Master data and misc routes on rows each test inserts.
     /// </summary>
     public class LookupTests
     {

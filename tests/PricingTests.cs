@@ -8,8 +8,9 @@ using Xunit;
 namespace Insurance.Tests
 {
     /// <summary>
-    /// Pricing (T14, T15, T16, M03) on flights the tests store, priced by the supplier stand-ins for 2 adults, 1 child and
-    /// 1 infant: a flight's adult fare is 4000 + 400 tax and its child fare 3000 + 300 (10 % tax on the given fares).
+    /// Pricing (GetItineraryPrice, GetItineraryPriceClosed, GetItineraryPriceOld, Mystifly's GetItineraryPrice) on
+    /// flights the tests store, priced by the supplier stand-ins for 2 adults, 1 child and 1 infant: a flight's adult
+    /// fare is 4000 + 400 tax and its child fare 3000 + 300 (10 % tax on the given fares).
     /// </summary>
     public class PricingTests
     {
@@ -136,7 +137,7 @@ namespace Insurance.Tests
             string enq = Enquiry("Return");
             string[] onward = Flight(enq, "IX", "DEL", "BOM", null), back = Flight(enq, "QP", "BOM", "DEL", null);
             Price("GetItineraryPriceClosed", enq, onward, back);
-            // The stored price, as T14 answers it for the itinerary priced.
+            // The stored price, as GetItineraryPrice answers it for the itinerary priced.
             JToken price = Price("GetItineraryPrice", enq, onward, back);
             Assert.DoesNotContain("No fare is available", (string)price["Error"]);
             AssertPrice(price, 2, 3);
@@ -154,8 +155,9 @@ namespace Insurance.Tests
             Assert.All(prices, p => Assert.Equal("2", (string)p["flightDetails"]["flights"][0]["fares"][0]["PaxCount"]));
         }
 
-        // T16 on a round trip of two suppliers: the way back a Travelport flight (recorded by its low fare search, A04), priced and
-        // recorded by Travelport, which adds no answer to the list: the SpiceJet price of the way out is the only one.
+        // GetItineraryPriceOld on a round trip of two suppliers: the way back a Travelport flight (recorded by its low
+        // fare search), priced and recorded by Travelport, which adds no answer to the list: the SpiceJet price of the
+        // way out is the only one.
         [Fact]
         public void ItineraryPriceOldPricesATravelportKeyThroughTravelport()
         {

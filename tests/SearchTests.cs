@@ -14,9 +14,9 @@ using Xunit;
 namespace Insurance.Tests
 {
     /// <summary>
-    /// Searches (T01, T02, T06) and their results (T07–T13), through the supplier stand-ins: each offers two flights per
-    /// carrier on the asked sector and date, with fares for the passenger types asked (a child three quarters of the
-    /// adult fare, an infant 1250).
+    /// Searches (GetAvailableFlights, GetMultiCityAvailableFlights, RebookFlight) and their results, through the
+    /// supplier stand-ins: each offers two flights per carrier on the asked sector and date, with fares for the
+    /// passenger types asked (a child three quarters of the adult fare, an infant 1250).
     /// </summary>
     public class SearchTests
     {
@@ -62,7 +62,7 @@ namespace Insurance.Tests
             return JToken.Parse(response.Content.ReadAsStringAsync().Result);
         }
 
-        // T14 on the sell keys {JourneyNo, FareId}.
+        // GetItineraryPrice on the sell keys {JourneyNo, FareId}.
         static JToken Price(string enq, params string[][] keys)
         {
             var response = Site.InProcess.PostJson("api/TravelAPI/GetItineraryPrice", new JObject
@@ -86,7 +86,7 @@ namespace Insurance.Tests
             }
         }
 
-        // A search started with T01, once its supplier searches have all ended.
+        // A search started with GetAvailableFlights, once its supplier searches have all ended.
         static string Search(JObject request)
         {
             string enq = Post("GetAvailableFlights", request);
@@ -140,9 +140,10 @@ namespace Insurance.Tests
                 Db.Query("SELECT s.Type FROM SessionMaster s WHERE s.EnquiryNo = @p0 ORDER BY s.Type", enq).Select().Select(r => (string)r["Type"]));
         }
 
-        // T01 on SpiceJet for a user whose markup is 2 % of the fare and 50, added to the fare, and whose commission rate is 0:
-        // each adult fare is the supplier's with that markup (its tax is 450 and a twentieth of the supplier's fare). The
-        // fixed agent's rules, also found for the user's login, give way to the user's own.
+        // GetAvailableFlights on SpiceJet for a user whose markup is 2 % of the fare and 50, added to the fare, and
+        // whose commission rate is 0: each adult fare is the supplier's with that markup (its tax is 450 and a
+        // twentieth of the supplier's fare). The fixed agent's rules, also found for the user's login, give way to the
+        // user's own.
         [Fact]
         public void SpicejetFaresTakeTheUsersOwnMarkupOfTheFare()
         {

@@ -8,7 +8,8 @@ using Xunit;
 namespace Insurance.Tests
 {
     /// <summary>
-    /// Supplier sessions (X01, F01, M01, T69) and the Akasa token (T70), through the airline service stand-ins.
+    /// Supplier sessions (CreateSession, GenrateSession) and the Akasa token (createtoken), through the airline service
+    /// stand-ins.
     /// </summary>
     public class SessionTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Insurance.Tests
 {
     /// <summary>
-    /// The Travelport branch of Payment (T43) and Commit (T44): a flight the Travelport search found and priced, with the
+    /// The Travelport branch of Payment and Commit: a flight the Travelport search found and priced, with the
     /// price request the site's pricing keeps for it and two adults saved through SavePaxDetail; the payment gateway's
     /// transaction is the test's own row.
     /// </summary>
@@ -46,9 +46,10 @@ namespace Insurance.Tests
                 string.Join(" ", Db.Query("SELECT AirlineCode, Sector, Airlinepnr, Bookingstatus, BookingAmount FROM BookingDetails WHERE EnquiryNo = @p0", enq).Rows.Cast<DataRow>().Single().ItemArray));
         }
 
-        // T14 on a Travelport round trip for two adults and a child (searched through T04): both legs priced in one Travelport
-        // price, each with its fares for the passenger counts, the total Travelport's; T43, paid, books both segments under one
-        // PNR, and T19 retrieves them with the travellers and refuses a locator never booked.
+        // GetItineraryPrice on a Travelport round trip for two adults and a child (searched through LowFarePricePoint):
+        // both legs priced in one Travelport price, each with its fares for the passenger counts, the total
+        // Travelport's; Payment, paid, books both segments under one PNR, and GetAirBooking retrieves them with the
+        // travellers and refuses a locator never booked.
         [Fact]
         public void ATravelportRoundTripIsPricedBookedWithBothSegmentsAndRetrieved()
         {

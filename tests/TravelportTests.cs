@@ -12,7 +12,7 @@ using Xunit;
 namespace Insurance.Tests
 {
     /// <summary>
-    /// Travelport routes (A01–A11; T03–T05, T17–T19) through the Travelport stand-in, on enquiries the tests start.
+    /// Travelport routes (Air's and TravelAPI's) through the Travelport stand-in, on enquiries the tests start.
     /// </summary>
     public class TravelportTests
     {
@@ -40,7 +40,8 @@ namespace Insurance.Tests
 
         static DataRow[] Rows(string sql, params object[] values) => Db.Query(sql, values).Rows.Cast<DataRow>().ToArray();
 
-        // A one-way low fare search for 2 adults, 1 child and 1 infant on AI and UK (T04); its enquiry number.
+        // A one-way low fare search for 2 adults, 1 child and 1 infant on AI and UK (LowFarePricePoint); its enquiry
+        // number.
         static string Search() =>
             JsonConvert.DeserializeObject<string>(Post("api/TravelAPI/LowFarePricePoint?UID=U" + Db.Tag, Enquiry(null, null, 2, 1, 1, "AI", "UK")));
 
@@ -48,7 +49,7 @@ namespace Insurance.Tests
 
         static object SellKeys(params string[] flights) => flights.Select(f => new { ORGNLFlightKey = f, Provider = "TP" }).ToArray();
 
-        // A01/A02: the site's airports; one the operator adds is listed and found by its city, in any case.
+        // GetAirports: the site's airports; one the operator adds is listed and found by its city, in any case.
         [Fact]
         public void AirportsAreTheSitesAirportsFoundByTheirCity()
         {
@@ -89,33 +90,33 @@ namespace Insurance.Tests
             Assert.Equal(new[] { adult, Math.Floor(adult * 3 / 4), adult / 10 }, fares.Select(f => (decimal)f[1]));
             Assert.Equal(new[] { 2, 1, 1 }, Rows("SELECT PaxCount FROM FlightJourneyFare WHERE EnquiryNo = @p0 AND FareOption = '1' ORDER BY FareId LIMIT 3", enquiryNo).Select(r => Convert.ToInt32(r[0])));
 
-            // A04: the same search for the enquiry and UID given, a round trip.
-            Get("api/Air/LowFarePricePoint?UID=A" + Db.Tag + "&" + Site.Query(Enquiry("A04-" + Db.Tag, "2027-03-12", 1, 0, 0, "UK")));
-            Assert.Equal(new[] { "DEL:BOM 0", "BOM:DEL 1" }, Rows("SELECT Sector, MarriageGrp FROM FlightEnquiryDetail WHERE EnquiryNo = @p0 AND ProviderUsername = @p1 ORDER BY Id", "A04-" + Db.Tag, "A" + Db.Tag)
+            // Air's LowFarePricePoint: the same search for the enquiry and UID given, a round trip.
+            Get("api/Air/LowFarePricePoint?UID=A" + Db.Tag + "&" + Site.Query(Enquiry("ALFP-" + Db.Tag, "2027-03-12", 1, 0, 0, "UK")));
+            Assert.Equal(new[] { "DEL:BOM 0", "BOM:DEL 1" }, Rows("SELECT Sector, MarriageGrp FROM FlightEnquiryDetail WHERE EnquiryNo = @p0 AND ProviderUsername = @p1 ORDER BY Id", "ALFP-" + Db.Tag, "A" + Db.Tag)
                 .Select(r => r[0] + " " + r[1]));
         }
 
         [Fact]
         public void LowFarePriceSolutionRecordsTheFlightsInTheBackground()
         {
-            Post("api/TravelAPI/LowFarePriceSolution", Enquiry("T05-" + Db.Tag, null, 1, 0, 0, "AI"));
-            Post("api/Air/LowFarePriceSolution?UID=A" + Db.Tag, Enquiry("A05-" + Db.Tag, null, 1, 0, 0, "UK"));
+            Post("api/TravelAPI/LowFarePriceSolution", Enquiry("TLFS-" + Db.Tag, null, 1, 0, 0, "AI"));
+            Post("api/Air/LowFarePriceSolution?UID=A" + Db.Tag, Enquiry("ALFS-" + Db.Tag, null, 1, 0, 0, "UK"));
             string Recorded(string enquiryNo)
             {
                 for (int i = 0; i < 100 && Flights(enquiryNo).Length == 0; i++)
                     Thread.Sleep(100);
                 return string.Join(",", Rows("SELECT MarketingCarrier, ProviderUsername FROM FlightEnquiryDetail WHERE EnquiryNo = @p0", enquiryNo).Select(r => r[0] + "/" + r[1]));
             }
-            Assert.Equal("AI/", Recorded("T05-" + Db.Tag));
-            Assert.Equal("UK/A" + Db.Tag, Recorded("A05-" + Db.Tag));
+            Assert.Equal("AI/", Recorded("TLFS-" + Db.Tag));
+            Assert.Equal("UK/A" + Db.Tag, Recorded("ALFS-" + Db.Tag));
         }
 
-        // T01 for a user with a Travelport login: the low fare search ends the user's pending search (the first call to the
-        // stand-in may take seconds), and T08 shows its flights.
+        // GetAvailableFlights for a user with a Travelport login: the low fare search ends the user's pending search
+        // (the first call to the stand-in may take seconds), and GetFlightsWithRT1 shows its flights.
         [Fact]
         public void GetAvailableFlightsOfATravelportUserShowsItsFlightsInGetFlightsWithRT1()
         {
-            string user = "t01@" + Db.Tag, uid = "TP" + Db.Tag;
+            string user = "tpsearch@" + Db.Tag, uid = "TP" + Db.Tag;
             Db.Execute("INSERT INTO UserProviderCredentials (Provider, AirlineCode, ProviderUserCode, ProviderUsername, Password) VALUES ('TP', '', @p0, @p0, 'pw')", uid);
             Db.Execute("INSERT INTO UserProviders (UserId, ProviderUsername) SELECT @p0, c.Id FROM UserProviderCredentials c WHERE c.ProviderUsername = @p1", user, uid);
             var request = JObject.FromObject(Enquiry(null, null, 1, 0, 0, "AI", "UK"));
@@ -125,7 +126,8 @@ namespace Insurance.Tests
             for (int i = 0; i < 600 && (list == null || (bool)list["RetryHit"]); i++, Thread.Sleep(100))
                 list = JObject.Parse(Get("api/TravelAPI/GetFlightsWithRT1/" + enquiryNo));
             Assert.False((bool)list["RetryHit"]);
-            // T08 reads the flights before the pending searches: the answer after the one that found none pending has them all.
+            // GetFlightsWithRT1 reads the flights before the pending searches: the answer after the one that found none
+            // pending has them all.
             list = JObject.Parse(Get("api/TravelAPI/GetFlightsWithRT1/" + enquiryNo));
             Assert.Equal(new[] { "AI DEL-BOM", "UK DEL-BOM" }, list.SelectTokens("$.oneway..availabilities[*].journey")
                 .Select(j => j["flights"][0]["AirLineCode"] + " " + j["Sector"]).OrderBy(j => j));
@@ -134,7 +136,7 @@ namespace Insurance.Tests
         [Fact]
         public void MulticityLowFareSearchRecordsEachLegOfTheStoredEnquiry()
         {
-            string enquiryNo = "A06-" + Db.Tag;
+            string enquiryNo = "AMC-" + Db.Tag;
             foreach (var leg in new[] { new[] { "DEL", "BOM", "2027-04-01" }, new[] { "BOM", "BLR", "2027-04-03" } })
                 Db.Execute("INSERT INTO EnquiryRequest (EnquiryNo, UserId, TripType, DepartureStation, ArrivalStation, BeginDate, PaxAdultCount, PaxChildCount, PaxInfantCount) VALUES (@p0, @p1, 'Multicity', @p2, @p3, @p4, 1, 0, 0)",
                     enquiryNo, "mc@" + Db.Tag, leg[0], leg[1], leg[2]);
@@ -161,14 +163,15 @@ namespace Insurance.Tests
             Assert.Equal("INR" + (int)total, Rows("SELECT TotalPrice FROM GalileoAirPricingSolution WHERE EnquiryNo = @p0", enquiryNo).Single()[0]);
             Assert.Equal(new[] { "ADT,ADT", "CNN", "INF" }, Rows("SELECT PassengerTypes FROM GalileoAirPricingInfo WHERE EnquiryNo = @p0 ORDER BY Id", enquiryNo).Select(r => (string)r[0]));
 
-            // A07: pricing both flights replaces the enquiry's sell keys and prices each of them.
+            // AirPrice: pricing both flights replaces the enquiry's sell keys and prices each of them.
             Post("api/Air/AirPrice", new { EnquiryNo = enquiryNo, SellKeys = SellKeys(flights) });
             Assert.Equal(2, Rows("SELECT 1 FROM GalileoAirPriceRequest WHERE EnquiryNo = @p0", enquiryNo).Length);
             Assert.Equal(3 + 6, Rows("SELECT 1 FROM GalileoAirPriceResponse WHERE EnquiryNo = @p0", enquiryNo).Length);
         }
 
-        // A08/T18 books the flights picked for the names sent under a record locator derived from them, which A09 retrieves; a
-        // reservation of no flight (for AirBook a journey number is no flight's key) is refused.
+        // AirBook books the flights picked for the names sent under a record locator derived from them, which
+        // GetBooking retrieves; a reservation of no flight (for AirBook a journey number is no flight's key) is
+        // refused.
         [Fact]
         public void AirBookBooksTheFlightsAndNamesUnderARecordLocatorThatGetBookingRetrieves()
         {
@@ -198,9 +201,9 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "12-A", "12-C", "12-D", "12-F" }, map["Rows"][0]["Row"][11]["Facility"].Select(f => (string)f["SeatCode"]));
         }
 
-        // A11 on the flight T14 priced: its SSRs priced from its adult fare (Details.cs: a veg meal 4 %, 5 kg of bags 15 %),
-        // recorded where the details' meal and baggage readers read them (T21 asks and shows them); a segment of no flight is
-        // refused.
+        // SSRAvailability on the flight GetItineraryPrice priced: its SSRs priced from its adult fare (Details.cs: a
+        // veg meal 4 %, 5 kg of bags 15 %), recorded where the details' meal and baggage readers read them
+        // (GetItineraryDetailsClosed asks and shows them); a segment of no flight is refused.
         [Fact]
         public void SsrAvailabilityOffersThePricedFlightsSsrsPricedFromItsFare()
         {

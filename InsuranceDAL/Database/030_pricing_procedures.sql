@@ -8,7 +8,7 @@ CREATE FUNCTION fPaxCount(e VARCHAR(50), t VARCHAR(10)) RETURNS INT READS SQL DA
   RETURN (SELECT IF(t LIKE 'INF%', r.PaxInfantCount, IF(t IN ('CHD', 'CNN'), r.PaxChildCount, r.PaxAdultCount))
     FROM EnquiryRequest r WHERE r.EnquiryNo = e ORDER BY r.Id LIMIT 1)//
 
--- T14's fare checks: the fare is one of that journey's; the fare is a round-trip special.
+-- GetItineraryPrice's fare checks: the fare is one of that journey's; the fare is a round-trip special.
 CREATE PROCEDURE CheckIsJourneyFareIdOk(IN EnquiryNo VARCHAR(50), IN ORGNLFlightKey VARCHAR(1000), IN ORGNLFareKey VARCHAR(1000))
 BEGIN
   SELECT EXISTS (SELECT 1 FROM FlightJourneyFare jf WHERE jf.EnquiryNo = EnquiryNo AND CAST(jf.JourneyNo AS CHAR) = ORGNLFlightKey
@@ -85,7 +85,7 @@ BEGIN
   ORDER BY MIN(f.Id);
 END//
 
--- T16's forms of the two above; the fare rule is the enquiry's.
+-- GetItineraryPriceOld's forms of the two above; the fare rule is the enquiry's.
 CREATE PROCEDURE pInsertItineraryPriceRequestNew(IN EnquiryNo VARCHAR(50), IN SessionId VARCHAR(500), IN ORGNLFlightKey VARCHAR(20),
   IN ORGNLFareKey VARCHAR(20))
 BEGIN

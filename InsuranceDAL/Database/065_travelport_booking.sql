@@ -1,6 +1,6 @@
 -- Travelport booking (DbConn): TravelPortDAO.GetAirReservation builds the reservation the Travelport stand-in books
--- (T43/T44 through AirCreateBooking) from the enquiry's last Travelport price (040_travelport.sql) and its passengers
--- (060_booking.sql).
+-- (Payment and Commit through AirCreateBooking) from the enquiry's last Travelport price (040_travelport.sql) and its
+-- passengers (060_booking.sql).
 DELIMITER //
 
 -- The priced segments of the journeys of the last price request, the host tokens (none are kept), the passengers, an

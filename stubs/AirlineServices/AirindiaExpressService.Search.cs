@@ -1,4 +1,5 @@
-// The Air India Express searches (X02, X03): answered as Akasa answers them (AkasaServices.Search.cs), for carrier IX.
+// The Air India Express searches (GetEnquiry, GetEnquiryMulticity): answered as Akasa answers them
+// (AkasaServices.Search.cs), for carrier IX.
 using InsuranceDataContract;
 
 namespace AirlineServices

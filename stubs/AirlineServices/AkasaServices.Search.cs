@@ -1,6 +1,7 @@
-// The Akasa searches (T01, T02): the flights of the asked legs as the supplier's availability JSON (results → trips →
-// journeysAvailableByMarket, and faresAvailable), recorded with AkasaDAO.SaveFlightEnquiry, then the end of the search.
-// Air India Express answers the same way (AirindiaExpressService.Search.cs).
+// The Akasa searches (GetAvailableFlights, GetMultiCityAvailableFlights): the flights of the asked legs as the
+// supplier's availability JSON (results → trips → journeysAvailableByMarket, and faresAvailable), recorded with
+// AkasaDAO.SaveFlightEnquiry, then the end of the search. Air India Express answers the same way
+// (AirindiaExpressService.Search.cs).
 using System.Collections.Generic;
 using System.Linq;
 using InsuranceDataContract;

@@ -1,5 +1,5 @@
-// The AirIQ fixed-departure search (F02): the flights of the asked legs (on the first carrier asked, else AI), recorded
-// with FixedDepartureDAO.SaveFlightEnquiry, then the end of the search.
+// The AirIQ fixed-departure search (GetEnquiry): the flights of the asked legs (on the first carrier asked, else AI),
+// recorded with FixedDepartureDAO.SaveFlightEnquiry, then the end of the search.
 using System.Linq;
 using FixedDepartureDataContract;
 using InsuranceDataContract;

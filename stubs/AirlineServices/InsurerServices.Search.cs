@@ -1,5 +1,6 @@
-// The SpiceJet and IndiGo searches (T01, T02, T06): the flights of the asked legs, recorded with
-// QuoteDAO.InsertFlightEnquiryDetails under the session they were searched with, then the end of the search.
+// The SpiceJet and IndiGo searches (GetAvailableFlights, GetMultiCityAvailableFlights, RebookFlight): the flights of
+// the asked legs, recorded with QuoteDAO.InsertFlightEnquiryDetails under the session they were searched with, then the
+// end of the search.
 using System.Collections.Generic;
 using System.Linq;
 using InsuranceDataContract;

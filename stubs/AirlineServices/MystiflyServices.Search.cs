@@ -1,7 +1,7 @@
-// The Mystifly searches (M02): the way out and the way back searched apart, on the first carrier asked (else UK), each
-// flight priced as an itinerary whose fare source is shared by the way out and the way back of the same rank (sold
-// together as a round trip); recorded with MystiflyDAO.InsertFlightEnquiryDetails, then the end of the search (the way
-// back's under the login with "_RET").
+// The Mystifly searches (GetEnquiry): the way out and the way back searched apart, on the first carrier asked (else
+// UK), each flight priced as an itinerary whose fare source is shared by the way out and the way back of the same rank
+// (sold together as a round trip); recorded with MystiflyDAO.InsertFlightEnquiryDetails, then the end of the search
+// (the way back's under the login with "_RET").
 using System.Collections.Generic;
 using System.Linq;
 using InsuranceDataContract;

@@ -1,9 +1,9 @@
-// The Travelport booking: AirCreateBooking (T43/T44) books the reservation that TravelPortDAO.GetAirReservation builds from
-// the enquiry's last price and its passengers, AirBook (A08/T18) the segments and names sent, each under a record locator
-// derived from them; a reservation whose segments are no flights of the enquiry is refused. The booking is recorded as
-// the other suppliers' bookings are (QuoteDAO.InsertBookingCommitResponse, InsertBookingDetails a segment,
+// The Travelport booking: AirCreateBooking (Payment, Commit) books the reservation that TravelPortDAO.GetAirReservation
+// builds from the enquiry's last price and its passengers, AirBook the segments and names sent, each under a record
+// locator derived from them; a reservation whose segments are no flights of the enquiry is refused. The booking is
+// recorded as the other suppliers' bookings are (QuoteDAO.InsertBookingCommitResponse, InsertBookingDetails a segment,
 // InsertBookingDetailsPax a traveller, whose key is the locator and the traveller's number), under the login that
-// searched the flights. GetBooking (A09/T19) retrieves a recorded booking: its segments and travellers.
+// searched the flights. GetBooking retrieves a recorded booking: its segments and travellers.
 using System;
 using System.Collections.Generic;
 using System.Data;

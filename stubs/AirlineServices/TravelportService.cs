@@ -36,7 +36,8 @@ namespace AirlineServices
         public System.IAsyncResult BeginAvailability(LocalAPIRequest enq, System.AsyncCallback callback, object asyncState) => throw new NotSupportedException();
         public AvailabilitySearchRsp EndAvailability(System.IAsyncResult result) => throw new NotSupportedException();
 
-        // Price points and solutions are recorded alike: one solution per flight; then the end of the search (T01 waits on it).
+        // Price points and solutions are recorded alike: one solution per flight; then the end of the search
+        // (GetAvailableFlights waits on it).
         public void LowFareShop(LocalAPIRequest enq, string UID, bool solutionResult)
         {
             new TravelPortDAO().SaveLowFareDetailsNew(LowFare(enq.EnquiryNo, Legs(enq), enq.CarrierCodes, enq), UID, enq.EnquiryNo);
