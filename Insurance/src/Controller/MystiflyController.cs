@@ -45,7 +45,6 @@ namespace Insurance.Controller
                 // Without an EndDate only the onward search runs.
                 if (!string.IsNullOrEmpty(enq.EndDate))
                 {
-                    QuoteDAO objQuery = new QuoteDAO();
                     mystiflyservice.BeginGetReturnAvailableFlights(enq, user, UID, sessionid, ar => Task.Run(() =>
                     {
                         try { mystiflyservice.EndGetReturnAvailableFlights(ar); }

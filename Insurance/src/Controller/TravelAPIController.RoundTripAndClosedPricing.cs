@@ -200,7 +200,6 @@ namespace Insurance.Controller
             List<PriceResponse> priceResponses = new List<PriceResponse>();
             foreach (ItineraryPriceSellKey sels in requestnew.SellKeys)
             {
-                response = new PriceResponse();
                 Reference.Spicejet.InsurerServicesClient client = new Reference.Spicejet.InsurerServicesClient();
                 string sessionId = sels.sessionId;
                 request = quoteDAO.InsertItineraryPriceRequest(enq.EnquiryNo, sessionId, sels.ORGNLFlightKey, sels.ORGNLFareKey);
