@@ -306,14 +306,6 @@ namespace InsuranceDAL
                                                                                     float vartempamount = Convert.ToSingle(tempbookings.Amount);
                                                                                     varpersST_basic = Convert.ToSingle(dt["basic"]);
                                                                                     varpersST_yq = Convert.ToSingle(dt["yq"]);
-                                                                                    if (varpersST_basic == 0)
-                                                                                    {
-                                                                                        float.TryParse(fareBasis + "_" + dt["basic"].ToString(), out varpersST_basic);
-                                                                                    }
-                                                                                    if (varpersST_yq == 0)
-                                                                                    {
-                                                                                        float.TryParse(fareBasis + "_" + dt["yq"].ToString(), out varpersST_yq);
-                                                                                    }
 
                                                                                     varpersST_basic = ((vartempamount) * varpersST_basic) / 100;
                                                                                     varpersST_yq = ((vartempamount) * varpersST_yq) / 100;
@@ -327,10 +319,6 @@ namespace InsuranceDAL
                                                                                 {
                                                                                     float vartempamount = Convert.ToSingle(tempbookings.Amount);
                                                                                     varpersST_basic = Convert.ToSingle(dt["basic"]);
-                                                                                    if (varpersST_basic == 0)
-                                                                                    {
-                                                                                        float.TryParse(fareBasis + "_" + dt["basic"].ToString(), out varpersST_basic);
-                                                                                    }
 
                                                                                     varpersST_basic = ((vartempamount) * varpersST_basic) / 100;
 

@@ -420,16 +420,6 @@ namespace InsuranceDAL
                                                                                                                     _sc_basic = Convert.ToSingle(dr4["basic"]);
                                                                                                                     _sc_yq = Convert.ToSingle(dr4["yq"]);
 
-                                                                                                                    if (_sc_basic == 0)
-                                                                                                                    {
-                                                                                                                        float.TryParse(fareobj.classOfService + "_" + dr4["basic"]?.ToString(), out _sc_basic);
-                                                                                                                    }
-
-                                                                                                                    if (_sc_yq == 0)
-                                                                                                                    {
-                                                                                                                        float.TryParse(fareobj.classOfService + "_" + dr4["yq"]?.ToString(), out _sc_yq);
-                                                                                                                    }
-
                                                                                                                     _sc_basic = ftp * _sc_basic / 100;
                                                                                                                     _sc_yq = ftp * _sc_yq / 100;
                                                                                                                     // Example: ftp 4170, basic 1, yq 0.5, com_flat 20
@@ -445,11 +435,6 @@ namespace InsuranceDAL
                                                                                                                 else if (dr4["commissiontype"].ToString() == "Basic")
                                                                                                                 {
                                                                                                                     _sc_basic = Convert.ToSingle(dr4["basic"]);
-
-                                                                                                                    if (_sc_basic == 0)
-                                                                                                                    {
-                                                                                                                        float.TryParse(fareobj.classOfService + "_" + dr4["basic"]?.ToString(), out _sc_basic);
-                                                                                                                    }
 
                                                                                                                     _sc_basic = ftp * _sc_basic / 100;
                                                                                                                     _CommAmount = _sc_basic + Convert.ToSingle(dr4["com_flat"]);

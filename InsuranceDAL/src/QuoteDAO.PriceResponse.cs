@@ -346,14 +346,6 @@ namespace InsuranceDAL
                                                         float totAmt1 = Convert.ToSingle(bc.Amount);
                                                         total_basicvalue = Convert.ToSingle(dsrow["basic"]);
                                                         comm_Amt = Convert.ToSingle(dsrow["yq"]);
-                                                        if (total_basicvalue == 0)
-                                                        {
-                                                            float.TryParse(f.ClassOfService + "_" + dsrow["basic"].ToString(), out total_basicvalue);
-                                                        }
-                                                        if (comm_Amt == 0)
-                                                        {
-                                                            float.TryParse(f.ClassOfService + "_" + dsrow["yq"].ToString(), out comm_Amt);
-                                                        }
                                                         // Both percentages are applied to the same FarePrice
                                                         // amount, then the flat amount is added. Example:
                                                         // amount 1000, basic 3, yq 1 and com_flat 25 give 30
@@ -369,10 +361,6 @@ namespace InsuranceDAL
                                                     {
                                                         float totAmt1 = Convert.ToSingle(bc.Amount);
                                                         total_basicvalue = Convert.ToSingle(dsrow["basic"]);
-                                                        if (total_basicvalue == 0)
-                                                        {
-                                                            float.TryParse(f.ClassOfService + "_" + dsrow["basic"].ToString(), out total_basicvalue);
-                                                        }
                                                         total_basicvalue = totAmt1 * total_basicvalue / 100;
                                                         
                                                         // This is the Basic + YQ rule without the YQ share.

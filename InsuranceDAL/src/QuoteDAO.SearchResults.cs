@@ -251,14 +251,6 @@ namespace InsuranceDAL
                                                             {
                                                                 commbasic = Convert.ToSingle(dr["basic"]);
                                                                 commYQ = Convert.ToSingle(dr["yq"]);
-                                                                if (commbasic == 0)
-                                                                {
-                                                                    float.TryParse(obj.Fares[oAvailableFare.FareIndex].ClassOfService + "_" + dr["basic"].ToString(), out commbasic);
-                                                                }
-                                                                if (commYQ == 0)
-                                                                {
-                                                                    float.TryParse(obj.Fares[oAvailableFare.FareIndex].ClassOfService + "_" + dr["yq"].ToString(), out commYQ);
-                                                                }
                                                                 // Both percentages apply to the same fare. For
                                                                 // example, fare 4170 with basic 1.5, yq 0.5 and
                                                                 // com_flat 20 gives 62.55 + 20.85 + 20 = 103.4.
@@ -274,10 +266,6 @@ namespace InsuranceDAL
                                                             else if (dr["commissiontype"].ToString() == "Basic")
                                                             {
                                                                 commbasic = Convert.ToSingle(dr["basic"]);
-                                                                if (commbasic == 0)
-                                                                {
-                                                                    float.TryParse(obj.Fares[oAvailableFare.FareIndex].ClassOfService + "_" + dr["basic"].ToString(), out commbasic);
-                                                                }
                                                                 commbasic = (bookingfare * commbasic) / 100;
                                                                 CommAmt = commbasic + Convert.ToSingle(dr["com_flat"]);
                                                                 oFareDetail.CommAmount = Convert.ToString(CommAmt);
