@@ -25,7 +25,7 @@ namespace InsuranceDAL
             {
                 InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertSellSSRResponse");
             }
-            else if (obj.BookingUpdateResponseData.Warning != null && !String.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
+            else if (!String.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning?.WarningText))
             {
                 // Reached only when Error is empty, so a response carrying both is logged once,
                 // with the error text.

@@ -232,7 +232,7 @@ namespace InsuranceDAL
                 InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.Error, obj.EnquiryNo, "InsertBookingCommitResponse");
                 return;
             }
-            else if (obj.BookingUpdateResponseData.Warning != null && !string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
+            else if (!string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning?.WarningText))
             {
                 InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertBookingCommitResponse");
                 return;

@@ -445,7 +445,7 @@ namespace InsuranceDAL
             {
                 // A null BookingUpdateResponseData throws here and ends in the outer catch, so
                 // nothing is stored. A null Warning counts as no warning.
-                if (obj.BookingUpdateResponseData.Warning != null && !string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning.WarningText))
+                if (!string.IsNullOrEmpty(obj.BookingUpdateResponseData.Warning?.WarningText))
                 {
                     InsertErrorLogs(124, "QuoteDAO.cs", "Payment", obj.BookingUpdateResponseData.Warning.WarningText, obj.EnquiryNo, "InsertAssignSeatsResponse");
                 }
