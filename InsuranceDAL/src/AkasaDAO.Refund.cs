@@ -40,7 +40,7 @@ namespace InsuranceDAL
             Boolean GSTonSchg_MfeeApply = false;
 
             //User credentials
-            string providerQry = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent@agency.example' order by case when uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID) then 0 else 1 end ";
+            string providerQry = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent@agency.example' order by case when userid='agent@agency.example' then 1 else 0 end ";
             DbCommand dbCommand1 = _policyDb.GetSqlStringCommand(providerQry);
             _policyDb.AddInParameter(dbCommand1, "@UID", DbType.String, UID);
             // When no row is found, ExecuteScalar returns null and UserId becomes an empty string,

@@ -150,7 +150,7 @@ namespace InsuranceDAL
         /// </summary>
         public void InsertFlightEnquiryDetails(MystiflyDataContract.MystiflyEnquiryResponse obj, string SessionId, string UID)
         {
-            string sql = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' order by case when uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID) then 0 else 1 end ";
+            string sql = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' order by case when userid='agent.user@company.example' then 1 else 0 end ";
             DbCommand _cmdnn = _policyDb.GetSqlStringCommand(sql);
             _policyDb.AddInParameter(_cmdnn, "@UID", System.Data.DbType.String, UID);
             String Provider = "";
@@ -684,7 +684,7 @@ namespace InsuranceDAL
 
         public void SaveItinerary(string EnquiryNo, string UID, MystiflyDataContract.MystiflyItineraryResponse Response)
         {
-            string sql = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' order by case when uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID) then 0 else 1 end ";
+            string sql = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' order by case when userid='agent.user@company.example' then 1 else 0 end ";
             DbCommand _cmdnn = _policyDb.GetSqlStringCommand(sql);
             _policyDb.AddInParameter(_cmdnn, "@UID", System.Data.DbType.String, UID);
             String Loginid = Convert.ToString(_policyDb.ExecuteScalar(_cmdnn));

@@ -22,7 +22,7 @@ namespace InsuranceDAL
                 if (string.IsNullOrEmpty(obj.Error))
                 {
                     //Get UserId against its UID
-                    string UsernameQry = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='default.user@mail.example' order by case when uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID) then 0 else 1 end ";
+                    string UsernameQry = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='default.user@mail.example' order by case when userid='default.user@mail.example' then 1 else 0 end ";
                     DbCommand cmd1 = _policyDb.GetSqlStringCommand(UsernameQry);
                     _policyDb.AddInParameter(cmd1, "@UID", DbType.String, UID);
                     // The OR branch matches a fixed default user row, so the lookup can return an

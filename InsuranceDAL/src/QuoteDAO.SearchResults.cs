@@ -25,7 +25,7 @@ namespace InsuranceDAL
         {
             #region Insert Flight Enquiry Header except Arrival Date Time and Departure Date Time
             // Fetch Agent Id
-            string strQry = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' order by case when uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID) then 0 else 1 end ";
+            string strQry = "select top 1  UserId from UserProviders uu where (uu.ProviderUsername = (select Id from UserProviderCredentials cc where cc.ProviderUsername = @UID)) or  userid='agent.user@company.example' order by case when userid='agent.user@company.example' then 1 else 0 end ";
 
             // ExecuteScalar returns null when no row matches, and Convert.ToString turns that into
             // an empty user id, which is then used to load the rules.
