@@ -35,22 +35,18 @@ namespace Insurance.Controller
                 // Both searches may overlap and the action returns immediately; the client is
                 // closed once every started search has completed. Mono marks a call complete only
                 // after its callback returns, so each call is ended apart from its callback.
-                mystiflyservice.BeginGetOnwardAvailableFlights(enq, user, UID, sessionid, ar => Task.Run(() =>
+                AsyncCallback Ended(Action<IAsyncResult> end) => ar => Task.Run(() =>
                 {
-                    try { mystiflyservice.EndGetOnwardAvailableFlights(ar); }
+                    try { end(ar); }
                     catch (Exception) { }
                     if (Interlocked.Decrement(ref pending) == 0) CloseClient(mystiflyservice);
-                }), null);
+                });
+                mystiflyservice.BeginGetOnwardAvailableFlights(enq, user, UID, sessionid, Ended(ar => mystiflyservice.EndGetOnwardAvailableFlights(ar)), null);
 
                 // Without an EndDate only the onward search runs.
                 if (!string.IsNullOrEmpty(enq.EndDate))
                 {
-                    mystiflyservice.BeginGetReturnAvailableFlights(enq, user, UID, sessionid, ar => Task.Run(() =>
-                    {
-                        try { mystiflyservice.EndGetReturnAvailableFlights(ar); }
-                        catch (Exception) { }
-                        if (Interlocked.Decrement(ref pending) == 0) CloseClient(mystiflyservice);
-                    }), null);
+                    mystiflyservice.BeginGetReturnAvailableFlights(enq, user, UID, sessionid, Ended(ar => mystiflyservice.EndGetReturnAvailableFlights(ar)), null);
                 }
             }
             catch
