@@ -260,14 +260,7 @@ namespace Insurance.Controller
                                                                 {
                                                                     UICancellation objCan = new UICancellation();
 
-                                                                    // This is an exact string match, so "0", "0.0" or a
-                                                                    // value with another scale does not match and the
-                                                                    // amount is shown as-is. Example: amount "0.00" with
-                                                                    // percentage "25" gives "25%".
-                                                                    if (drPCBenefit["amount"].ToString() == "0.00")
-                                                                        objCan.Amount = drPCBenefit["percentage"].ToString() + "%";
-                                                                    else
-                                                                        objCan.Amount = drPCBenefit["amount"].ToString();
+                                                                    objCan.Amount = PenaltyCharge(drPCBenefit);
 
                                                                     objCan.Maxhours = "";
                                                                     objCan.Minhours = "";
@@ -281,10 +274,7 @@ namespace Insurance.Controller
                                                                 {
                                                                     UIDateChange objDate = new UIDateChange();
 
-                                                                    if (drPCBenefit["amount"].ToString() == "0.00")
-                                                                        objDate.Amount = drPCBenefit["percentage"].ToString() + "%";
-                                                                    else
-                                                                        objDate.Amount = drPCBenefit["amount"].ToString();
+                                                                    objDate.Amount = PenaltyCharge(drPCBenefit);
 
                                                                     objDate.Maxhours = "";
                                                                     objDate.Minhours = "";
@@ -447,10 +437,7 @@ namespace Insurance.Controller
                                                                 if (drPCBenefit["FareKey"].ToString() == fd.ORGNLFareKey)
                                                                 {
                                                                     UICancellation objCan = new UICancellation();
-                                                                    if (drPCBenefit["amount"].ToString() == "0.00")
-                                                                        objCan.Amount = drPCBenefit["percentage"].ToString() + "%";
-                                                                    else
-                                                                        objCan.Amount = drPCBenefit["amount"].ToString();
+                                                                    objCan.Amount = PenaltyCharge(drPCBenefit);
                                                                     objCan.Maxhours = "";
                                                                     objCan.Minhours = "";
                                                                     objCan.Description = drPCBenefit["penaltyApplies"].ToString();
@@ -462,10 +449,7 @@ namespace Insurance.Controller
                                                                 if (drPCBenefit["FareKey"].ToString() == fd.ORGNLFareKey)
                                                                 {
                                                                     UIDateChange objDate = new UIDateChange();
-                                                                    if (drPCBenefit["amount"].ToString() == "0.00")
-                                                                        objDate.Amount = drPCBenefit["percentage"].ToString() + "%";
-                                                                    else
-                                                                        objDate.Amount = drPCBenefit["amount"].ToString();
+                                                                    objDate.Amount = PenaltyCharge(drPCBenefit);
                                                                     objDate.Maxhours = "";
                                                                     objDate.Minhours = "";
                                                                     objDate.Description = drPCBenefit["penaltyApplies"].ToString();
@@ -1032,6 +1016,12 @@ namespace Insurance.Controller
                 return null;
             }
         }
+
+        // A Travelport penalty's charge: its amount, or its percentage where the amount is exactly "0.00" (an exact string
+        // match, so "0", "0.0" or another scale is shown as the amount). Example: amount "0.00" with percentage "25" gives
+        // "25%".
+        static string PenaltyCharge(DataRow penalty) =>
+            penalty["amount"].ToString() == "0.00" ? penalty["percentage"].ToString() + "%" : penalty["amount"].ToString();
         #endregion
     }
 }
