@@ -189,8 +189,6 @@ namespace InsuranceDAL
 						//*********************Getting Sector details from Journeys/Segment*************************************	
 						string sector = seg.DepartureStation + "-" + seg.ArrivalStation;
 
-						// The seat and SSR loops below sit inside this fare loop. They run once
-						// per fare on the segment and never run for a segment with no fares.
 						foreach (InsuranceDataContract.Fare fr in seg.Fares)
 						{
 							txtFareClass = fr.FareClassOfService;
@@ -254,32 +252,32 @@ namespace InsuranceDAL
 									#endregion
 								}
 							}
+						}
 
-							foreach (GetBooking.PaxSeat pseat in seg.PaxSeats)
-							{
-								//*********************Getting Seat details from Journeys/Segment/Paxseats*************************************	
-								DataRow paxSeatTable = seatTable.NewRow();
-								paxSeatTable["Enquiryno"] = EnquiryNo;
-								// Seat rows take their sector from the seat's own stations rather
-								// than from the segment.
-								paxSeatTable["Paxkey"] = pseat.PassengerNumber;
-								paxSeatTable["Seatno"] = pseat.UnitDesignator;
-								paxSeatTable["Sector"] = pseat.DepartureStation + "-" + pseat.ArrivalStation;
-								seatTable.Rows.Add(paxSeatTable);
-							}
+						foreach (GetBooking.PaxSeat pseat in seg.PaxSeats)
+						{
+							//*********************Getting Seat details from Journeys/Segment/Paxseats*************************************	
+							DataRow paxSeatTable = seatTable.NewRow();
+							paxSeatTable["Enquiryno"] = EnquiryNo;
+							// Seat rows take their sector from the seat's own stations rather
+							// than from the segment.
+							paxSeatTable["Paxkey"] = pseat.PassengerNumber;
+							paxSeatTable["Seatno"] = pseat.UnitDesignator;
+							paxSeatTable["Sector"] = pseat.DepartureStation + "-" + pseat.ArrivalStation;
+							seatTable.Rows.Add(paxSeatTable);
+						}
 
-							foreach (InsuranceDataContract.PaxSSR pssr in seg.PaxSSRs)
-							{
-								//*********************Getting SSR details from Journeys/Segment/PaxSSR*************************************	
-								DataRow paxaddonTable = addonselectTable.NewRow();
-								paxaddonTable["Enquiryno"] = EnquiryNo;
-								paxaddonTable["PaxKey"] = pssr.PassengerNumber;;
-								paxaddonTable["AddonCode"] = pssr.SSRCode;
-								paxaddonTable["AddonDetail"] = pssr.SSRDetail;
-								paxaddonTable["Sector"] = pssr.DepartureStation + "-" + pssr.ArrivalStation;
-								addonselectTable.Rows.Add(paxaddonTable);
+						foreach (InsuranceDataContract.PaxSSR pssr in seg.PaxSSRs)
+						{
+							//*********************Getting SSR details from Journeys/Segment/PaxSSR*************************************	
+							DataRow paxaddonTable = addonselectTable.NewRow();
+							paxaddonTable["Enquiryno"] = EnquiryNo;
+							paxaddonTable["PaxKey"] = pssr.PassengerNumber;;
+							paxaddonTable["AddonCode"] = pssr.SSRCode;
+							paxaddonTable["AddonDetail"] = pssr.SSRDetail;
+							paxaddonTable["Sector"] = pssr.DepartureStation + "-" + pssr.ArrivalStation;
+							addonselectTable.Rows.Add(paxaddonTable);
 
-							}
 						}
 					}
 					txt7 = "R";
