@@ -120,7 +120,7 @@ namespace Insurance.Tests
         public void RefundOfBothJourneysOfAnAirIndiaExpressAndAkasaTripAnswersBothSuppliers()
         {
             string enq = Booking("IX", "QP");
-            Assert.Equal(new[] { 7920m, 3960m }, Amounts(Post("api/TravelAPI/Refund", Request(enq, "DEL-BOM:1,2", "BOM-DEL:1,2"))).Where(a => a != 0));
+            Assert.Equal(new[] { 7920m, 3960m }, Amounts(Post("api/TravelAPI/Refund", Request(enq, "DEL-BOM:1,2", "BOM-DEL:1,2"))));
             Assert.Equal(11880m, decimal.Parse((string)Post("api/TravelAPI/Cancel", Request(enq))["RefundAmount"]));
         }
 

@@ -69,7 +69,7 @@ BEGIN
         AND p.QuotedAmount < 0) AS Amount
   FROM BookedFlight b WHERE b.EnquiryNo = EnquiryNo AND (Sectors IS NULL OR FIND_IN_SET(b.Sector, Sectors))
   GROUP BY b.RecordLocator, b.UID ORDER BY MIN(b.SectorIndex);
-  SELECT b.ORGNJourneyKey, b.Sector, b.ArrivalLocation AS ArrAirportCode, b.Arrival_Date, b.Departure_Date,
+  SELECT b.RecordLocator, b.ORGNJourneyKey, b.Sector, b.ArrivalLocation AS ArrAirportCode, b.Arrival_Date, b.Departure_Date,
     b.DepartureLocation AS DepAirportCode, b.ORGNLFlightKey, b.FlightIdentification
   FROM BookedFlight b WHERE b.EnquiryNo = EnquiryNo AND (Sectors IS NULL OR FIND_IN_SET(b.Sector, Sectors))
   ORDER BY b.SectorIndex, b.Id;

@@ -345,10 +345,9 @@ namespace InsuranceDAL
                                 LCL.PaxCount = Convert.ToInt32(dr["PaxCount"]);
                                 // Table 1 must be present whenever table 0 has rows. If it is
                                 // missing, the indexer throws, the catch logs it, and the method
-                                // returns the requests added so far. All of table 1 is read again
-                                // for every row of table 0, so each request gets the same journeys
-                                // whatever its PNR.
-                                DataView view = new DataView(dataSet.Tables[1]);
+                                // returns the requests added so far. Each request gets the journeys
+                                // of its own PNR.
+                                DataView view = new DataView(dataSet.Tables[1], "RecordLocator='" + LCL.PNR + "'", "", DataViewRowState.CurrentRows);
                                 // ToTable with distinct=true keeps one row per (ORGNJourneyKey,
                                 // Sector) pair. Flight rows K1/S1, K1/S1 and K2/S2 give two
                                 // journeys. A key that appears with two sectors gives two
@@ -471,9 +470,9 @@ namespace InsuranceDAL
                                 LCL.PNR = Convert.ToString(dr["RecordLocator"]);
                                 LCL.PaxCount = Convert.ToInt32(dr["PaxCount"]);
                                 LCL.Amount = Convert.ToString(dr["Amount"]);
-                                // Again the whole of table 1, distinct by key and sector, is
-                                // attached to every payment row.
-                                DataView view = new DataView(dataSet.Tables[1]);
+                                // Again the PNR's rows of table 1, distinct by key and sector,
+                                // are attached to its payment row.
+                                DataView view = new DataView(dataSet.Tables[1], "RecordLocator='" + LCL.PNR + "'", "", DataViewRowState.CurrentRows);
                                 DataTable distinctJournies = view.ToTable(true, "ORGNJourneyKey", "Sector");
                                 LCL.Journeys = new List<JourneyClass>();
                                 if (distinctJournies.Rows.Count > 0)
