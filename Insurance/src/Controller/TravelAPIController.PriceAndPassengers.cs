@@ -139,7 +139,7 @@ namespace Insurance.Controller
                     {
                         if (res1.Provider.ToUpper() == "PINKITRAVELS" || res1.Provider == "AirIQ")
                         {
-                            localItineraryPriceRequest = quoteDAO.InsertItineraryPriceRequestJ(enq.EnquiryNo, SessionId, res1.ORGNLFlightKey, res1.ORGNLFareKey);
+                            localItineraryPriceRequest = quoteDAO.InsertItineraryPriceRequestJ(enq.EnquiryNo, res1.sessionId, res1.ORGNLFlightKey, res1.ORGNLFareKey);
                             quoteDAO.SaveFixedDepartureItinerary(res1, enq.EnquiryNo);
                         }
 
