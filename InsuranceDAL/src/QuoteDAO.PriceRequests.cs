@@ -17,6 +17,7 @@ namespace InsuranceDAL
         {
             try
             {
+                int count = 1;
                 // Each leg gets its own command and insert. A failure stops the remaining legs,
                 // but legs already sent stay stored, because no transaction is shown here. The
                 // catch below logs and swallows the error, so callers get no signal.
@@ -29,7 +30,6 @@ namespace InsuranceDAL
                     _policyDb.AddInParameter(objCmd, "@TripType", DbType.String, "Multicity");
                     String _availReq, _fareTypes, _prodClass, _fareClasses, _carrierCodes;
                     List<AvailabilityRequest> availReqList = new List<AvailabilityRequest>();
-                    int count = 1;
                     List<ListClass> FareTypeList = new List<ListClass>();
                     List<ListClass> ProdClassList = new List<ListClass>();
                     List<ListClass> FareClassList = new List<ListClass>();
