@@ -3460,7 +3460,6 @@ namespace InsuranceDAL
             string xmlString = sr.ReadToEnd();
             _policyDb.AddInParameter(objCmd, "@XMLSellKeys", DbType.Xml,
              xmlString);
-            _policyDb.ExecuteNonQuery(objCmd);
             DataSet ds = _policyDb.ExecuteDataSet(objCmd);
             GetPrice obj = new GetPrice();
             obj.EnquiryNo = enq.EnquiryNo;
