@@ -145,6 +145,10 @@ namespace Insurance.Controller
 
 
                             }
+                            else
+                            {
+                                res.Status = responseValue.Error;
+                            }
 
                         }
 
@@ -186,6 +190,10 @@ namespace Insurance.Controller
 
 
 
+                            }
+                            else
+                            {
+                                res.Status = responseValue.Error;
                             }
 
                         }
@@ -300,6 +308,10 @@ namespace Insurance.Controller
 
                                 res = BookingCommitRequest(commitEnq);
                             }
+                            else
+                            {
+                                res.Status = responseValue.Error;
+                            }
                         }
 
                     }
@@ -345,6 +357,10 @@ namespace Insurance.Controller
 
 
 
+                            }
+                            else
+                            {
+                                res.Status = responseValue.Error;
                             }
 
                         }
