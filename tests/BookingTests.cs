@@ -191,12 +191,13 @@ namespace Insurance.Tests
                 Db.Query("SELECT SessionId FROM BookingPayment WHERE EnquiryNo = @p0 ORDER BY Id", enq).Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
-        // 6E out and IX back, the IX leg booked already: BookSSR books 6E at IndiGo and adds the IX passengers' own SSRs and
-        // seats to the IX booking of the PNR asked.
+        // 6E out and IX back, the IX leg booked already: BookSSR books 6E at IndiGo with the passengers' seats (12B, not on its
+        // exit row, changed for 12C) and adds the IX passengers' own SSRs and seats to the IX booking of the PNR asked.
         [Fact]
         public void BookSsrBooksIndiGoAndAddsToTheAirIndiaExpressBooking()
         {
             string enq = Trip.Priced("SSRIX", "LCCIN 6E INAGENT 601 DEL BOM 1", "IX IX IXAGENT 802 BOM DEL 2");
+            Db.Execute("UPDATE FlightPaxSSR SET Name = '12C' WHERE EnquiryNo = @p0 AND FlightNo = '601' AND Name = '12B'", enq);
             Trip.Transaction(enq, "success", 18800);
             string ix = (string)Trip.Post("api/AirindiaExpress/BookingCommit?UID=IXAGENT&Provider=IX&sessionId=" + Trip.Session(enq, "IX"), "{\"EnquiryNo\":\"" + enq + "\"}")["PNR"];
             var result = Trip.Post("api/TravelAPI/BookSSR", new JObject { ["EnquiryNo"] = enq, ["PNR"] = ix }.ToString());
@@ -207,6 +208,7 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "IXAGENT" }, Trip.Pnrs(enq).Select("RecordLocator = '" + ix + "'").Select(r => r["UID"]));
             Assert.Single(Db.Query("SELECT 1 FROM BookingDetails WHERE EnquiryNo = @p0 AND Airlinepnr = @p1", enq, ix).Rows);
             Assert.Equal(new[] { "13A", "13B" }, Db.Query("SELECT Seatno FROM BookingDetailsSeats WHERE EnquiryNo = @p0 AND Sector = 'BOM-DEL' ORDER BY Seatno", enq).Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new[] { "12A", "12C" }, Db.Query("SELECT UnitDesignator FROM AssignedSeat WHERE EnquiryNo = @p0 AND FlightNo LIKE '%601' ORDER BY 1", enq).Rows.Cast<DataRow>().Select(r => r[0]));
         }
 
         // Another carrier flies the priced flight's number on the other sector, and on this sector unpriced: the passengers'

@@ -91,7 +91,7 @@ namespace AirlineServices
 
         // The seats asked go to passengers 0, 1, … of each flight in the order asked; the answer carries the booking's
         // amounts with the fees of the seats it does not hold yet (the passengers' chosen seats are among its SSRs),
-        // which the site pays. A request with no seats (BookSSR's) assigns none.
+        // which the site pays. A request with no seats assigns none.
         public AssignSeatsResponse AssignSeats(AssignSeatsRequest enq, string type, string UID)
         {
             if (enq.SellSeatRequest == null)

@@ -274,8 +274,11 @@ namespace Insurance.Controller
                         SellSeat sellSeats = new SellSeat();
                         AssignSeatsRequest assignSeatsRequest = new AssignSeatsRequest();
                         sellSeats = this.quoteDAO.AssignSeatsRequest(enq.EnquiryNo);
+                        assignSeatsRequest = sellSeats.IndigoSeats;
+                        assignSeatsRequest.SessionId = data.sessionId;
+                        assignSeatsRequest.EnquiryNo = enq.EnquiryNo;
                         AssignSeatsResponse assignSeats = new AssignSeatsResponse();
-                        assignSeats = client.AssignSeats(assignSeatsRequest, data.Provider, data.UID);
+                        assignSeats = client.AssignSeats(assignSeatsRequest, "IN", data.UID);
 
 
                         if (res.Status.ToLower() == "success")
