@@ -178,6 +178,17 @@ namespace Insurance.Tests
             Assert.Equal("1:12:12A 12C 12D 12F", Layout(details["seats"].Single())[11]);
         }
 
+        // SSRAvailability of IndiGo's round trip answers each flight's SSRs.
+        [Fact]
+        public void SsrAvailabilityAnswersEveryFlightAsked()
+        {
+            string enq = Enquiry("Return", "6E");
+            Journey(enq, "LCCIN", "6E", 3000, "201 DEL BOM 320");
+            Journey(enq, "LCCIN", "6E", 3000, "202 BOM DEL 320");
+            JToken ssrs = Send(HttpMethod.Post, "api/TravelAPI/SSRAvailability?UID=U1&sessionId=SES-" + enq, new JObject { ["EnquiryNo"] = enq, ["ServiceCode"] = "IN" }.ToString());
+            Assert.Equal(2, ssrs["SSRSegmentList"].Count());
+        }
+
         [Fact]
         public void AssignSeatsSellsSeatsAtTheirFeeAndTheNextDetailsRefreshDropsThemAndAsksForTheSsrsAgain()
         {

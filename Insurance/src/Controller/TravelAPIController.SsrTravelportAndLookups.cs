@@ -46,7 +46,11 @@ namespace Insurance.Controller
                 objRequest = Request;
                 objRequest.EnquiryNo = enq.EnquiryNo;
                 objRequest.SessionId = enq.SessionId;
-                response = proxy.SSRAvailability(objRequest, objRequest.Provider, objRequest.UID);
+                InsuranceDataContract.SSRAvailabilityForBookingResponse segmentResponse = proxy.SSRAvailability(objRequest, objRequest.Provider, objRequest.UID);
+                if (response.SSRSegmentList == null)
+                    response = segmentResponse;
+                else
+                    response.SSRSegmentList.AddRange(segmentResponse.SSRSegmentList ?? new List<SSRSegment>());
             }
             return response;
         }
