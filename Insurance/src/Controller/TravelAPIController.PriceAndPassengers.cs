@@ -500,6 +500,10 @@ namespace Insurance.Controller
                         GalileoSSR objssr = TPDAO.GetSSRAvailability(enq.EnquiryNo);
                         AirCont.SSRAvailability(objssr, enq.EnquiryNo);
                     }
+                    else if (itinerarysellkey.Provider.ToUpper() == "IX" || itinerarysellkey.Provider.ToUpper() == "QP")
+                    {
+                        provider = itinerarysellkey.Provider.ToUpper();
+                    }
 
                     // gstcalled limits the combined sell requests and the GST call to the first
                     // pass of the outer loop.
@@ -516,7 +520,7 @@ namespace Insurance.Controller
 
                 List<SSRTypes> ssrtypeslist = new List<SSRTypes> ();
                 ssrtypeslist = SSRTypes(enq.EnquiryNo);
-                string provi = "";
+                string provi = provider;
                 // One SSRData per distinct SSR type. Sectors lists every row's sector for that
                 // type, with duplicates kept.
                 List<string> ssrgroup = ssrtypeslist.Select(x=>x.Type).Distinct().ToList();
