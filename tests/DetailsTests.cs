@@ -241,6 +241,16 @@ namespace Insurance.Tests
             Assert.Equal("4000.00", Column("SELECT TotalCost FROM SellResponse WHERE EnquiryNo = @p0", enq).First());
         }
 
+        // GetItineraryDetailsv2 on a return whose first key is Travelport's: the SpiceJet key after it is sold.
+        [Fact]
+        public void ItineraryDetailsV2SellsTheSpicejetKeyAfterATravelportKey()
+        {
+            string enq = Enquiry("Return", "SG");
+            string[] tp = Journey(enq, "TP", "AI", 5000, "887 DEL BOM 320"), sg = Journey(enq, "LCCSG", "SG", 4000, "8169 BOM DEL 737");
+            Send(HttpMethod.Post, "api/TravelAPI/GetItineraryDetailsv2", Keys(enq, tp, sg));
+            Assert.Equal("4000.00", Column("SELECT TotalCost FROM SellResponse WHERE EnquiryNo = @p0", enq).FirstOrDefault());
+        }
+
         [Fact]
         public void ItineraryDetailsApiAsksSpicejetAndAkasaForSeatMapsAndAkasaForItsSsrs()
         {

@@ -505,9 +505,9 @@ namespace Insurance.Controller
                         provider = itinerarysellkey.Provider.ToUpper();
                     }
 
-                    // gstcalled limits the combined sell requests and the GST call to the first
-                    // pass of the outer loop.
-                    if (gstcalled == 0)
+                    // gstcalled limits the combined sell requests and the GST call to one, on the
+                    // last pass of the outer loop, so LCC keys after a TP key are sold too.
+                    if (gstcalled == 0 && itinerarysellkey == res.SellKeys.Last())
                     {
                         if (SGrequest.SellKeys != null)
                             client.GetSellRequest(SGrequest, "IN");
