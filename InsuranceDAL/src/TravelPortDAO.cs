@@ -2780,30 +2780,30 @@ namespace InsuranceDAL
                                         description2 = string.Empty;
                                     }
                                 }
-
-
-
-                                DataTable dtlGGggl = Utilities.ToDataTable(brands);
-                                dtlGGggl.TableName = "Brand";
-                                MemoryStream stream14 = new MemoryStream();
-                                dtlGGggl.WriteXml(stream14, true);
-                                stream14.Seek(0, SeekOrigin.Begin);
-                                StreamReader sr14 = new StreamReader(stream14);
-                                string xmlString14 = sr14.ReadToEnd();
-
-                                _policyDb.AddInParameter(objCmds, "@XMLBrands", DbType.String,
-                           xmlString14);
-
-                                _policyDb.AddInParameter(objCmds, "@XMLBrandImages", DbType.String,
-                           description2);
-                                _policyDb.AddInParameter(objCmds, "@XMLBrandText", DbType.String,
-                           description);
-                                _policyDb.AddInParameter(objCmds, "@XMLBrandTitle", DbType.String,
-                            description1);
-
-                                _policyDb.ExecuteNonQuery(objCmds);
                             }
                         }
+
+
+
+                        DataTable dtlGGggl = Utilities.ToDataTable(brands);
+                        dtlGGggl.TableName = "Brand";
+                        MemoryStream stream14 = new MemoryStream();
+                        dtlGGggl.WriteXml(stream14, true);
+                        stream14.Seek(0, SeekOrigin.Begin);
+                        StreamReader sr14 = new StreamReader(stream14);
+                        string xmlString14 = sr14.ReadToEnd();
+
+                        _policyDb.AddInParameter(objCmds, "@XMLBrands", DbType.String,
+                   xmlString14);
+
+                        _policyDb.AddInParameter(objCmds, "@XMLBrandImages", DbType.String,
+                   description2);
+                        _policyDb.AddInParameter(objCmds, "@XMLBrandText", DbType.String,
+                   description);
+                        _policyDb.AddInParameter(objCmds, "@XMLBrandTitle", DbType.String,
+                    description1);
+
+                        _policyDb.ExecuteNonQuery(objCmds);
 
 
 
