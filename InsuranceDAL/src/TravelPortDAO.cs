@@ -2449,6 +2449,7 @@ namespace InsuranceDAL
 
                     // JourneyNo is the 1-based position of the journey inside its pricing
                     // solution, and each of its segment keys becomes one row.
+                    dtjourney.Clear();
                     for (int k = 0; k < j.Journey.Length; k++)
                     {
                         count = k + 1;
