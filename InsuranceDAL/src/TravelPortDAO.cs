@@ -236,7 +236,7 @@ namespace InsuranceDAL
                 // For each segment, only the first pricing solution that references it contributes
                 // journeys. count turns non-zero after a match, so later solutions are enumerated
                 // but skipped. Within that solution, every journey that lists the segment is
-                // added.
+                // added, once, however many of its segments lead to it.
                 foreach (AirService.typeBaseAirSegment item in segs)
                 {
                     count = 0;
@@ -253,7 +253,8 @@ namespace InsuranceDAL
                                 {
                                     if (item1.Key == item.Key)
                                     {
-                                        jourlist.Add(journey);
+                                        if (!jourlist.Contains(journey))
+                                            jourlist.Add(journey);
                                         count++;
                                     }
                                 }
@@ -1628,7 +1629,8 @@ namespace InsuranceDAL
                                 {
                                     if (item1.Key == item.Key)
                                     {
-                                        jourlist.Add(journey);
+                                        if (!jourlist.Contains(journey))
+                                            jourlist.Add(journey);
                                         count++;
                                     }
                                 }
