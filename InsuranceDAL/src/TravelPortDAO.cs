@@ -3146,9 +3146,9 @@ namespace InsuranceDAL
             {
                 DbCommand objCmd = _policyDb.GetStoredProcCommand("pSaveAirPriceSegments");
                 _policyDb.AddInParameter(objCmd, "@EnquiryNo", DbType.String, EnquiryNo);
-                _policyDb.AddInParameter(objCmd, "@OperatingCarrier", DbType.String, seg.CodeshareInfo.OperatingCarrier);
-                _policyDb.AddInParameter(objCmd, "@OperatingFlightNumber", DbType.String, seg.CodeshareInfo.OperatingFlightNumber);
-                _policyDb.AddInParameter(objCmd, "@CarrierName", DbType.String, seg.CodeshareInfo.Value);
+                _policyDb.AddInParameter(objCmd, "@OperatingCarrier", DbType.String, seg.CodeshareInfo?.OperatingCarrier);
+                _policyDb.AddInParameter(objCmd, "@OperatingFlightNumber", DbType.String, seg.CodeshareInfo?.OperatingFlightNumber);
+                _policyDb.AddInParameter(objCmd, "@CarrierName", DbType.String, seg.CodeshareInfo?.Value);
                 _policyDb.AddInParameter(objCmd, "@Key", DbType.String, seg.Key);
                 _policyDb.AddInParameter(objCmd, "@OptionalServicesIndicator", DbType.String, seg.OptionalServicesIndicator);
                 _policyDb.AddInParameter(objCmd, "@Equipment", DbType.String, seg.Equipment);
