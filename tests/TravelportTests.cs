@@ -169,6 +169,20 @@ namespace Insurance.Tests
             Assert.Equal(3 + 6, Rows("SELECT 1 FROM GalileoAirPriceResponse WHERE EnquiryNo = @p0", enquiryNo).Length);
         }
 
+        // AirPrice on a 9W and an AI flight, where only 9W has a rule of the pricing login (a commission of 100, GST 18 % on
+        // it, TDS 5 % on the rest): the AI fare is saved with no commission, GST or TDS.
+        [Fact]
+        public void AirPriceChargesOnlyTheFaresThatARuleMatches()
+        {
+            Db.Execute("INSERT INTO UserAirlineCommission (UserId, airlinecode, trip, commissiontype, basic, com_flat, Discount, stax_per, tds_per) " +
+                "VALUES ('pricing.user@agency.example', '9W', 'D', 'Basic', 0, 100, 0, 18, 5)");
+            Db.Execute("REPLACE INTO UserSettings (UserId, GstonCommApply, TdsApply) VALUES ('pricing.user@agency.example', 1, 1)");
+            string enquiryNo = JsonConvert.DeserializeObject<string>(Post("api/TravelAPI/LowFarePricePoint?UID=U" + Db.Tag, Enquiry(null, null, 1, 0, 0, "9W", "AI")));
+            Post("api/TravelAPI/AirPrice", new { EnquiryNo = enquiryNo, SellKeys = SellKeys(Flights(enquiryNo)) });
+            Assert.Equal(new[] { "100.00 18.00 4.10", "0.00 0.00 0.00" },
+                Rows("SELECT CommAmount, GSTOnCom, TDS FROM GalileoAirPriceResponse WHERE EnquiryNo = @p0 ORDER BY Id", enquiryNo).Select(r => string.Join(" ", r.ItemArray)));
+        }
+
         // AirBook books the flights picked for the names sent under a record locator derived from them, which
         // GetBooking retrieves; a reservation of no flight (for AirBook a journey number is no flight's key) is
         // refused.

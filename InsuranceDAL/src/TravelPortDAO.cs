@@ -2982,7 +2982,9 @@ namespace InsuranceDAL
                                 _policyDb.AddInParameter(objCmd2, "@Currency", DbType.String, obj4.Amount.Substring(0, 3));
                                 // Rules are fetched per fare for a fixed pricing user and the
                                 // fare's departure date. A null result throws on ds.Tables and
-                                // lands in the catch below.
+                                // lands in the catch below. A fare that no rule row matches is
+                                // saved with no commission, GST, TDS or service charge.
+                                agComm = 0; discount = 0; gst = 0; tds = 0; scharge = 0; scharge_gst = 0;
                                 DataSet ds = GetUserStats("pricing.user@agency.example", obj4.DepartureDate.ToString());
                                 foreach (DataRow dr in ds.Tables[0].Rows)
                                 {
@@ -3054,12 +3056,6 @@ namespace InsuranceDAL
                                             discount = Convert.ToSingle(dr["Discount"]);
                                         }
 
-                                        // @CommAmount and @Discount are added only when a rule row
-                                        // matches. The GST, TDS and service charge parameters are
-                                        // always added below.
-                                        _policyDb.AddInParameter(objCmd2, "@CommAmount", DbType.String, agComm);
-                                        _policyDb.AddInParameter(objCmd2, "@Discount", DbType.String, discount);
-
                                         if (gstOnComm)
                                         {
                                             gst = Convert.ToSingle(dr["stax_per"]);
@@ -3074,10 +3070,10 @@ namespace InsuranceDAL
                                         if (tdsA)
                                         {
                                             // The TDS rate is read into gst1. TDS is then taken on
-                                            // commission less GST, as in the other save methods.
+                                            // commission less GST, as in the other save methods;
+                                            // the commission saved below stays the gross figure.
                                             float gst1 = Convert.ToSingle(dr["tds_per"]);
-                                            agComm = agComm - gst;
-                                            tds = (agComm * gst1) / 100;
+                                            tds = ((agComm - gst) * gst1) / 100;
                                         }
                                         else
                                         {
@@ -3112,6 +3108,8 @@ namespace InsuranceDAL
                                     }
                                 }
 
+                                _policyDb.AddInParameter(objCmd2, "@CommAmount", DbType.String, agComm);
+                                _policyDb.AddInParameter(objCmd2, "@Discount", DbType.String, discount);
                                 _policyDb.AddInParameter(objCmd2, "@GSTOnCom", DbType.String, gst);
                                 _policyDb.AddInParameter(objCmd2, "@ServiceChargeGST", DbType.String, scharge_gst);
                                 _policyDb.AddInParameter(objCmd2, "@TDS", DbType.String, tds);
