@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -181,6 +182,24 @@ namespace Insurance.Tests
             Post("api/TravelAPI/AirPrice", new { EnquiryNo = enquiryNo, SellKeys = SellKeys(Flights(enquiryNo)) });
             Assert.Equal(new[] { "100.00 18.00 4.10", "0.00 0.00 0.00" },
                 Rows("SELECT CommAmount, GSTOnCom, TDS FROM GalileoAirPriceResponse WHERE EnquiryNo = @p0 ORDER BY Id", enquiryNo).Select(r => string.Join(" ", r.ItemArray)));
+        }
+
+        // AirPrice where the culture puts the day first reads the flight's stored date (month first) as it was written.
+        [Fact]
+        public void AirPriceReadsTheStoredDateWhateverTheCulture()
+        {
+            string enquiryNo = Search();
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                Post("api/TravelAPI/AirPrice", new { EnquiryNo = enquiryNo, SellKeys = SellKeys(Flights(enquiryNo)[0]) });
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+            Assert.StartsWith("2027-03-10T", (string)Rows("SELECT DepartureTime FROM GalileoAirPriceSegment WHERE EnquiryNo = @p0", enquiryNo).Single()[0]);
         }
 
         // AirBook books the flights picked for the names sent under a record locator derived from them, which

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Linq;
@@ -379,7 +380,7 @@ namespace InsuranceDAL
                     {
                         ss = new SegmentSeatRequest();
                         ss.ArrivalStation = dr["OrgDestTo"].ToString();
-                        ss.STD = Convert.ToDateTime(dr["STD"].ToString());
+                        ss.STD = Convert.ToDateTime(dr["STD"].ToString(), CultureInfo.InvariantCulture);
                         ss.DepartureStation = dr["OrgDestFrom"].ToString();
                         FlightDesignator fd = new FlightDesignator();
                         fd.CarrierCode = dr["AirLineCode"].ToString();

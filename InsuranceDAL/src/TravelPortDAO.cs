@@ -2866,9 +2866,9 @@ namespace InsuranceDAL
                             pricing.Destination = dr["ArrivalLocation"].ToString();
 
                             // The stored M/d/yyyy date and HH:mm time are joined, parsed with the
-                            // current culture, and re-emitted in round-trip "O" form.
-                            pricing.DepartureTime = Convert.ToDateTime(dr["Departure_Date"].ToString() + " " + dr["DepartureTime"].ToString()).ToString("O", CultureInfo.InvariantCulture);
-                            pricing.ArrivalTime = Convert.ToDateTime(dr["Arrival_Date"].ToString() + " " + dr["ArrivalTime"].ToString()).ToString("O", CultureInfo.InvariantCulture);
+                            // invariant culture, and re-emitted in round-trip "O" form.
+                            pricing.DepartureTime = Convert.ToDateTime(dr["Departure_Date"].ToString() + " " + dr["DepartureTime"].ToString(), CultureInfo.InvariantCulture).ToString("O", CultureInfo.InvariantCulture);
+                            pricing.ArrivalTime = Convert.ToDateTime(dr["Arrival_Date"].ToString() + " " + dr["ArrivalTime"].ToString(), CultureInfo.InvariantCulture).ToString("O", CultureInfo.InvariantCulture);
                             pricing.Equipment = dr["EQ"].ToString();
                             // These are fixed values for the segment attributes that are not
                             // stored with the flight row.
@@ -3481,8 +3481,8 @@ namespace InsuranceDAL
                         pricing.Origin = dr["DepartureLocation"].ToString();
                         pricing.Destination = dr["ArrivalLocation"].ToString();
 
-                        pricing.DepartureTime = Convert.ToDateTime(dr["Departure_Date"].ToString() + " " + dr["DepartureTime"].ToString()).ToString("O", CultureInfo.InvariantCulture);
-                        pricing.ArrivalTime = Convert.ToDateTime(dr["Arrival_Date"].ToString() + " " + dr["ArrivalTime"].ToString()).ToString("O", CultureInfo.InvariantCulture);
+                        pricing.DepartureTime = Convert.ToDateTime(dr["Departure_Date"].ToString() + " " + dr["DepartureTime"].ToString(), CultureInfo.InvariantCulture).ToString("O", CultureInfo.InvariantCulture);
+                        pricing.ArrivalTime = Convert.ToDateTime(dr["Arrival_Date"].ToString() + " " + dr["ArrivalTime"].ToString(), CultureInfo.InvariantCulture).ToString("O", CultureInfo.InvariantCulture);
                         pricing.Equipment = dr["EQ"].ToString();
                         pricing.ChangeOfPlane = true;
                         pricing.ParticipantLevel = "Secure Sell";
