@@ -606,7 +606,7 @@ namespace Insurance.Controller
             }
             List.Error = quoteDAO.GetErrorLog("GetFlightsWithRT,GetAvailableFlights,GetMultiCityAvailableFlights", Id);
 
-            string key = "YOUR-16CHAR-KEY!";
+            string key = System.Configuration.ConfigurationManager.AppSettings["ResponseEncryptionKey"];
 
             // Compression must come before encryption, because encrypted bytes hardly compress. A
             // client has to Base64-decode, decrypt, then decompress, in that order.
