@@ -188,6 +188,17 @@ namespace Insurance.Tests
             Assert.Equal("Cancelled", (string)Trip.Get("api/TravelAPI/GetBookingDetails1?Enquiryno=" + enq)["BookingStatus"]);
         }
 
+        // CancelBooking pays a journey's refund back in the booking's session and commits it, and answers the enquiry
+        // it settled, with no error.
+        [Fact]
+        public void CancelBookingAnswersTheEnquiryItSettled()
+        {
+            string enq = SpiceJetBooking("CNCB"), pnr = (string)Trip.Pnrs(enq).Rows[0][0];
+            JToken done = Post("api/TravelAPI/CancelBooking", new JObject { ["EnquiryNo"] = enq, ["ServiceCode"] = "SG", ["UID"] = "SGAGENT", ["PNR"] = pnr, ["Amount"] = "-7920" });
+            Assert.Equal(enq, (string)done["EnquiryNo"]);
+            Assert.Null((string)done["Error"]);
+        }
+
         // RebookFlight loads the old booking into a new session of its supplier (IndiGo's named 6E too) and cancels it
         // there.
         [Theory]

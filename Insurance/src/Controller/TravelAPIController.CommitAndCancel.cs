@@ -455,6 +455,9 @@ namespace Insurance.Controller
             bc.RecordLocator = enq.PNR;
             ResultClass booking = BookingCommitRequest(bc);
             isClient.GetBooking(enq.EnquiryNo, booking.PNR, Session, Provider, enq.UID);
+            result.EnquiryNo = enq.EnquiryNo;
+            if (booking.Status != "Success")
+                result.Error = booking.Status;
 
             return result;
         }
@@ -501,6 +504,9 @@ namespace Insurance.Controller
             bc.RecordLocator = enq.PNR;
             ResultClass booking = BookingCommitRequest(bc);
             isClient.GetBooking(enq.EnquiryNo, booking.PNR, Session, Provider, enq.UID);
+            result.EnquiryNo = enq.EnquiryNo;
+            if (booking.Status != "Success")
+                result.Error = booking.Status;
 
             return result;
         }
