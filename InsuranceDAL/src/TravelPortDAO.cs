@@ -1829,13 +1829,13 @@ namespace InsuranceDAL
                                     {
                                         bool check = false;
                                         int fareCount;
+                                        // This is reset before each pricing solution, so after the
+                                        // loop it holds the segment's position within the journey
+                                        // that holds it, or -1.
+                                        priceSolutionIndex = -1;
                                         foreach (var j in segkey1.Journey)
                                         {
                                             if (j.AirSegmentRef.Any(p => p.Key == segkey.Key)) journeyKey = string.Join(",", j.AirSegmentRef.Select(p => p.Key));
-                                            // This is reset before each journey, so after the loop
-                                            // it holds the position found in the last journey
-                                            // scanned, or -1.
-                                            priceSolutionIndex = -1;
                                             journeyIndex = j.AirSegmentRef.Length;
                                             for (int l = 0; l < j.AirSegmentRef.Length; l++)
                                             {
