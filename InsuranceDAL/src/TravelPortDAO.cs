@@ -464,13 +464,12 @@ namespace InsuranceDAL
                                     {
                                         bool check = false;
                                         // check marks a pricing solution that holds the current
-                                        // segment in any of its journeys. FareReturn is
-                                        // overwritten for every journey scanned with its
-                                        // comma-joined segment keys; for example, keys K1 and K2
-                                        // give "K1,K2".
+                                        // segment in any of its journeys. FareReturn is set to the
+                                        // comma-joined segment keys of the journey that holds it;
+                                        // for example, keys K1 and K2 give "K1,K2".
                                         foreach (var j in segkey1.Journey)
                                         {
-                                            FareReturn = string.Join(",", j.AirSegmentRef.Select(p => p.Key));
+                                            if (j.AirSegmentRef.Any(p => p.Key == segkey.Key)) FareReturn = string.Join(",", j.AirSegmentRef.Select(p => p.Key));
                                             foreach (var seat1 in j.AirSegmentRef)
                                             {
                                                 if (seat1.Key == segkey.Key)
