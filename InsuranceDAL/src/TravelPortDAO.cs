@@ -469,7 +469,6 @@ namespace InsuranceDAL
                                         // for example, keys K1 and K2 give "K1,K2".
                                         foreach (var j in segkey1.Journey)
                                         {
-                                            if (j.AirSegmentRef.Any(p => p.Key == segkey.Key)) FareReturn = string.Join(",", j.AirSegmentRef.Select(p => p.Key));
                                             foreach (var seat1 in j.AirSegmentRef)
                                             {
                                                 if (seat1.Key == segkey.Key)
@@ -481,6 +480,7 @@ namespace InsuranceDAL
 
                                             if (check == true)
                                             {
+                                                FareReturn = string.Join(",", j.AirSegmentRef.Select(p => p.Key));
                                                 break;
                                             }
 
